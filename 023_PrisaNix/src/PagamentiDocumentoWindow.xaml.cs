@@ -1,0 +1,25 @@
+using PrisaNix.ViewModels;
+
+using System.Windows;
+using System.Windows.Controls;
+
+using Xceed.Wpf.DataGrid;
+
+namespace PrisaNix
+{
+    /// <summary>
+    /// Interaction logic for PagamentiDocumentoWindow.xaml
+    /// </summary>
+    public partial class PagamentiDocumentoWindow : Window
+    {
+        public PagamentiDocumentoWindow(PagamentiDocumentoWindowViewModel vm)
+        {
+            InitializeComponent();
+
+            // Here the view model is assigned only after the XAML has loaded, the reverse of the
+            // other windows.
+            DataContext = vm;
+        }
+
+    }
+}
