@@ -1,0 +1,2 @@
+global using Dat;
+global using Drarolia;
