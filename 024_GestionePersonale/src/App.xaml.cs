@@ -10,6 +10,7 @@ using System.Windows.Threading;
 using DRAROTEC.Common.Sys;
 using DRAROTEC.Data;
 using DRAROTEC.Touch.Data;
+using Convert = System.Convert;
 using WandModel;
 using WandView; 
 using GestionePersonale.Properties;

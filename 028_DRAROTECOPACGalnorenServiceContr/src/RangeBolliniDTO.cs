@@ -284,6 +284,8 @@ namespace DRAROTEC.OPACGalnorenServiceContract
         /// </summary>
         NonAncoraScaricatiDalClienteDrarotec = 0,
         ScaricatiDalClienteDrarotec = 1,
+        // range da riallineare (modo allinea di OPACGalnoren)
+        Incongruo = 2,
     }
     
     public enum TipiBollino : int

@@ -246,8 +246,8 @@ namespace DRAROTEC.Touch.Managers.AppDrarotecProtection {
                         }
                     }
                 }
-                ErrorMessage.AppendLineIfNotEmpty();
-                // The SuperPro messages are added after any text already held in ErrorMessage.
+                ErrorMessage = ErrorMessage.AppendLineIfNotEmpty();
+                // The SuperPro messages are added on a new line after any text already held in ErrorMessage.
                 ErrorMessage += HandleSuperpro.Instance.ErrorMessage;
             }
 
@@ -314,7 +314,7 @@ namespace DRAROTEC.Touch.Managers.AppDrarotecProtection {
                         }
                     }
                 }
-                ErrorMessage.AppendLineIfNotEmpty();
+                ErrorMessage = ErrorMessage.AppendLineIfNotEmpty();
                 ErrorMessage += HandleSuperpro.Instance.ErrorMessage;
             }
 

@@ -7,6 +7,7 @@ using System.Text;
 using System.Threading.Tasks;
 using DRAROTEC.Common.Sys;
 using DRAROTEC.Helpers;
+using DRAROTEC.Data;
 using PelteDor.Data;
 using PelteDor.Models;
 using PelteDor.Properties;

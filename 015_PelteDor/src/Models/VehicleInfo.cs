@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using DRAROTEC.Common.Sys;
 using DRAROTEC.Helpers;
+using Convert = System.Convert;
 using PelteDor.Constants;
 
 namespace PelteDor.Models
