@@ -101,7 +101,7 @@ namespace DRAROTEC.OPACGalnoren
         /// are derived from it.
         /// </summary>
         string m_OPACZipFullPathFileName = string.Empty;
-        FtpLibrary.ftp m_ftpDrarotec = null;
+        FtpLibrary.FtpClient m_ftpDrarotec = null;
 
         #endregion Fields Privatei
 
@@ -819,7 +819,7 @@ namespace DRAROTEC.OPACGalnoren
 
                 try
                 {
-                    m_ftpDrarotec = new FtpLibrary.ftp();
+                    m_ftpDrarotec = new FtpLibrary.FtpClient();
 
                     m_ftpDrarotec.Host = HandleData.FtpOPACSettings.HostName;
                     m_ftpDrarotec.UserName = HandleData.FtpOPACSettings.UserName;

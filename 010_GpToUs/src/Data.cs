@@ -16,7 +16,7 @@ namespace GpToUs
             string ftpResult = "";
             List<File> pratiche;
             List<File> resultat = new List<File>();
-            ftp Ftp = new ftp();
+            FtpClient Ftp = new FtpClient();
             ListLsParser ftpParser = new ListLsParser();
 
             //apertura del ftp

@@ -42,7 +42,7 @@ namespace GpToUs
         private void OkButtonClick(object sender, RoutedEventArgs e)
         {
             File f;
-            ftp Ftp = new ftp();
+            FtpClient Ftp = new FtpClient();
             App main = (System.Windows.Application.Current as App);
             // With nothing selected, no file is downloaded, messaggio.xml has no ALLEGATO, and
             // ExitCode still becomes 0.

@@ -43,7 +43,7 @@ namespace GpToUs
                 allegati.Add(new XElement("ALLEGATO",
                             new XElement("MsgAllNomeFile", s),
                             new XElement("MsgAllDescr", ""),
-                            new XElement("MsgAllDocCod", s.Substring(0, s.IndexOf('.'))),
+                            new XElement("MsgAllDocCod", s.Split('.')[0]),
                             new XElement("MsgAllDocTipo", "40"),
                             new XElement("PraCod", "")));
             }

@@ -12,6 +12,7 @@ using DRAROTEC.Cryptography;
 using DRAROTEC.Data;
 using OPACGalnoren.Properties;
 using DRAROTEC.OPACGalnorenServiceContract;
+using Convert = System.Convert;
 
 namespace DRAROTEC.OPACGalnoren.Data
 {
@@ -537,7 +538,7 @@ namespace DRAROTEC.OPACGalnoren.Data
             {
                 // A sticker already assigned, tentatively or for good, keeps its state. Only a
                 // free or undefined one becomes tentatively assigned.
-                if (BollinoOPAC.BollStato == StatiBollino.Indefinito || BollinoOPAC.BollStato == StatiBollino.Disponibile)
+                if (BollinoOPAC.BollStato == StatiBollino.NonSpecificato || BollinoOPAC.BollStato == StatiBollino.Disponibile)
                 {
                     BollinoOPAC.BollStato = StatiBollino.AssegnatoNonDefinitivamente;
                 }
@@ -553,7 +554,7 @@ namespace DRAROTEC.OPACGalnoren.Data
             // Aggiorna anche quello selezionato per Galnoren solo se IsGalnorenOn oppure IsOPACOn (Galnoren è in ogni caso previsto con OPAC)
             if (IsOPACOn || IsGalnorenOn)
             {
-                if (BollinoGalnoren.BollStato == StatiBollino.Indefinito || BollinoGalnoren.BollStato == StatiBollino.Disponibile)
+                if (BollinoGalnoren.BollStato == StatiBollino.NonSpecificato || BollinoGalnoren.BollStato == StatiBollino.Disponibile)
                 {
                     BollinoGalnoren.BollStato = StatiBollino.AssegnatoNonDefinitivamente;
                 }
@@ -639,7 +640,7 @@ namespace DRAROTEC.OPACGalnoren.Data
             
             // A download asks for available ranges; a realignment asks for ranges in state
             // Incongruo.
-            StatiRangeBollini eStato = StatiRangeBollini.Disponibile;
+            StatiRangeBollini eStato = StatiRangeBollini.NonAncoraScaricatiDalClienteDrarotec;
             if (bPerAllineamento)
                 eStato = StatiRangeBollini.Incongruo;
 
