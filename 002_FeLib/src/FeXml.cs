@@ -127,9 +127,19 @@ namespace FeLib
         {
             TextReader textReader = new StreamReader(xmlPathName);
 
-            IFatturaElettronicaType fatturaElettronicaType = FeXml.Deserialize_1_2_1(textReader);
-            if (fatturaElettronicaType == null)
+            IFatturaElettronicaType fatturaElettronicaType;
+            try
+            {
+                fatturaElettronicaType = FeXml.Deserialize_1_2_1(textReader);
+            }
+            catch (FeDeserializeException)
+            {
+                // The 1.2.1 reader throws rather than returning null, and it has consumed the
+                // reader, so the 1.2 reader starts again from the file.
+                textReader.Close();
+                textReader = new StreamReader(xmlPathName);
                 fatturaElettronicaType = FeXml.Deserialize_1_2(textReader);
+            }
 
             textReader.Close();
 

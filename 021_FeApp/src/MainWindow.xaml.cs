@@ -1,4 +1,5 @@
-using FeApp.FeWsClientFactory;
+using FeWsClientFactory;
+using FeWsClientInterface;
 using FeLib;
 using LinqKit;
 using System;
@@ -327,7 +328,7 @@ namespace FeApp
           return;
         }
 
-        IFeWsClient feWsClient = Factory.MakeFeWebServiceClient();
+        IFeWebServiceClient feWsClient = Factory.MakeFeWebServiceClient();
 
         // A false result shows no message.
         if (feWsClient.sendDocuments(DocumentsIds(documents)))
@@ -386,7 +387,7 @@ namespace FeApp
           return;
         }
 
-        IFeWsClient feWsClient = Factory.MakeFeWebServiceClient();
+        IFeWebServiceClient feWsClient = Factory.MakeFeWebServiceClient();
 
         if (feWsClient.refreshDocumentsStatus(DocumentsIds(documents)))
         {

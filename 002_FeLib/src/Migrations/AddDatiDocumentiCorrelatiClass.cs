@@ -34,8 +34,8 @@ namespace FeLib.Migrations
                     {
                         Id = c.Int(nullable: false, identity: true),
                         NumItem = c.String(),
-                        CodiceCommessaConvenzione = c.DateTime(),
-                        CodiceCUP = c.Boolean(nullable: false),
+                        CodiceCommessaConvenzione = c.String(),
+                        CodiceCUP = c.String(),
                         CodiceCIG = c.String(),
                         SIGLA = c.String(),
                         NORI_COD = c.String(),

@@ -7,6 +7,8 @@ using System.Net;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
 using WandModel;
+using FeWsClientPridaRo.FeWsClientService;
+using FEService.FEEntity;
 
 namespace FeWebServiceClientPridaRo
 {

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace FeWsClientPridaRo {
+namespace FEService.FEEntity {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System.Xml;

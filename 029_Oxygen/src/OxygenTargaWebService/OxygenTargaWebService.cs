@@ -1,10 +1,12 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Runtime.InteropServices;
 using System.ServiceModel;
 using System.Text;
 using System.Web.Script.Serialization;
+using Oxygen.DB.Accessors.TargaWebService2018;
 
 namespace OxygenTargaWebService
 {
@@ -223,7 +225,7 @@ namespace OxygenTargaWebService
                 StringBuilder stringBuilder = new StringBuilder(1000);
                 checked
                 {
-                    stringBuilder.Append("https://app.platedata.example/WebServices/TargaGet/YOUR_APP_ID/YOUR_APP_KEY?targa=");
+                    stringBuilder.Append(ConfigurationManager.AppSettings["TargaGetUrl"] ?? "https://app.platedata.example/WebServices/TargaGet/YOUR_APP_ID/YOUR_APP_KEY?targa=");
                     stringBuilder.Append(targa);
                     stringBuilder.Append("&tipoVeicolo=");
                     stringBuilder.Append(tipoVeicolo);
@@ -274,7 +276,7 @@ namespace OxygenTargaWebService
                 StringBuilder stringBuilder = new StringBuilder(1000);
                 checked
                 {
-                    stringBuilder.Append("https://app.platedata.example/WebServices/TargaGetV2/YOUR_APP_ID/YOUR_APP_KEY?targa=");
+                    stringBuilder.Append(ConfigurationManager.AppSettings["TargaGetV2Url"] ?? "https://app.platedata.example/WebServices/TargaGetV2/YOUR_APP_ID/YOUR_APP_KEY?targa=");
                     stringBuilder.Append(targa);
                     stringBuilder.Append("&tipoVeicolo=");
                     stringBuilder.Append(tipoVeicolo);
@@ -319,7 +321,7 @@ namespace OxygenTargaWebService
             try
             {
                 var myBinding = new BasicHttpBinding();
-                string url = "http://www.querylog.example/targaquerylog/TargaQueryLog.svc";
+                string url = ConfigurationManager.AppSettings["TargaQueryLogUrl"] ?? "http://www.querylog.example/targaquerylog/TargaQueryLog.svc";
                 var myEndpoint = new EndpointAddress(url);
                 var httpClient = new TargaQueryLogClient(myBinding, myEndpoint);
 
@@ -359,7 +361,7 @@ namespace OxygenTargaWebService
             try
             {
                 var myBinding = new BasicHttpBinding();
-                var myEndpoint = new EndpointAddress("http://www.querylog.example/targaquerylog/TargaQueryLog.svc");
+                var myEndpoint = new EndpointAddress(ConfigurationManager.AppSettings["TargaQueryLogUrl"] ?? "http://www.querylog.example/targaquerylog/TargaQueryLog.svc");
                 var httpClient = new TargaQueryLogClient(myBinding, myEndpoint);
 
                 MessageV2 messageV2 = response.getMessageV2();
@@ -413,7 +415,7 @@ namespace OxygenTargaWebService
             try
             {
                 var myBinding = new BasicHttpBinding();
-                var myEndpoint = new EndpointAddress("http://www.querylog.example/targaquerylog/TargaQueryLog.svc");
+                var myEndpoint = new EndpointAddress(ConfigurationManager.AppSettings["TargaQueryLogUrl"] ?? "http://www.querylog.example/targaquerylog/TargaQueryLog.svc");
                 var httpClient = new TargaQueryLogClient(myBinding, myEndpoint);
 
                 MessageV3 messageV3 = response.getMessageV3();

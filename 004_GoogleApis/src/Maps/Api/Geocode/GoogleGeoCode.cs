@@ -187,7 +187,7 @@ namespace GoogleApis.Maps.Api.Geocode
 
             try
             {
-                t.Append("https://maps.googleapis.com/maps/api/geocode/json?address=");
+                t.Append(ConfigurationManager.AppSettings["GoogleGeocodeUrl"] ?? "https://maps.googleapis.com/maps/api/geocode/json?address=");
                 // The address goes into the query string as it is; only the spaces were turned
                 // into plus signs by the caller.
                 t.Append(address);
@@ -247,7 +247,7 @@ namespace GoogleApis.Maps.Api.Geocode
 
             try
             {
-                t.Append("https://maps.googleapis.com/maps/api/geocode/json?address=");
+                t.Append(ConfigurationManager.AppSettings["GoogleGeocodeUrl"] ?? "https://maps.googleapis.com/maps/api/geocode/json?address=");
                 t.Append(address);
                 t.Append("&key=");
                 t.Append(getGoogleApiKey());
