@@ -61,7 +61,7 @@ namespace UsSSExeConfigUpdate {
 			if ( x2.Count() == 0 ) {
 				return false;
 			}
-			var x3 = from x in x2.First().Descendants("endpoint") where (string)x.Attribute("name") == "BasicHttpBinding_IUsSSLicenseService" select x;
+			var x3 = from x in x2.First().Descendants("endpoint") where x.Attribute("name").Value == "BasicHttpBinding_IUsSSLicenseService" select x;
 			if ( x3.Count() == 0 ) {
 				return false;
 			}

@@ -8,8 +8,8 @@ using System.Text;
 namespace DRAROTEC.Data
 {
     /// <summary>
-    /// Estensioni per l'accesso ai dati. ToNormalizedPlate, ToSqlString, ToSql e SplitBy vengono da
-    /// PelteDor.Data.DataExtensionMethods (015), dove erano una copia di queste.
+    /// Estensioni per l'accesso ai dati. ToNormalizedPlate, ToSqlString, ToSql e SplitBy sono quelli di
+    /// PelteDor.Data.DataExtensionMethods (015), spostati qui per unire le due classi.
     /// </summary>
     public static class DataExtensionMethods
     {

@@ -12,8 +12,7 @@ namespace ATL
         internal enum DateTimeStatus
         {
             valid = 0,
-            invalid = 1,
-            @null = 2
+            invalid = 1
         }
 
         internal double m_dt;

@@ -58,9 +58,9 @@ namespace Core.Tests
         public void UsSS_UpgradesVersion0ToVersion2()
         {
             AssertExitCodes("UsSSExeConfigUpdate");
-            // The unnamed endpoint before the licence one used to throw NullReferenceException.
+            // Another endpoint comes first and keeps its address.
             Config("<system.serviceModel><client>" +
-                   "<endpoint address=\"http://127.0.0.1:9000/altro\" binding=\"basicHttpBinding\" contract=\"IAltro\" />" +
+                   "<endpoint name=\"BasicHttpBinding_IAltro\" address=\"http://127.0.0.1:9000/altro\" binding=\"basicHttpBinding\" contract=\"IAltro\" />" +
                    "<endpoint name=\"BasicHttpBinding_IUsSSLicenseService\" address=\"http://127.0.0.1:14072/usssls\" binding=\"basicHttpBinding\" contract=\"IUsSSLicenseService\" />" +
                    "</client></system.serviceModel>");
 

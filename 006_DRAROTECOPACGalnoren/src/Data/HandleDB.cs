@@ -183,7 +183,7 @@ namespace DRAROTEC.OPACGalnoren.Data
         #endregion Connessioni
 
         #region Esistenza, creazione e versione del database locale
-        public SqlCommand GetExistDbCmd()
+        private SqlCommand GetExistDbCmd()
         {
             SqlCommand cmd = new SqlCommand("SELECT DB_ID(@nome_db)");
             cmd.Parameters.Add("@nome_db", SqlDbType.NVarChar, 128).Value = OPACGALNOREN_DB_NAME;
@@ -386,7 +386,7 @@ namespace DRAROTEC.OPACGalnoren.Data
         /// Stored procedure p_inserisci_bollini: inserisce come disponibili i numeri del range che
         /// mancano e restituisce quanti ne ha inseriti in @bollini_inseriti.
         /// </summary>
-        public SqlCommand GetInserisciBolliniCmd(TipiBollino eTipo, char cSerie, int iDaNumero, int iANumero)
+        private SqlCommand GetInserisciBolliniCmd(TipiBollino eTipo, char cSerie, int iDaNumero, int iANumero)
         {
             SqlCommand cmd = new SqlCommand("p_inserisci_bollini");
             cmd.CommandType = CommandType.StoredProcedure;

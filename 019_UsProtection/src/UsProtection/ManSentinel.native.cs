@@ -23,7 +23,7 @@ namespace UsProtection
 
         public override ManProductLicense getLicense(int ProductId)
         {
-            return new ManProductLicense(ProductId, licenseExists(ProductId), licenseDisabled(ProductId), licenseExpired(ProductId), licenseReadOnly(ProductId), getModules(ProductId));
+            return new ManProductLicense(licenseExists(ProductId), licenseDisabled(ProductId), licenseExpired(ProductId));
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace UsProtection
 
         public override ManProductLicense getLicense(int ProductId)
         {
-            return new ManProductLicense(ProductId, licenseExists(ProductId), licenseDisabled(ProductId), licenseExpired(ProductId), licenseReadOnly(ProductId), getModules(ProductId));
+            return new ManProductLicense(licenseExists(ProductId), licenseDisabled(ProductId), licenseExpired(ProductId));
         }
 
         public override unsafe bool licenseExists(int ProductId)

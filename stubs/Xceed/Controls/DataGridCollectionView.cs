@@ -40,49 +40,22 @@ namespace Xceed.Wpf.DataGrid
 
     public class DataGridItemHandledEventArgs : EventArgs
     {
-        public DataGridItemHandledEventArgs(ICollectionView collectionView, object item)
-        {
-            CollectionView = collectionView;
-            Item = item;
-        }
-
-        public ICollectionView CollectionView { get; private set; }
         public object Item { get; private set; }
         public bool Handled { get; set; }
     }
 
     public class DataGridItemCancelEventArgs : DataGridItemHandledEventArgs
     {
-        public DataGridItemCancelEventArgs(ICollectionView collectionView, object item)
-            : base(collectionView, item)
-        {
-        }
-
-        public bool Cancel { get; set; }
     }
 
     public class DataGridCreatingNewItemEventArgs : EventArgs
     {
-        public DataGridCreatingNewItemEventArgs(ICollectionView collectionView)
-        {
-            CollectionView = collectionView;
-        }
-
-        public ICollectionView CollectionView { get; private set; }
         public object NewItem { get; set; }
         public bool Handled { get; set; }
     }
 
     public class DataGridCommittingNewItemEventArgs : EventArgs
     {
-        public DataGridCommittingNewItemEventArgs(ICollectionView collectionView, object item, int index, int newCount)
-        {
-            CollectionView = collectionView;
-            Item = item;
-            Index = index;
-            NewCount = newCount;
-        }
-
         public ICollectionView CollectionView { get; private set; }
         public object Item { get; private set; }
         public int Index { get; set; }

@@ -233,7 +233,7 @@ namespace Xceed.Wpf.DataGrid
         protected override void OnSelectionChanged(SelectionChangedEventArgs e)
         {
             base.OnSelectionChanged(e);
-            SelectionChanged?.Invoke(this, new DataGridSelectionChangedEventArgs(e.AddedItems, e.RemovedItems));
+            SelectionChanged?.Invoke(this, new DataGridSelectionChangedEventArgs());
         }
 
         protected override void OnLoadingRow(DataGridRowEventArgs e)

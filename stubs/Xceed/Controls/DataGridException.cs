@@ -1,5 +1,5 @@
 // Stand-in for Xceed.Wpf.DataGrid.DataGridException (Xceed DataGrid for WPF): the grid's own
-// exception type, thrown when an edit cannot be committed.
+// exception type, caught by 023 (AppClasses.cs) and never thrown by this stand-in.
 using System;
 
 namespace Xceed.Wpf.DataGrid
@@ -7,14 +7,5 @@ namespace Xceed.Wpf.DataGrid
     [Serializable]
     public class DataGridException : Exception
     {
-        public DataGridException(string message)
-            : base(message)
-        {
-        }
-
-        public DataGridException(string message, Exception innerException)
-            : base(message, innerException)
-        {
-        }
     }
 }

@@ -10,7 +10,6 @@ namespace Xceed.Wpf.Toolkit
     public enum DateTimeFormat
     {
         ShortDate,
-        LongDate,
     }
 
     public class DateTimePicker : DatePicker
@@ -21,7 +20,7 @@ namespace Xceed.Wpf.Toolkit
 
         public static readonly DependencyProperty FormatProperty =
             DependencyProperty.Register("Format", typeof(DateTimeFormat), typeof(DateTimePicker),
-                new FrameworkPropertyMetadata(DateTimeFormat.ShortDate, (d, e) => ((DateTimePicker)d).SelectedDateFormat = (DateTimeFormat)e.NewValue == DateTimeFormat.LongDate ? DatePickerFormat.Long : DatePickerFormat.Short));
+                new FrameworkPropertyMetadata(DateTimeFormat.ShortDate));
 
         public static readonly DependencyProperty WatermarkTemplateProperty =
             DependencyProperty.Register("WatermarkTemplate", typeof(DataTemplate), typeof(DateTimePicker));
