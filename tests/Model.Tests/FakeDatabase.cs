@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Data.Entity.Infrastructure.Interception;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+
+namespace Model.Tests
+{
+    /// <summary>
+    /// Stands in for SQL Server inside a test: opening a store connection is suppressed, every
+    /// command's T-SQL is recorded, and a reader command is answered with the rows the test gives
+    /// for the table it reads (columns by the aliases of the SELECT list). SaveChanges needs an
+    /// ambient TransactionScope here: the store connection takes no local transaction.
+    /// </summary>
+    sealed class FakeDatabase : IDbConnectionInterceptor, IDbCommandInterceptor, IDisposable
+    {
+        public readonly List<string> Commands = new List<string>();
+        readonly Dictionary<string, List<Dictionary<string, object>>> tables = new Dictionary<string, List<Dictionary<string, object>>>();
+        readonly HashSet<DbConnection> open = new HashSet<DbConnection>();
+
+        public FakeDatabase() { DbInterception.Add(this); }
+        public void Dispose() { DbInterception.Remove(this); }
+
+        public FakeDatabase Row(string table, object row)
+        {
+            if (!tables.ContainsKey(table)) tables[table] = new List<Dictionary<string, object>>();
+            tables[table].Add(row.GetType().GetProperties().ToDictionary(p => p.Name, p => p.GetValue(row)));
+            return this;
+        }
+
+        public void Opening(DbConnection c, DbConnectionInterceptionContext x)
+        {
+            x.SuppressExecution();
+            open.Add(c);
+            typeof(DbConnection).GetMethod("OnStateChange", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(c, new object[] { new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open) });
+        }
+        public void Closing(DbConnection c, DbConnectionInterceptionContext x)
+        {
+            x.SuppressExecution();
+            if (open.Remove(c))
+                typeof(DbConnection).GetMethod("OnStateChange", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(c, new object[] { new StateChangeEventArgs(ConnectionState.Open, ConnectionState.Closed) });
+        }
+        public void StateGetting(DbConnection c, DbConnectionInterceptionContext<ConnectionState> x) { if (open.Contains(c)) x.Result = ConnectionState.Open; }
+
+        void Record(DbCommand c)
+        {
+            Commands.Add(c.CommandText + " -- " + string.Join(", ", c.Parameters.Cast<DbParameter>().Select(p => p.ParameterName + "=" + p.Value)));
+        }
+
+        public void ReaderExecuting(DbCommand c, DbCommandInterceptionContext<DbDataReader> x)
+        {
+            Record(c);
+            string select = c.CommandText.Substring(0, c.CommandText.IndexOf("FROM", StringComparison.Ordinal));
+            string table = Regex.Match(c.CommandText, @"FROM\s+\[dbo\]\.\[(\w+)\]").Groups[1].Value;
+            var result = new DataTable();
+            foreach (Match m in Regex.Matches(select, @"AS \[(\w+)\]"))
+                result.Columns.Add(m.Groups[1].Value, typeof(object));
+            if (tables.ContainsKey(table))
+                foreach (var row in tables[table])
+                    result.Rows.Add(result.Columns.Cast<DataColumn>().Select(col => row.ContainsKey(col.ColumnName) ? row[col.ColumnName] ?? DBNull.Value : (object)DBNull.Value).ToArray());
+            x.Result = result.CreateDataReader();
+        }
+        public void NonQueryExecuting(DbCommand c, DbCommandInterceptionContext<int> x)
+        {
+            Record(c);
+            x.Result = 1;
+        }
+        public void ScalarExecuting(DbCommand c, DbCommandInterceptionContext<object> x) { Record(c); x.Result = 0; }
+
+        public void ReaderExecuted(DbCommand c, DbCommandInterceptionContext<DbDataReader> x) { }
+        public void NonQueryExecuted(DbCommand c, DbCommandInterceptionContext<int> x) { }
+        public void ScalarExecuted(DbCommand c, DbCommandInterceptionContext<object> x) { }
+        public void Opened(DbConnection c, DbConnectionInterceptionContext x) { }
+        public void Closed(DbConnection c, DbConnectionInterceptionContext x) { }
+        public void BeginningTransaction(DbConnection c, BeginTransactionInterceptionContext x) { }
+        public void BeganTransaction(DbConnection c, BeginTransactionInterceptionContext x) { }
+        public void EnlistingTransaction(DbConnection c, EnlistTransactionInterceptionContext x) { x.SuppressExecution(); }
+        public void EnlistedTransaction(DbConnection c, EnlistTransactionInterceptionContext x) { }
+        public void ConnectionStringGetting(DbConnection c, DbConnectionInterceptionContext<string> x) { }
+        public void ConnectionStringGot(DbConnection c, DbConnectionInterceptionContext<string> x) { }
+        public void ConnectionStringSetting(DbConnection c, DbConnectionPropertyInterceptionContext<string> x) { }
+        public void ConnectionStringSet(DbConnection c, DbConnectionPropertyInterceptionContext<string> x) { }
+        public void ConnectionTimeoutGetting(DbConnection c, DbConnectionInterceptionContext<int> x) { }
+        public void ConnectionTimeoutGot(DbConnection c, DbConnectionInterceptionContext<int> x) { }
+        public void DatabaseGetting(DbConnection c, DbConnectionInterceptionContext<string> x) { }
+        public void DatabaseGot(DbConnection c, DbConnectionInterceptionContext<string> x) { }
+        public void DataSourceGetting(DbConnection c, DbConnectionInterceptionContext<string> x) { }
+        public void DataSourceGot(DbConnection c, DbConnectionInterceptionContext<string> x) { }
+        public void Disposing(DbConnection c, DbConnectionInterceptionContext x) { }
+        public void Disposed(DbConnection c, DbConnectionInterceptionContext x) { }
+        public void ServerVersionGetting(DbConnection c, DbConnectionInterceptionContext<string> x) { }
+        public void ServerVersionGot(DbConnection c, DbConnectionInterceptionContext<string> x) { }
+        public void StateGot(DbConnection c, DbConnectionInterceptionContext<ConnectionState> x) { }
+    }
+}

@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Security.Cryptography;
+using System.Transactions;
+using System.Xml.Linq;
+using FeWebServiceClientAruba;
+using FeWebServiceClientPridaRo;
+using FeWsClientFactory;
+using WandModel;
+using Xunit;
+
+namespace Model.Tests
+{
+    public class FeClientsTests
+    {
+        static object Parametri(int tipoInvio, string url)
+        {
+            return new { pfe_id = 1, pfe_tipo_invio = tipoInvio, pfe_auth_url = url + "aruba", pfe_webservice_url = url + "hub/", pfe_username = "utente", pfe_password = "segreta", pfe_company = "carrozzeria" };
+        }
+
+        [Fact]
+        public void Factory_builds_the_client_the_parameters_row_names()
+        {
+            using (var hub = new TestHub())
+            {
+                using (var db = new FakeDatabase().Row("parametri_fatturazione_elettronica", Parametri(TipoInvioFE.tipoInvioFullPackCod, hub.Url)))
+                {
+                    Assert.IsType<FeWsClientAruba>(Factory.MakeFeWebServiceClient());
+                    Assert.Contains("SELECT TOP (1)", db.Commands[0]);
+                    Assert.Contains("FROM [dbo].[parametri_fatturazione_elettronica]", db.Commands[0]);
+                }
+                var signIn = hub.Requests.Single();
+                Assert.Equal("/aruba/auth/signin", signIn.Key);
+                Assert.Contains("username=utente", signIn.Value);
+
+                using (new FakeDatabase().Row("parametri_fatturazione_elettronica", Parametri(TipoInvioFE.tipoInvioPridaRoCod, hub.Url)))
+                    Assert.IsType<FeWebServiceClientPridaRo.FeWsClientPridaRo>(Factory.MakeFeWebServiceClient());
+                var connect = XDocument.Parse(hub.Requests.Last().Value).Descendants().Single(e => e.Name.LocalName == "connect");
+                Assert.Equal(new[] { "utente", "segreta", "carrozzeria" }, connect.Elements().Select(e => e.Value));
+
+                using (new FakeDatabase().Row("parametri_fatturazione_elettronica", Parametri(TipoInvioFE.tipoInvioNessunoCod, hub.Url)))
+                    Assert.Throws<FeWsClientFactoryException>(() => Factory.MakeFeWebServiceClient());
+            }
+        }
+
+        [Fact]
+        public void PridaRo_send_writes_the_descriptor_sends_file_and_descriptor_with_their_SHA256_and_saves_Trasmesso()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string xml = Path.Combine(dir, "IT01234567890_0000A.xml");
+            File.WriteAllText(xml, "<FatturaElettronica versione=\"FPR12\" />");
+            try
+            {
+                using (var hub = new TestHub())
+                using (var db = new FakeDatabase()
+                    .Row("parametri_fatturazione_elettronica", Parametri(TipoInvioFE.tipoInvioPridaRoCod, hub.Url))
+                    .Row("documenti", new { doc_cod = "D1", doc_numero = 10, doc_fe_xml_stato = (int)StatoFatturaElettronica.GENERATA, doc_fe_xml_filename = xml }))
+                {
+                    hub.HubResponse = op => op == "sendDocument" ? "<documenti><documento id=\"D1\"><stato>DV</stato></documento></documenti>" : "";
+
+                    using (new TransactionScope())
+                        Assert.True(Factory.MakeFeWebServiceClient().sendDocuments(new List<string> { "D1" }));
+
+                    XElement descriptor = XDocument.Load(xml + ".descriptor").Root;
+                    Assert.Equal("document", descriptor.Name.LocalName);
+                    Assert.Equal("D1", (string)descriptor.Attribute("id"));
+                    Assert.Equal("DV", (string)descriptor.Attribute("state"));
+
+                    var send = XDocument.Parse(hub.Requests.Last().Value).Descendants().Single(e => e.Name.LocalName == "sendDocument")
+                        .Elements().ToDictionary(e => e.Name.LocalName, e => e.Value);
+                    Assert.Equal("IT01234567890_0000A.xml", send["fileName"]);
+                    using (SHA256 sha = SHA256.Create())
+                    {
+                        Assert.Equal(File.ReadAllBytes(xml), Convert.FromBase64String(send["file"]));
+                        Assert.Equal(sha.ComputeHash(File.ReadAllBytes(xml)), Convert.FromBase64String(send["hashFile"]));
+                        Assert.Equal(File.ReadAllBytes(xml + ".descriptor"), Convert.FromBase64String(send["descriptor"]));
+                        Assert.Equal(sha.ComputeHash(File.ReadAllBytes(xml + ".descriptor")), Convert.FromBase64String(send["hashDescriptor"]));
+                    }
+
+                    Assert.Contains(db.Commands, c => c.Contains("FROM [dbo].[documenti]") && c.Contains("WHERE [Extent1].[doc_cod] = @p__linq__0 -- p__linq__0=D1"));
+                    string update = db.Commands.Single(c => c.StartsWith("UPDATE"));
+                    Assert.StartsWith("UPDATE [dbo].[documenti]", update);
+                    Assert.Contains("SET [doc_fe_xml_stato] = @0", update);
+                    Assert.Contains("@0=" + (int)StatoFatturaElettronica.Trasmesso, update);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void Aruba_status_texts_map_to_the_model_states()
+        {
+            var aruba = (FeWsClientAruba)FormatterServices.GetUninitializedObject(typeof(FeWsClientAruba));
+            MethodInfo conversion = typeof(FeWsClientAruba).GetMethod("StatusConversion", BindingFlags.NonPublic | BindingFlags.Instance);
+            Func<string, StatoFatturaElettronica> map = s => (StatoFatturaElettronica)conversion.Invoke(aruba, new object[] { s });
+
+            Assert.Equal(StatoFatturaElettronica.Trasmesso, map("Presa in carico"));
+            Assert.Equal(StatoFatturaElettronica.AttesaNotificaSDI, map("Inviata"));
+            Assert.Equal(StatoFatturaElettronica.ScartatoSDI, map("Scartata"));
+            Assert.Equal(StatoFatturaElettronica.MancataConsegna, map("Non Consegnata"));
+            Assert.Equal(StatoFatturaElettronica.NonRecapitabile, map("Recapito Impossibile"));
+            Assert.Equal(StatoFatturaElettronica.Consegnato, map("Consegnata"));
+            Assert.Equal(StatoFatturaElettronica.AccettataDaAPP, map("Accettata"));
+            Assert.Equal(StatoFatturaElettronica.Rifiutato, map("Rifiutata"));
+            Assert.Equal(StatoFatturaElettronica.DecorrenzaTermini, map("Decorrenza Termini"));
+            Assert.Equal(StatoFatturaElettronica.EO, map("Errore Elaborazione"));
+            Assert.Equal(StatoFatturaElettronica.EO, map("consegnata"));
+        }
+    }
+}
