@@ -2,8 +2,9 @@ namespace WandModel
 {
     /// <summary>
     /// E-invoice state of a document (doc_fe_xml_stato, Documento.feXmlStato); 0 = no XML yet.
-    /// Each state carries both names in use: the PridaRo client's and the Aruba client's (upper
-    /// case). FeLib writes 1 (Generato/GENERATA) when it creates the XML.
+    /// Most states carry both names in use: the PridaRo client's and the Aruba client's (upper
+    /// case). AttesaFirma and AttesaConferma have the PridaRo name only, EO the Aruba name only.
+    /// FeLib writes 1 (Generato/GENERATA) when it creates the XML.
     /// </summary>
     public enum StatoFatturaElettronica
     {
@@ -36,9 +37,10 @@ namespace WandModel
     }
 
     /// <summary>
-    /// The feXmlStato values as FeApp names them. Initial and Generated are the states before
-    /// sending; the others are set outside the sending services (invoice or credit note sent,
-    /// accepted, not accepted, delivered), so no provider reports a change to them.
+    /// The feXmlStato values as FeApp names them. Initial and Generated are the model's states
+    /// before sending (0 and Generato). The model has no state for the other names and no client
+    /// writes them, so their values lie outside StatoFatturaElettronica; FeApp's status refresh,
+    /// which skips them, thus skips no state a client sets.
     /// </summary>
     public static class XmlState
     {

@@ -15,16 +15,14 @@ namespace WandModel
         }
 
         /// <summary>
-        /// The company using the program: the Carrozzeria row flagged AziendaThis. A row already
-        /// in the context is used first, otherwise it is read from the database; null when there
-        /// is none.
+        /// The company using the program: the Carrozzeria row flagged AziendaThis, read from the
+        /// database; null when there is none.
         /// </summary>
         public Carrozzeria ThisAzienda
         {
             get
             {
-                return Carrozzerie.Local.FirstOrDefault(c => c.AziendaThis == true)
-                    ?? Carrozzerie.FirstOrDefault(c => c.AziendaThis == true);
+                return Carrozzerie.Where(c => c.AziendaThis == true).FirstOrDefault();
             }
         }
 

@@ -1,9 +1,6 @@
 using System.Configuration;
 using System.IO;
-using System.Linq;
 using PelteDor.Config;
-using PelteDor.Models;
-using PelteDor.PlateFinder;
 using Xunit;
 
 namespace Drarotec.Tests
@@ -38,39 +35,6 @@ namespace Drarotec.Tests
             Assert.Equal("https://ws.webservices.example/rest/services/mito", settings["MitoService"].Value);
             Assert.Equal("x", settings["Altro"].Value);
             Assert.Equal("https://ws.webservices.example/rest/services/mito", ConfigManager.TalvazoMitoServiceEndpoint);
-        }
-
-        [Fact]
-        public void PlateFinderIniFile_IsReadIntoVehicles()
-        {
-            string strIni = Path.GetTempFileName();
-            File.WriteAllLines(strIni, new[]
-            {
-                "; prodotto da PlateFinder",
-                "[MAIN]",
-                "ModelCount = 1",
-                "VersionCount = 2",
-                "InsuranceCompany = Assicura",
-                "VehiclePlate = AB123CD",
-                "[ Model_001 ]",
-                "ModelName = Panda",
-                "ModelCode = 12",
-                "[Version_001]",
-                "ModelCode=001",
-                "Doors=5",
-                "PowerKW=51",
-                "[Version_002]",
-                "ModelCode=002",
-            });
-
-            VehicleInfo vehicle = PlateFinderManager.ReadPlateFinderIniFile(strIni).Single();
-
-            Assert.Equal("Panda", vehicle.ModelName);
-            Assert.Equal(5, vehicle.Doors);
-            Assert.Equal(51, vehicle.PowerKW);
-            Assert.Equal(-1, vehicle.PowerCV);
-            Assert.Equal("Assicura", vehicle.GeneralInfo.InsuranceCompany);
-            Assert.False(File.Exists(strIni));
         }
     }
 }

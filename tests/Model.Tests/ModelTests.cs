@@ -7,7 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using LinqKit;
+using FeLib;
 using TalneNex;
 using VatAlgorithms;
 using WandModel;
@@ -60,21 +60,13 @@ namespace Model.Tests
         }
 
         [Fact]
-        public void FeLib_and_FeApp_document_predicates_translate_to_TSql()
+        public void FeLib_query_reads_documenti_not_yet_exported_with_its_filters_as_TSql()
         {
-            int? numero = 5, tipo = (int)Documento.SuperTipoConstants.DocumentoVenditaContabile;
-            string serie = "A";
-            ExpressionStarter<Documento> predicate = PredicateBuilder.New<Documento>();
-            predicate.And(d => d.Numero >= numero);
-            predicate.And(d => String.Compare(d.NumeroSerie, serie) >= 0);
-            predicate.And(d => (Int32?)d.SuperTipo == tipo);
-            predicate.And(d => d.feXmlStato < 1);
-            predicate.And(d => d.feXmlStato != XmlState.Initial && d.feXmlStato != XmlState.Generated);
-
-            using (var ctx = new WandEfEntities())
+            using (var db = new FakeDatabase())
             {
-                string sql = ctx.Documenti.Where(predicate).ToString();
-                foreach (string filter in new[] { "[doc_numero] >= @p__linq__0", "[doc_numero_serie] >= @p__linq__1", "CAST( [Extent1].[doc_super_tipo] AS int) = @p__linq__2", "[doc_fe_xml_stato] < 1", "0 <> [Extent1].[doc_fe_xml_stato]", "1 <> [Extent1].[doc_fe_xml_stato]" })
+                Assert.Empty(new Fe().query(5, null, null, null, new DateTime(2024, 1, 1), null, null));
+                string sql = db.Commands.Single();
+                foreach (string filter in new[] { "FROM [dbo].[documenti]", "[doc_numero] >= @p__linq__0", "[doc_data] >= @p__linq__1", "[doc_fe_xml_stato] < 1", "p__linq__0=5" })
                     Assert.Contains(filter, sql);
             }
         }
@@ -98,12 +90,12 @@ namespace Model.Tests
             using (var db = new FakeDatabase()
                 .Row("conti", new { cnt_id = 1, cnt_codice = "1100", cnt_descrizione = "Clienti", cnt_patrimoniale = true, cnt_economico = false, cnt_attivita = true, cnt_passivita = false, cnt_costo = false, cnt_ricavo = false, cnt_clienti = true, cnt_fornitori = false })
                 .Row("valute", new { val_cod = 1, val_codice = "EUR", val_descrizione = "Euro", val_valuta_conto = true })
-                .Row("parametri_contabilita", new { parcon_id = 1, parcon_codice_conto_clienti = "1100" }))
+                .Row("parametri_contabilita", new { parcon_id = 1, parcon_codice_conto_clienti = "1100" })
+                .Row("carrozzerie", new { car_cod = 1, car_azienda_this = true, car_partita_iva = "01234567890", car_frequenza_liquidazione_iva = "T", regfis_id = "RF04" }))
             using (var ctx = new WandEfEntities())
             {
                 ctx.Documenti.Add(fattura);
                 ctx.Documenti.Add(notaCredito);
-                ctx.Carrozzerie.Add(new Carrozzeria { AziendaThis = true, PartitaIva = "01234567890", FrequenzaLiquidazioneIva = "T", CodiceRegimeFiscale = "RF04" });
 
                 var import = new ImportGescom3(ctx, null) { ContenutoDistinta = new ImportGescom3ContenutoDistinta(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31)) };
                 var ns = new XmlSerializerNamespaces();

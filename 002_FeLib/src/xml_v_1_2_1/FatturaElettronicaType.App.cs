@@ -6,14 +6,13 @@ using System.Xml.Serialization;
 namespace FeLib.xml_v_1_2_1
 {
     // Members the application adds to the schema classes: identifiers and states of FeEntities, the
-    // received file's name and date, and the names of the Anagrafica choice and the line numbers of
+    // received file's name, and the names of the Anagrafica choice and the line numbers of
     // DatiDocumentiCorrelati, which FeEntities stores in columns and rows of their own.
 
     public partial class FatturaElettronicaType
     {
         [XmlAttribute] public string SistemaEmittente { get; set; }
         [XmlIgnore] public string FileName { get; set; }
-        [XmlIgnore] public DateTime? receiptDate { get; set; }
         [XmlIgnore] public int Stato { get; set; }
         [XmlIgnore, NotMapped] public bool Selected { get; set; }
         [XmlIgnore, NotMapped] public FeList<FatturaElettronicaBodyType> IFatturaElettronicaBody => FatturaElettronicaBody;
