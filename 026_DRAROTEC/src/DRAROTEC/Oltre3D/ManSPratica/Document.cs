@@ -356,7 +356,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         private PreventivoJson getPreventivoJson()
         {
             PreventivoJson p = new PreventivoJson();
-            copy(p, this);
+            copy(this, p);
             return p;
         }
 
@@ -373,7 +373,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
 
 namespace DRAROTEC.Oltre3D.ManSPratica
 {
-    public class Consuntivo : DocumentoDoc, IConsuntivo
+    public partial class Consuntivo : DocumentoDoc, IConsuntivo
     {
         public unsafe Consuntivo()
         {

@@ -310,8 +310,8 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         #region Internal methods
 
         /// <summary>
-        /// The cast requires a grouped item; any other IVoceDoc raises InvalidCastException and
-        /// returns false with no native delete.
+        /// The item deletes its own native lines (a group its children); an IVoceDoc that is not a
+        /// VoceDoc raises InvalidCastException and returns false with no native delete.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         protected virtual unsafe bool DeleteNativeVoce(IVoceDoc voce, [MarshalAs(UnmanagedType.U1)] bool CalcolaDocumento)
@@ -323,7 +323,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
                 {
                     // The native recalculation is turned off here and done at most once below,
                     // through Calcola, when requested.
-                    retVal = ((VoceGroupFaseVerniciatura)voce).DeleteNativeVoce(m_pNativeDocument, false);
+                    retVal = ((VoceDoc)voce).DeleteNativeVoce(m_pNativeDocument, false);
                     if (CalcolaDocumento)
                         Calcola();
                 }
@@ -953,7 +953,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         /// Each phase gets the next free cycle number, starting at max plus 1, and one item per
         /// resource, all priced at the resource price and set to the ordinary VAT code.
         /// </summary>
-        public virtual void AddFasiVerniciatura(List<IPaintingPhase> Fasi, List<IPaintingPhaseResource> Risorse)
+        public virtual unsafe void AddFasiVerniciatura(List<IPaintingPhase> Fasi, List<IPaintingPhaseResource> Risorse)
         {
             int nextFaseCicloVerniciaturaN = MaxFaseCicloVerniciaturaN;
             VoceGroupFaseVerniciatura voceGroup = null;
@@ -973,7 +973,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
 
                 foreach (IPaintingPhaseResource ris in Risorse)
                 {
-                    VoceFaseVerniciatura voceFaseVerniciatura = new VoceFaseVerniciatura((IDocumentoDoc)this);
+                    VoceFaseVerniciatura voceFaseVerniciatura = new VoceFaseVerniciatura(CVoceDoc.New(), (IDocumentoDoc)this);
                     voceFaseVerniciatura.Descrizione = painting.Descr;
                     voceFaseVerniciatura.FaseVerniciaturaId = painting.Id;
                     voceFaseVerniciatura.FaseCicloVerniciaturaN = nextFaseCicloVerniciaturaN;
