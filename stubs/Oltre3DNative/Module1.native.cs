@@ -29,7 +29,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ezt(CDocumentoDoc* d) => d->escludiLA != 0;
 
-    internal static unsafe CIva* ezw(CDocumentoDoc* d) => EngineTables.FindIva(CVoceDoc.EngineTablesIvaOrdinaria);
+    internal static unsafe CIva* ezw(CDocumentoDoc* d) => EngineTables.FindIva(EngineTables.IvaOrdinaria);
 
     /// <summary>True when a catalogue spare-part line of the document has the part's code.</summary>
     [return: MarshalAs(UnmanagedType.U1)]

@@ -106,6 +106,7 @@ namespace Oltre3DNative
     {
         private static CIva* aliquote;
         internal const int NumAliquote = 4;
+        internal const int IvaOrdinaria = 1;
 
         internal static readonly string[] Pannelli =
         {
@@ -336,11 +337,9 @@ public unsafe struct CVoceDoc
     {
         CVoceDoc* v = Oltre3DNative.NativeMemory.New<CVoceDoc>();
         v->voce.qta = 1;
-        v->voce.ivaCod = EngineTablesIvaOrdinaria;
+        v->voce.ivaCod = Oltre3DNative.EngineTables.IvaOrdinaria;
         return v;
     }
-
-    internal const int EngineTablesIvaOrdinaria = 1;
 
     /// <summary>Copy of a line's data into a new detached line.</summary>
     internal static CVoceDoc* Copy(CVoceDoc* source)
