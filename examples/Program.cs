@@ -28,6 +28,7 @@ namespace Examples
                     case "peltedor-foto": return PelteDorCommands.Foto(args);
                     case "fe-read": return FeCommands.Read(args);
                     case "fe-validate": return FeCommands.Validate(args);
+                    case "tip": return TipCommands.Tip(args);
                     default:
                         Console.WriteLine("Uso: Examples.exe <comando> [argomenti]");
                         Console.WriteLine("  ftp-list <host[:porta]> <utente> <password> <cartella remota>");
