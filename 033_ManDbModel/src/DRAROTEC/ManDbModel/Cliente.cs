@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 
 namespace DRAROTEC.ManDbModel
@@ -15,6 +16,26 @@ namespace DRAROTEC.ManDbModel
         unsafe public CCliente* m_pNativeCliente;
         PropertyChangedEventHandler PropertyChangedEvent;
         EntityStates entityState;
+        unsafe public Cliente()
+        {
+            // This size must equal the size passed to Delete in the catch block.
+            m_pNativeCliente = ((CCliente*)NativeHeap.New((uint)sizeof(CCliente)));
+            // If Construct throws, the block is freed and the exception rethrown, so no native
+            // memory is leaked.
+            try
+            {
+                if (m_pNativeCliente != null)
+                    m_pNativeCliente = m_pNativeCliente->Construct();
+            }
+            catch
+            {
+                NativeHeap.Delete((void*)m_pNativeCliente, (uint)sizeof(CCliente));
+                throw;
+            }
+            // Starts as Added, so later setter calls leave it Added rather than Modified.
+            EntityState = EntityStates.Added;
+            GC.KeepAlive(this);
+        }
 
         unsafe public short RecIva
         {
@@ -272,12 +293,48 @@ namespace DRAROTEC.ManDbModel
             }
         }
 
-        public void SaveChanges(String StrConn)
+        /// <summary>
+        /// Writes a Modified record back to its row of clienti (the row Load read); then the record
+        /// is Unchanged. Other states write nothing.
+        /// </summary>
+        unsafe public void SaveChanges(String StrConn)
         {
+            if (EntityState != EntityStates.Modified) return;
+            using (SqlConnection cn = new SqlConnection(StrConn))
+            using (SqlCommand cmd = new SqlCommand("UPDATE clienti SET cli_rec_iva = @cli_rec_iva, cli_persona_fisica = @cli_persona_fisica, cli_valnovikto_o_controparte = @cli_valnovikto_o_controparte, pag_cod = @pag_cod, ban_cod = @ban_cod, prof_cod = @prof_cod WHERE cli_id = @cli_id", cn))
+            {
+                cmd.Parameters.AddWithValue("@cli_rec_iva", RecIva);
+                cmd.Parameters.AddWithValue("@cli_persona_fisica", PersonaFisica);
+                cmd.Parameters.AddWithValue("@cli_valnovikto_o_controparte", ValnoviktoOControparte);
+                cmd.Parameters.AddWithValue("@pag_cod", PagCod);
+                cmd.Parameters.AddWithValue("@ban_cod", BanCod);
+                cmd.Parameters.AddWithValue("@prof_cod", ProfCod);
+                cmd.Parameters.AddWithValue("@cli_id", m_pNativeCliente->CliId);
+                cn.Open();
+                cmd.ExecuteNonQuery();
+            }
+            EntityState = EntityStates.Unchanged;
         }
 
-        public void Load(int LegCod, String DatabaseConnString)
+        /// <summary>
+        /// Reads the row of clienti with cli_id LegCod into the native record, which is then
+        /// Unchanged; with no such row the record stays as it was.
+        /// </summary>
+        unsafe public void Load(int LegCod, String DatabaseConnString)
         {
+            using (SqlConnection cn = new SqlConnection(DatabaseConnString))
+            using (SqlCommand cmd = new SqlCommand("SELECT ISNULL(cli_rec_iva, 0), cli_persona_fisica, CASE cli_sesso WHEN 'M' THEN 1 WHEN 'F' THEN 2 ELSE 0 END, ISNULL(cli_valnovikto_o_controparte, 0), ISNULL(pag_cod, 0), ISNULL(ban_cod, 0), ISNULL(prof_cod, 0) FROM clienti WHERE cli_id = @cli_id", cn))
+            {
+                cmd.Parameters.AddWithValue("@cli_id", LegCod);
+                cn.Open();
+                using (SqlDataReader r = cmd.ExecuteReader())
+                {
+                    if (!r.Read()) return;
+                    *m_pNativeCliente = new CCliente { CliId = LegCod, RecIva = r.GetInt16(0), PersonaFisica = (byte)(r.GetBoolean(1) ? 1 : 0), Genere = (Genere)r.GetInt32(2),
+                        ValnoviktoOControparte = r.GetByte(3), PagCod = r.GetInt32(4), BanCod = r.GetInt32(5), ProfCod = r.GetInt32(6) };
+                }
+            }
+            EntityState = EntityStates.Unchanged;
         }
 
         /// <summary>
