@@ -4,8 +4,10 @@
 #   POST /rest/auth {company, username, password} -> 200 {success, access_token} for a known user,
 #        401 for a wrong password, 201 (user registered, ticket opened) for an unknown user name;
 #   GET  /rest/services/mito (Bearer token) -> the user's service level as text, "-1" = not enabled;
-#   POST /rest/services/mito/livello {username, livello} -> grants a level (stand-in only: the real
-#        levels are set by the service's operators). No level is granted at start.
+#   POST /rest/services/mito/livello {username, livello} -> grants a level. FOR TESTS ONLY: the level is a
+#        paid subscription that 015 checks before its paid services (photos need level 1, plate finder 1-5);
+#        the real levels are set by the service's operators, and only a test's own call may grant one here.
+#        No level is granted at start.
 # Start: python3 stubs/PelteDorServer/peltedor_server.py [PORT]   (127.0.0.1, default 5104)
 import json, secrets, sys
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer

@@ -41,10 +41,10 @@ namespace DRAROTEC.OPACGalnoren.Data
             get { return this.m_strHostName; }
             set
             {
-                // Every setter overwrites IsModified with whether this assignment changed the
-                // value. Assigning an unchanged value therefore clears a flag set by an earlier
-                // change, and IsModified is notified either way.
-                this.IsModified = (m_strHostName != value);
+                // Every setter adds to IsModified whether this assignment changed the value, so an
+                // unchanged value pushed after a changed one keeps the flag set. IsModified is
+                // notified either way.
+                this.IsModified |= (m_strHostName != value);
                 if (this.IsModified)
                 {
                     m_strHostName = value;
@@ -59,7 +59,7 @@ namespace DRAROTEC.OPACGalnoren.Data
             get { return m_strFolderPath; }
             set
             {
-                this.IsModified = (this.m_strFolderPath != value);
+                this.IsModified |= (this.m_strFolderPath != value);
                 if (this.IsModified)
                 {
                     this.m_strFolderPath = value;
@@ -80,7 +80,7 @@ namespace DRAROTEC.OPACGalnoren.Data
             get { return m_strUserName; }
             set
             {
-                this.IsModified = (this.m_strUserName != value);
+                this.IsModified |= (this.m_strUserName != value);
                 if (this.IsModified)
                 {
                     this.m_strUserName = value;
@@ -98,7 +98,7 @@ namespace DRAROTEC.OPACGalnoren.Data
             get { return m_strPassword; }
             set
             {
-                this.IsModified = (this.m_strPassword != value);
+                this.IsModified |= (this.m_strPassword != value);
                 if (this.IsModified)
                 {
                     this.m_strPassword = value;
