@@ -12,13 +12,15 @@ namespace Model.Tests
     /// <summary>
     /// A small HTTP server on 127.0.0.1 (free port) for the e-invoice clients: it records each
     /// request and answers a SOAP call to the PridaRo hub with the fatelwV2Return the test gives
-    /// for the operation, and the Aruba sign-in with a token.
+    /// for the operation, the Aruba sign-in with a token and Aruba's /services calls with the JSON
+    /// the test gives for the path and query.
     /// </summary>
     sealed class TestHub : IDisposable
     {
         public readonly string Url;
         public readonly List<KeyValuePair<string, string>> Requests = new List<KeyValuePair<string, string>>();
         public Func<string, string> HubResponse = op => "";
+        public Func<string, string> ArubaResponse = pathAndQuery => "";
         readonly HttpListener listener = new HttpListener();
 
         public TestHub()
@@ -46,6 +48,11 @@ namespace Model.Tests
                     {
                         c.Response.ContentType = "application/json";
                         reply = "{\"access_token\":\"A1\",\"token_type\":\"bearer\",\"expires_in\":1800,\"refresh_token\":\"R1\"}";
+                    }
+                    else if (c.Request.Url.AbsolutePath.StartsWith("/services/"))
+                    {
+                        c.Response.ContentType = "application/json";
+                        reply = ArubaResponse(c.Request.Url.PathAndQuery);
                     }
                     else
                     {

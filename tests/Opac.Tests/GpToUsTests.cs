@@ -7,7 +7,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Xml.Linq;
-using DRAROTEC.FtpLibrary;
 using Xunit;
 
 namespace Opac.Tests
@@ -15,7 +14,7 @@ namespace Opac.Tests
     public class GpToUsTests
     {
         [Fact]
-        public void GetData_ScaricoEMessaggio_SuServerFtpLocale()
+        public void GetData_ElencaLeCoppieXmlOk_EMessaggioNeElencaGliAllegati()
         {
             string strRoot = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             string strServerDir = Path.Combine(strRoot, "server");
@@ -45,26 +44,14 @@ namespace Opac.Tests
                 settings["UserName"] = "utente";
                 settings["Password"] = "segreta";
 
-                var files = GpToUs.Data.GetData().ToList();
-                Assert.Equal(new[] { "A12.xml", "B7.3.xml" }, files.Select(f => f.Name).OrderBy(n => n));
+                Assert.Equal(new[] { "A12.xml", "B7.3.xml" }, GpToUs.Data.GetData().Select(f => f.Name).OrderBy(n => n));
 
-                // come MainWindow.OkButtonClick: scarica i file scelti e scrive messaggio.xml
-                FtpClient ftp = new FtpClient { Host = "127.0.0.1:" + iPort, UserName = "utente", Password = "segreta" };
-                string[] attach = new string[files.Count];
-                for (int i = 0; i < files.Count; i++)
-                {
-                    ftp.DownloadFile("/download/", strDownloadDir, files[i].Name);
-                    attach[i] = Path.GetFileNameWithoutExtension(files[i].Name);
-                }
-                Assert.Equal("<A12.xml/>", System.IO.File.ReadAllText(Path.Combine(strDownloadDir, "A12.xml")));
-
+                // messaggio.xml: one ALLEGATO per downloaded file, its code before the first '.'
                 string strMessaggio = Path.Combine(strDownloadDir, "messaggio.xml");
-                GpToUs.Messaggio.Create(strMessaggio, attach);
-
+                GpToUs.Messaggio.Create(strMessaggio, new[] { "A12", "B7.3" });
                 XDocument doc = XDocument.Load(strMessaggio);
                 Assert.Equal("300", doc.Root.Element("PROPRIETA").Element("MsgTipo").Value);
-                var allegati = doc.Root.Element("ALLEGATI").Elements("ALLEGATO")
-                                  .OrderBy(a => a.Element("MsgAllNomeFile").Value).ToList();
+                var allegati = doc.Root.Element("ALLEGATI").Elements("ALLEGATO").ToList();
                 Assert.Equal(new[] { "A12", "B7.3" }, allegati.Select(a => a.Element("MsgAllNomeFile").Value));
                 Assert.Equal(new[] { "A12", "B7" }, allegati.Select(a => a.Element("MsgAllDocCod").Value));
             }

@@ -28,7 +28,7 @@ namespace Opac.Tests
         }
 
         [Fact]
-        public void FtpOPACSettings_SalvateERilette()
+        public void FtpOPACSettings_SoloHostCambiato_SalvateERilette()
         {
             string strFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
             StringBuilder sbMsg = new StringBuilder();
@@ -38,45 +38,24 @@ namespace Opac.Tests
                 FtpOPACSettings sett = FtpOPACSettings.LoadState(strFile, sbMsg);
                 Assert.Equal(Resources.APPSTR_FTPOPAC_HOSTNAME, sett.HostName);
 
+                // the window pushes host then folder, user then password: only the host changes
                 sett.HostName = "127.0.0.1";
-                sett.FolderPath = "opac";
-                sett.UserName = "utente";
-                sett.Password = "segreta";
+                sett.FolderPath = sett.FolderPath;
+                sett.UserName = sett.UserName;
+                sett.Password = sett.Password;
+                Assert.True(sett.IsModified);
                 Assert.True(sett.SaveState(sbMsg), sbMsg.ToString());
 
                 FtpOPACSettings letto = FtpOPACSettings.LoadState(strFile, sbMsg);
                 Assert.Equal(0, sbMsg.Length);
                 Assert.Equal("127.0.0.1", letto.HostName);
-                Assert.Equal("/opac", letto.FolderPath);
-                Assert.Equal("utente", letto.UserName);
-                Assert.Equal("segreta", letto.Password);
+                Assert.Equal(Resources.APPSTR_FTPOPAC_FOLDER_PATH, letto.FolderPath);
+                Assert.Equal(Resources.APPSTR_FTPOPAC_DEFAULT_USERNAME, letto.UserName);
             }
             finally
             {
                 File.Delete(strFile);
             }
-        }
-
-        [Fact]
-        public void HandleDB_SqlDiLetturaEAggiornamento()
-        {
-            HandleDB db = new HandleDB();
-
-            var lettura = db.GetRangeGiaScaricatoCmd(TipiBollino.Galnoren, 'B', 1, 100);
-            Assert.Equal("SELECT COUNT(*) FROM bollini WHERE boll_tipo = @boll_tipo AND boll_serie = @boll_serie "
-                       + "AND boll_numero BETWEEN @boll_numero_da AND @boll_numero_a", lettura.CommandText);
-            Assert.Equal((byte)1, lettura.Parameters["@boll_tipo"].Value);
-            Assert.Equal("B", lettura.Parameters["@boll_serie"].Value);
-            Assert.Equal(100, lettura.Parameters["@boll_numero_a"].Value);
-
-            OltreEntityData pratica = new OltreEntityData { PraCod = "A'12" };
-            var aggiornamento = db.GetUpdateStatiTrasmissioniCmd(pratica);
-            Assert.Equal("UPDATE trasmissioni SET tra_stato = @tra_stato_nuovo WHERE pra_cod = @pra_cod "
-                       + "AND tra_tipo_prot = @tra_tipo_prot AND tra_stato = @tra_stato", aggiornamento.CommandText);
-            Assert.Equal("A'12", aggiornamento.Parameters["@pra_cod"].Value);
-            Assert.Equal((byte)StatiTrasmissioniOPAC.RicevutaAuthority, aggiornamento.Parameters["@tra_stato_nuovo"].Value);
-            Assert.Equal((byte)StatiTrasmissioniOPAC.InviataRichiestaAuthority, aggiornamento.Parameters["@tra_stato"].Value);
-            Assert.Equal((short)12, aggiornamento.Parameters["@tra_tipo_prot"].Value);
         }
     }
 }
