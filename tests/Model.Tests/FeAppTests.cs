@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Transactions;
 using FeLib;
 using FeLib.xml_v_1_2_1;
@@ -60,6 +61,64 @@ namespace Model.Tests
 
                     Assert.Contains(db.Commands, c => c.StartsWith("UPDATE [dbo].[documenti]") && c.Contains("@0=1") && c.Contains(files[0]));
                     Assert.Contains(db.Commands, c => c.StartsWith("UPDATE [dbo].[progressivi]") && c.Contains("=42"));
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void Refresh_saves_the_state_each_provider_reports_for_the_document()
+        {
+            using (var hub = new TestHub())
+            {
+                hub.HubResponse = op => op == "getState" ? "<documenti><documento id=\"D1\"><stato>CO</stato></documento></documenti>" : "";
+                hub.ArubaResponse = path => path == "/services/invoice/out/getByFilename?filename=IT01234567890_00016.xml"
+                    ? "{\"filename\":\"IT01234567890_00016.xml\",\"invoices\":[{\"invoiceDate\":\"\\/Date(1710460800000)\\/\",\"number\":\"5/A\",\"status\":\"Rifiutata\"}]}" : "";
+                foreach (var provider in new[] { new { tipo = TipoInvioFE.tipoInvioPridaRoCod, stato = StatoFatturaElettronica.Consegnato }, new { tipo = TipoInvioFE.tipoInvioFullPackCod, stato = StatoFatturaElettronica.RIFIUTATA } })
+                {
+                    using (var db = new FakeDatabase()
+                        .Row("parametri_fatturazione_elettronica", Parametri(provider.tipo, hub.Url))
+                        .Row("documenti", new { doc_cod = "D1", doc_numero = 5, doc_numero_serie = "A", doc_data = new DateTime(2024, 3, 15), doc_fe_xml_stato = (int)StatoFatturaElettronica.Trasmesso, doc_fe_xml_filename = "/fe/IT01234567890_00016.xml" }))
+                    using (new TransactionScope())
+                    {
+                        Assert.True(Factory.MakeFeWebServiceClient().refreshDocumentsStatus(new List<string> { "D1" }));
+                        string update = db.Commands.Single(c => c.StartsWith("UPDATE"));
+                        Assert.Contains("SET [doc_fe_xml_stato] = @0", update);
+                        Assert.Contains("@0=" + (int)provider.stato, update);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void Aruba_send_uploads_the_file_renames_it_as_answered_and_saves_INVIATA()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string xml = Path.Combine(dir, "IT01234567890_00016.xml");
+            File.WriteAllText(xml, "<FatturaElettronica versione=\"FPR12\" />");
+            try
+            {
+                using (var hub = new TestHub())
+                using (var db = new FakeDatabase()
+                    .Row("parametri_fatturazione_elettronica", Parametri(TipoInvioFE.tipoInvioFullPackCod, hub.Url))
+                    .Row("documenti", new { doc_cod = "D1", doc_numero = 5, doc_fe_xml_stato = (int)StatoFatturaElettronica.GENERATA, doc_fe_xml_filename = xml }))
+                {
+                    hub.ArubaResponse = path => path == "/services/invoice/upload" ? "{\"errorCode\":\"0000\",\"errorDescription\":\"\",\"uploadFileName\":\"IT01234567890_00016.xml.p7m\"}" : "";
+
+                    using (new TransactionScope())
+                        Assert.True(Factory.MakeFeWebServiceClient().sendDocuments(new List<string> { "D1" }));
+
+                    var upload = hub.Requests.Single(r => r.Key == "/services/invoice/upload");
+                    Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("<FatturaElettronica versione=\"FPR12\" />")), upload.Value);
+                    Assert.False(File.Exists(xml));
+                    Assert.True(File.Exists(xml + ".p7m"));
+                    string update = db.Commands.Single(c => c.StartsWith("UPDATE"));
+                    Assert.Contains("@0=" + (int)StatoFatturaElettronica.INVIATA, update);
+                    Assert.Contains(xml + ".p7m", update);
                 }
             }
             finally

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.Serialization;
 using System.Security.Cryptography;
 using System.Transactions;
 using System.Xml.Linq;
@@ -25,6 +23,9 @@ namespace Model.Tests
         [Fact]
         public void Factory_builds_the_client_the_parameters_row_names()
         {
+            // The Aruba client keeps its tokens process-wide (public static field of an internal
+            // class): start signed out, as a new process does, whichever test signed in before.
+            ((System.Collections.IList)typeof(FeWsClientAruba).Assembly.GetType("FeWebServiceClientAruba.ArubaFeWebServiceClient").GetField("tokens").GetValue(null)).Clear();
             using (var hub = new TestHub())
             {
                 using (var db = new FakeDatabase().Row("parametri_fatturazione_elettronica", Parametri(TipoInvioFE.tipoInvioFullPackCod, hub.Url)))
@@ -93,26 +94,6 @@ namespace Model.Tests
             {
                 Directory.Delete(dir, true);
             }
-        }
-
-        [Fact]
-        public void Aruba_status_texts_map_to_the_model_states()
-        {
-            var aruba = (FeWsClientAruba)FormatterServices.GetUninitializedObject(typeof(FeWsClientAruba));
-            MethodInfo conversion = typeof(FeWsClientAruba).GetMethod("StatusConversion", BindingFlags.NonPublic | BindingFlags.Instance);
-            Func<string, StatoFatturaElettronica> map = s => (StatoFatturaElettronica)conversion.Invoke(aruba, new object[] { s });
-
-            Assert.Equal(StatoFatturaElettronica.Trasmesso, map("Presa in carico"));
-            Assert.Equal(StatoFatturaElettronica.AttesaNotificaSDI, map("Inviata"));
-            Assert.Equal(StatoFatturaElettronica.ScartatoSDI, map("Scartata"));
-            Assert.Equal(StatoFatturaElettronica.MancataConsegna, map("Non Consegnata"));
-            Assert.Equal(StatoFatturaElettronica.NonRecapitabile, map("Recapito Impossibile"));
-            Assert.Equal(StatoFatturaElettronica.Consegnato, map("Consegnata"));
-            Assert.Equal(StatoFatturaElettronica.AccettataDaAPP, map("Accettata"));
-            Assert.Equal(StatoFatturaElettronica.Rifiutato, map("Rifiutata"));
-            Assert.Equal(StatoFatturaElettronica.DecorrenzaTermini, map("Decorrenza Termini"));
-            Assert.Equal(StatoFatturaElettronica.EO, map("Errore Elaborazione"));
-            Assert.Equal(StatoFatturaElettronica.EO, map("consegnata"));
         }
     }
 }

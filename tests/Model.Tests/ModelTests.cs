@@ -72,6 +72,36 @@ namespace Model.Tests
         }
 
         [Fact]
+        public void TalneNexExporter_Export_loads_the_documents_and_writes_the_ImportGescom3_file()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                using (new FakeDatabase()
+                    .Row("documenti", new { doc_cod = "D1", pra_cod = "P1", doc_numero = 5, doc_numero_serie = "", doc_data = new DateTime(2024, 3, 15), doc_super_tipo = (short)3, doc_totale = 122m, doc_fe_xml_stato = 0,
+                                            vei_cod = "V1", cli_cod = "C1", cli_id = 11, cli_nome = "Rossi Srl", cli_partita_iva = "01111111111", cli_persona_fisica = false, cli_codice_conto = "1101" })
+                    .Row("totali_categoria_x_iva", new { doc_cod = "D1", cat_cod = 1, iva_cod = 22, totcativa_aliquota = 22m, totcativa_imponibile = 100m, totcativa_imposta = 22m, totcativa_totale = 122m })
+                    .Row("categorie", new { cat_cod = 1, cat_codice_conto = "5810" })
+                    .Row("aliquote_iva", new { iva_cod = 22, iva_codice = "22", iva_descrizione = "Iva 22%", iva_aliquota = 22m, tipiva_id = (int)TipoIva.TipoIvaEnum.Imponibile })
+                    .Row("carrozzerie", new { car_cod = 1, car_azienda_this = true, car_partita_iva = "01234567890", car_frequenza_liquidazione_iva = "T", regfis_id = "RF04" }))
+                {
+                    new TalneNexExporter(null).Export(null, null, new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), null, file);
+                }
+
+                XElement root = XElement.Load(file);
+                Assert.Equal("01234567890", (string)root.Element("DistintaInvio").Attribute("PartitaIVAAzienda"));
+                Assert.Equal("11|Rossi Srl", string.Join("|", root.Elements("ClientiFornitori").Select(c => c.Attribute("CodiceEsterno").Value + "|" + c.Attribute("RagioneSociale").Value)));
+                XElement movimento = root.Elements("MovimentiContabiliIVA").Single();
+                Assert.Equal("V|5|122|D|1101", string.Join("|", new[] { "TipoRegistroIVA", "NumeroRegistrazione", "TotaleDocumento", "SegnoContTestata", "ContoCliFor" }.Select(a => movimento.Attribute(a).Value)));
+                Assert.Equal("5810|22|100|22|A", string.Join("|", new[] { "CodiceConto", "CodIvaOrigine", "ImponibileUDC", "ImpostaUDC", "SegnoContabile" }.Select(a => movimento.Element("RigheCorpo").Attribute(a).Value)));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void Export_of_attached_documents_writes_ImportGescom3_xml_with_totals_VAT_lines_and_customers()
         {
             var iva22 = new AliquotaIva { IvaCod = 22, Codice = "22", Descrizione = "Iva 22%", Aliquota = 22, TipoIvaId = (int)TipoIva.TipoIvaEnum.Imponibile };
