@@ -8,8 +8,8 @@ namespace DRAROTEC.Common
     public static class ErrorsUtility
     {
         /// <summary>
-        /// Messaggio per l'utente: il testo, il dettaglio e il punto del codice, su righe distinte
-        /// (le parti vuote si saltano).
+        /// Message for the user: the text, the detail and the code location, on separate lines
+        /// (empty parts are skipped).
         /// </summary>
         public static string FormatMessageError(string strMessage, string strDetails, string strWhere)
         {
@@ -29,7 +29,7 @@ namespace DRAROTEC.Common
         }
 
         /// <summary>
-        /// Tipo, messaggio e stack dell'eccezione e di tutte le sue InnerException.
+        /// Type, message and stack of the exception and of all its InnerExceptions.
         /// </summary>
         public static StringBuilder ExceptionDescriptionStack(Exception exc)
         {
@@ -50,7 +50,7 @@ namespace DRAROTEC.Common
         }
 
         /// <summary>
-        /// Il punto del codice da cui è chiamato: "metodo (file:riga)".
+        /// The code location it is called from: "method (file:line)".
         /// </summary>
         public static string Here([CallerMemberName] string strMember = "", [CallerFilePath] string strFile = "", [CallerLineNumber] int iLine = 0)
         {

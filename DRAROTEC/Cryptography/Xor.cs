@@ -4,8 +4,8 @@ using System.Text;
 namespace DRAROTEC.Cryptography
 {
     /// <summary>
-    /// Codifica XOR con cui i programmi DRAROTEC si passano una password sulla riga di comando:
-    /// i byte del testo (code page predefinita) in XOR con la chiave ASCII ripetuta, poi base64.
+    /// XOR encoding with which the DRAROTEC programs pass each other a password on the command line:
+    /// the text's bytes (default code page) XORed with the repeated ASCII key, then base64.
     /// </summary>
     public static class Xor
     {

@@ -8,8 +8,8 @@ using System.Text;
 namespace DRAROTEC.Data
 {
     /// <summary>
-    /// Estensioni per l'accesso ai dati. ToNormalizedPlate, ToSqlString, ToSql e SplitBy sono quelli di
-    /// PelteDor.Data.DataExtensionMethods (015), spostati qui per unire le due classi.
+    /// Data access extensions. ToNormalizedPlate, ToSqlString, ToSql and SplitBy are those of
+    /// PelteDor.Data.DataExtensionMethods (015), moved here to join the two classes.
     /// </summary>
     public static class DataExtensionMethods
     {
@@ -92,8 +92,8 @@ namespace DRAROTEC.Data
         }
 
         /// <summary>
-        /// Al più <paramref name="maxLength"/> caratteri: "0123456789012345".Truncate(12) dà
-        /// "012345678901". Null resta null.
+        /// At most <paramref name="maxLength"/> characters: "0123456789012345".Truncate(12) gives
+        /// "012345678901". Null stays null.
         /// </summary>
         public static string Truncate(this string str, int maxLength)
         {
@@ -105,10 +105,10 @@ namespace DRAROTEC.Data
         }
 
         /// <summary>
-        /// Vero se il reader ha la colonna <paramref name="strColumnName"/> (nome senza distinzione
-        /// di maiuscole), con la sua posizione in <paramref name="iOrdinal"/> (-1 se manca). Con
-        /// <paramref name="bCheckDBNull"/> una colonna che nella riga corrente vale DBNull non è
-        /// valida.
+        /// True if the reader has the column <paramref name="strColumnName"/> (name compared
+        /// case-insensitively), with its position in <paramref name="iOrdinal"/> (-1 when missing). With
+        /// <paramref name="bCheckDBNull"/> a column that is DBNull in the current row is not
+        /// valid.
         /// </summary>
         public static bool IsValidColumn(this DbDataReader reader, string strColumnName, out int iOrdinal, bool bCheckDBNull = default)
         {
@@ -131,8 +131,8 @@ namespace DRAROTEC.Data
         }
 
         /// <summary>
-        /// Formato immagine come lo registra il prodotto: l'estensione senza punto, in maiuscolo,
-        /// con le varianti JPEG riunite in "JPG" e TIFF in "TIF" (".jpeg" dà "JPG").
+        /// Image format as the product records it: the extension without the dot, upper-case,
+        /// with the JPEG variants joined as "JPG" and TIFF as "TIF" (".jpeg" gives "JPG").
         /// </summary>
         public static string ToDrarotecImageFormat(this string strExtension)
         {
@@ -167,7 +167,7 @@ namespace DRAROTEC.Data
         }
 
         /// <summary>
-        /// Valore letto dal database: DBNull (o null) dà il default del tipo.
+        /// Value read from the database: DBNull (or null) gives the type's default.
         /// </summary>
         public static T ConvertFromDBVal<T>(this object obj)
         {
@@ -179,8 +179,8 @@ namespace DRAROTEC.Data
         }
 
         /// <summary>
-        /// Stringa di connessione per SqlClient da una stringa anche in stile OLE DB (per esempio
-        /// "Provider=SQLOLEDB;Data Source=srv;..."): restano solo le chiavi che SqlClient conosce.
+        /// SqlClient connection string from one that may be in OLE DB style (for example
+        /// "Provider=SQLOLEDB;Data Source=srv;..."): only the keys SqlClient knows are kept.
         /// </summary>
         public static string ToSqlClientConnectionString(this string strConnectionString)
         {

@@ -1,8 +1,8 @@
 namespace DRAROTEC.Data
 {
     /// <summary>
-    /// Tipo di dato della sorgente di un campo, per le regole di validazione (IntU intero senza
-    /// segno, IntS intero con segno).
+    /// Data type of a field's source, for the validation rules (IntU unsigned integer, IntS
+    /// signed integer).
     /// </summary>
     public enum DataSourceTypes
     {

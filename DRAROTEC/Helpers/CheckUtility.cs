@@ -5,7 +5,7 @@ namespace DRAROTEC.Helpers
     public static class CheckUtility
     {
         /// <summary>
-        /// Vero se il testo è un numero ("3", "-2", "1,5" con la cultura corrente).
+        /// True if the text is a number ("3", "-2", "1,5" with the current culture).
         /// </summary>
         public static bool IsNumeric(string strValue)
         {

@@ -6,9 +6,9 @@ using System.Linq;
 namespace DRAROTEC.Helpers
 {
     /// <summary>
-    /// File .ini letto in memoria: sezioni "[ nome ]" e righe "chiave = valore" (spazi ai lati
-    /// tolti; righe vuote e commenti ';' saltati). Sezioni e chiavi si cercano senza distinzione
-    /// di maiuscole, come fa Windows.
+    /// An .ini file read into memory: sections "[ name ]" and lines "key = value" (spaces around
+    /// trimmed; empty lines and ';' comments skipped). Sections and keys are looked up
+    /// case-insensitively, as Windows does.
     /// </summary>
     public class IniFile
     {
@@ -53,7 +53,7 @@ namespace DRAROTEC.Helpers
         }
 
         /// <summary>
-        /// Le impostazioni della sezione nell'ordine del file; null se la sezione manca.
+        /// The section's settings in file order; null when the section is missing.
         /// </summary>
         public IEnumerable<IniSetting> GetSectionSettings(string strSection)
         {
@@ -61,7 +61,7 @@ namespace DRAROTEC.Helpers
         }
 
         /// <summary>
-        /// Il valore della chiave nella sezione; null se la sezione o la chiave mancano.
+        /// The key's value in the section; null when the section or the key is missing.
         /// </summary>
         public string GetSetting(string strSection, string strKey)
         {

@@ -1,7 +1,7 @@
 namespace DRAROTEC.Helpers
 {
     /// <summary>
-    /// Una riga "chiave = valore" di un <see cref="IniFile"/>.
+    /// One "key = value" line of an <see cref="IniFile"/>.
     /// </summary>
     public class IniSetting
     {

@@ -12,15 +12,15 @@ using Xceed.Wpf.DataGrid.Settings;
 namespace DRAROTEC.Windows
 {
     /// <summary>
-    /// Estensioni della griglia Xceed: impostazioni dell'utente (colonne, ordinamento) salvate in un
-    /// file XML e tooltip delle righe.
+    /// Extensions of the Xceed grid: the user's settings (columns, sorting) saved in an XML file,
+    /// and the rows' tooltips.
     /// </summary>
     public static class DataGridControlExtensionMethods
     {
         private static readonly XmlSerializer s_SettingsSerializer = new XmlSerializer(typeof(SettingsRepository));
 
         /// <summary>
-        /// Spegne il tooltip di tutte le righe della griglia che stanno nella finestra.
+        /// Turns off the tooltip of every row of the grid shown in the window.
         /// </summary>
         public static void DisableAllRowsToolTip(this DataGridControl grid, Window wnd)
         {
@@ -28,8 +28,8 @@ namespace DRAROTEC.Windows
         }
 
         /// <summary>
-        /// Applica le impostazioni salvate nel file XML. Un file che non c'è ancora non è un
-        /// errore; gli errori di lettura finiscono in <paramref name="sbResMsg"/>.
+        /// Applies the settings saved in the XML file. A file that does not exist yet is not an
+        /// error; read errors go to <paramref name="sbResMsg"/>.
         /// </summary>
         public static void LoadUserSettingsFromXml(this DataGridControl grid, string strPathFileName, StringBuilder sbResMsg)
         {
@@ -52,7 +52,7 @@ namespace DRAROTEC.Windows
             }
             catch (InvalidOperationException ioExc)
             {
-                // XmlSerializer: file non valido (il dettaglio è nell'eccezione interna)
+                // XmlSerializer: invalid file (the detail is in the inner exception)
                 sbResMsg.Append(ioExc.Message);
                 if (ioExc.InnerException != null)
                 {
@@ -66,8 +66,8 @@ namespace DRAROTEC.Windows
         }
 
         /// <summary>
-        /// Scrive nel file XML le impostazioni indicate da <paramref name="userSettings"/>; gli
-        /// errori finiscono in <paramref name="sbResMsg"/>.
+        /// Writes the settings named by <paramref name="userSettings"/> to the XML file; errors
+        /// go to <paramref name="sbResMsg"/>.
         /// </summary>
         public static void SaveUserSettingsToXml(this DataGridControl grid, string strPathFileName, UserSettings userSettings, StringBuilder sbResMsg)
         {

@@ -7,10 +7,10 @@ namespace DRAROTEC.Windows
     public static class WindowExtensionMethods
     {
         /// <summary>
-        /// Centra la finestra nell'area di lavoro dello schermo dopo che il dispatcher ha finito il
-        /// layout (utile con SizeToContent, che cambia le dimensioni a ogni espansione), dopo
-        /// altri <paramref name="dispatcherDelayTimer"/> millisecondi se maggiore di 0. Con
-        /// <paramref name="topMostForce"/> la finestra va e resta in primo piano.
+        /// Centres the window in the screen's work area once the dispatcher has finished the
+        /// layout (useful with SizeToContent, which changes the size on every expand), after a
+        /// further <paramref name="dispatcherDelayTimer"/> milliseconds when above 0. With
+        /// <paramref name="topMostForce"/> the window comes to the front and stays topmost.
         /// </summary>
         public static void CenterOnScreenAsync(this Window wnd, int dispatcherDelayTimer = 0, bool topMostForce = false)
         {

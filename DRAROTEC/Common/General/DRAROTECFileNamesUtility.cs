@@ -9,9 +9,9 @@ namespace DRAROTEC.Common.General
         private const string DRAROTEC_DIR_NAME = "DRAROTEC";
 
         /// <summary>
-        /// Cartella dei dati comuni del prodotto (ProgramData\DRAROTEC), creata se manca.
-        /// Restituisce una stringa vuota, con il motivo in <paramref name="sbResMsg"/>, se non si
-        /// può creare.
+        /// The product's common data folder (ProgramData\DRAROTEC), created when missing.
+        /// Returns an empty string, with the reason in <paramref name="sbResMsg"/>, when it cannot
+        /// be created.
         /// </summary>
         public static string GetDRAROTECProgramDataPathName(StringBuilder sbResMsg)
         {

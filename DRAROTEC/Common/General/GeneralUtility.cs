@@ -7,8 +7,8 @@ namespace DRAROTEC.Common.General
         private const string OLTRE_APP_PATHS_KEY = @"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\oltre.exe";
 
         /// <summary>
-        /// Valore "Path" della chiave App Paths di oltre.exe: l'elenco, separato da ';', delle
-        /// cartelle che il programma Oltre mette nel PATH. Stringa vuota se Oltre non è installato.
+        /// The "Path" value of oltre.exe's App Paths key: the ';'-separated list of the folders
+        /// the Oltre program puts in PATH. Empty string when Oltre is not installed.
         /// </summary>
         public static object GetOltreAppPath()
         {

@@ -5,7 +5,7 @@ using System.Text;
 namespace DRAROTEC.Common.PInvoke
 {
     /// <summary>
-    /// Funzioni di user32.dll usate dai programmi DRAROTEC.
+    /// Functions of user32.dll used by the DRAROTEC programs.
     /// </summary>
     public static class PInvokeUser32
     {
@@ -24,7 +24,7 @@ namespace DRAROTEC.Common.PInvoke
         private static extern int GetWindowText(IntPtr hWnd, StringBuilder lpString, int nMaxCount);
 
         /// <summary>
-        /// Handle della finestra in primo piano (quella con cui l'utente sta lavorando).
+        /// Handle of the foreground window (the one the user is working with).
         /// </summary>
         public static IntPtr GetForegroundWindowHandle()
         {

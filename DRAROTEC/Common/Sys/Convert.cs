@@ -3,14 +3,14 @@ using System;
 namespace DRAROTEC.Common.Sys
 {
     /// <summary>
-    /// Conversioni di uso generale del prodotto (da non confondere con System.Convert).
+    /// The product's general-purpose conversions (not to be confused with System.Convert).
     /// </summary>
     public static class Convert
     {
         /// <summary>
-        /// Restituisce il valore dell'enum <paramref name="enumType"/> che ha esattamente il nome
-        /// <paramref name="value"/> (maiuscole e minuscole contano), oppure null se il nome non
-        /// c'è. Le stringhe numeriche non sono nomi e danno null.
+        /// Returns the value of the enum <paramref name="enumType"/> whose name is exactly
+        /// <paramref name="value"/> (case matters), or null when there is no such name.
+        /// Numeric strings are not names and give null.
         /// </summary>
         public static object StringToEnum(Type enumType, string value)
         {

@@ -8,8 +8,8 @@ using DRAROTEC.Common.General;
 namespace DRAROTEC.Common.Sys
 {
     /// <summary>
-    /// Log delle eccezioni e dei messaggi dei programmi DRAROTEC: un unico file di testo nella
-    /// cartella ProgramData del prodotto, a cui ogni voce si accoda con data, ora e assembly.
+    /// Log of the exceptions and messages of the DRAROTEC programs: one text file in the
+    /// product's ProgramData folder, to which each entry is appended with date, time and assembly.
     /// </summary>
     public static class ExceptionsLogManager
     {
@@ -17,8 +17,8 @@ namespace DRAROTEC.Common.Sys
         private static readonly object m_LogLock = new object();
 
         /// <summary>
-        /// Percorso completo del file di log (ProgramData\DRAROTEC\ExceptionsLog.txt); stringa
-        /// vuota se la cartella del prodotto non è disponibile.
+        /// Full path of the log file (ProgramData\DRAROTEC\ExceptionsLog.txt); empty string
+        /// when the product's folder is not available.
         /// </summary>
         public static string GetExceptionLogPathFileName()
         {
@@ -37,8 +37,8 @@ namespace DRAROTEC.Common.Sys
         }
 
         /// <summary>
-        /// Registra l'eccezione non gestita e prepara in <paramref name="sbResult"/> il messaggio
-        /// per l'utente, con il percorso del log.
+        /// Logs the unhandled exception and prepares in <paramref name="sbResult"/> the message
+        /// for the user, with the path of the log.
         /// </summary>
         public static void ManageUnhandledExceptionOutput(Exception exc, StringBuilder sbResult)
         {
@@ -56,8 +56,8 @@ namespace DRAROTEC.Common.Sys
         }
 
         /// <summary>
-        /// Apre il file di log con il programma associato ai file di testo. Restituisce false, con
-        /// il motivo in <paramref name="sbResMsg"/>, se il log non esiste o non si apre.
+        /// Opens the log file with the program associated with text files. Returns false, with
+        /// the reason in <paramref name="sbResMsg"/>, when the log does not exist or does not open.
         /// </summary>
         public static bool ViewExceptionLog(StringBuilder sbResMsg)
         {

@@ -6,7 +6,7 @@ namespace DRAROTEC.Common.Sys
     public static class StringExtensionMethods
     {
         /// <summary>
-        /// Prima lettera maiuscola, tutte le altre minuscole: "checkService" diventa "Checkservice".
+        /// First letter upper-case, all others lower-case: "checkService" becomes "Checkservice".
         /// </summary>
         public static string ToFirstCapitolLetter(this string strThis)
         {
@@ -18,8 +18,8 @@ namespace DRAROTEC.Common.Sys
         }
 
         /// <summary>
-        /// Va a capo solo se il testo già raccolto non è vuoto, così i messaggi si accodano su
-        /// righe distinte senza una riga vuota iniziale.
+        /// Adds a line break only when the text collected so far is not empty, so messages are
+        /// appended on separate lines without an empty first line.
         /// </summary>
         public static StringBuilder AppendLineIfNotEmpty(this StringBuilder sbThis)
         {
@@ -31,7 +31,7 @@ namespace DRAROTEC.Common.Sys
         }
 
         /// <summary>
-        /// Come per StringBuilder, ma restituisce una nuova stringa (quella data non cambia).
+        /// As for StringBuilder, but returns a new string (the given one does not change).
         /// </summary>
         public static string AppendLineIfNotEmpty(this string strThis)
         {

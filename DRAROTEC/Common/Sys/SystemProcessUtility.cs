@@ -10,8 +10,8 @@ namespace DRAROTEC.Common.Sys
     public static class SystemProcessUtility
     {
         /// <summary>
-        /// Come segnalare un errore: sempre nel messaggio restituito, e con MESSAGE_BOX_ON_ERROR
-        /// anche in una finestra di messaggio.
+        /// How to report an error: always in the returned message, and with MESSAGE_BOX_ON_ERROR
+        /// in a message box as well.
         /// </summary>
         public enum MessageMode
         {
@@ -20,9 +20,9 @@ namespace DRAROTEC.Common.Sys
         }
 
         /// <summary>
-        /// Avvia il processo. Con <paramref name="bWaitForExit"/> attende la fine e riesce solo con
-        /// exit code 0 (lo standard error reindirizzato finisce nel messaggio); senza attesa riesce
-        /// se il processo parte.
+        /// Starts the process. With <paramref name="bWaitForExit"/> it waits for the end and succeeds only
+        /// with exit code 0 (redirected standard error goes to the message); without waiting it succeeds
+        /// if the process starts.
         /// </summary>
         public static bool StartProcess(ProcessStartInfo prcsInfo, bool bWaitForExit, MessageMode eMessageMode, StringBuilder sbResMsg)
         {
@@ -31,8 +31,8 @@ namespace DRAROTEC.Common.Sys
 
             try
             {
-                // Senza attesa il processo resta aperto (e lo standard error continua a essere letto),
-                // quindi l'oggetto Process si chiude solo dopo l'attesa.
+                // Without waiting the process stays open (and its standard error is still being read),
+                // so the Process object is closed only after the wait.
                 Process prcs = new Process();
                 prcs.StartInfo = prcsInfo;
                 if (prcsInfo.RedirectStandardError)
@@ -97,7 +97,7 @@ namespace DRAROTEC.Common.Sys
         }
 
         /// <summary>
-        /// Handle delle finestre di primo livello del processo il cui titolo soddisfa
+        /// Handles of the process's top-level windows whose title satisfies
         /// <paramref name="titleMatch"/>.
         /// </summary>
         public static List<IntPtr> FindWindowInProcess(Process prcs, Func<string, bool> titleMatch)
@@ -117,7 +117,7 @@ namespace DRAROTEC.Common.Sys
             return lstHandles;
         }
 
-        // A parte, così il codice che non mostra messaggi non carica WPF.
+        // Kept apart, so code that shows no messages does not load WPF.
         private static void ShowErrorMessageBox(string strError)
         {
             System.Windows.MessageBox.Show(strError, "DRAROTEC", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);

@@ -1,8 +1,8 @@
 namespace DRAROTEC.Data.Ado
 {
     /// <summary>
-    /// DRAROTEC.Data.Ado è importato (006) ma nessun suo membro è usato: questo tipo interno fa
-    /// solo esistere lo spazio dei nomi.
+    /// DRAROTEC.Data.Ado is imported (006) but none of its members is used: this internal type
+    /// only makes the namespace exist.
     /// </summary>
     internal static class NamespaceInfo
     {

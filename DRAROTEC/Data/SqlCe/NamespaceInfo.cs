@@ -1,8 +1,8 @@
 namespace DRAROTEC.Data.SqlCe
 {
     /// <summary>
-    /// DRAROTEC.Data.SqlCe è importato (034) ma nessun suo membro è usato: questo tipo interno fa
-    /// solo esistere lo spazio dei nomi.
+    /// DRAROTEC.Data.SqlCe is imported (034) but none of its members is used: this internal type
+    /// only makes the namespace exist.
     /// </summary>
     internal static class NamespaceInfo
     {

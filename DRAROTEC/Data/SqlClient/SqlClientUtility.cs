@@ -6,15 +6,15 @@ namespace DRAROTEC.Data.SqlClient
 {
     public static class SqlClientUtility
     {
-        /// <summary>p_cursor_lock: la riga è già bloccata da un altro utente.</summary>
+        /// <summary>p_cursor_lock: the row is already locked by another user.</summary>
         private const int LOCK_RESULT_WRITER_EXIST = -8;
         private const int LOCK_TIMEOUT_MILLISEC = 300;
 
         /// <summary>
-        /// Vero se la pratica è bloccata da un altro utente. Prova a bloccarla con p_cursor_lock
-        /// (cursore <paramref name="strCursorName"/> sulla query <paramref name="strQueryLock"/>) e,
-        /// se ci riesce, la sblocca subito con p_cursor_unlock. Null se il server dà un altro
-        /// errore.
+        /// True if the job is locked by another user. Tries to lock it with p_cursor_lock
+        /// (cursor <paramref name="strCursorName"/> on the query <paramref name="strQueryLock"/>) and,
+        /// when that succeeds, unlocks it at once with p_cursor_unlock. Null if the server gives another
+        /// error.
         /// </summary>
         public static bool? IsPraticaLocked(SqlConnection conn, string strQueryLock, string strCursorName)
         {
@@ -55,8 +55,8 @@ namespace DRAROTEC.Data.SqlClient
         }
 
         /// <summary>
-        /// Vero se sul server esiste il database indicato dalla stringa di connessione (la
-        /// verifica si fa collegandosi a master). Null se il server non risponde.
+        /// True if the database named by the connection string exists on the server (checked
+        /// by connecting to master). Null if the server does not answer.
         /// </summary>
         public static bool? TryCheckExistsDatabase(SqlConnectionStringBuilder sbConnString)
         {

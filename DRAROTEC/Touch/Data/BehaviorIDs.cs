@@ -1,12 +1,12 @@
 namespace DRAROTEC.Touch.Data
 {
     /// <summary>
-    /// Id dei comportamenti opzionali registrati nel database Touch (parametro @BehaviorId di
+    /// Ids of the optional behaviours recorded in the Touch database (parameter @BehaviorId of
     /// p_behavior_enabled, smallint).
     /// </summary>
     public static class BehaviorIDs
     {
-        /// <summary>Conversione delle timbrature per i turni sulle 24 ore.</summary>
+        /// <summary>Conversion of the clockings for 24-hour shifts.</summary>
         public const short SHIFT_24_HOUR_TIMBRATURA_CONVERTION = 1;
     }
 }

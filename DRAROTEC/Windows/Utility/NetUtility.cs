@@ -9,8 +9,8 @@ namespace DRAROTEC.Windows.Utility
         private const int CHECK_TIMEOUT_MILLISEC = 10000;
 
         /// <summary>
-        /// Vero se l'indirizzo risponde a una richiesta HTTP (con il proxy dato, o quello di
-        /// sistema se null); altrimenti false con il motivo in <paramref name="sbResMsg"/>.
+        /// True if the address answers an HTTP request (through the given proxy, or the system's
+        /// one when null); otherwise false with the reason in <paramref name="sbResMsg"/>.
         /// </summary>
         public static bool CheckConnection(string strUrl, IWebProxy proxy, StringBuilder sbResMsg)
         {

@@ -5,7 +5,7 @@ using System.Windows.Input;
 namespace DRAROTEC.Windows.Controls.ExtendedControls
 {
     /// <summary>
-    /// Casella di testo che accetta solo cifre digitate.
+    /// Text box that accepts typed digits only.
     /// </summary>
     public class NumericTextBox : TextBox
     {
