@@ -102,7 +102,7 @@ namespace Model.Tests
         }
 
         [Fact]
-        public void Export_of_attached_documents_writes_ImportGescom3_xml_with_totals_VAT_lines_and_customers()
+        public void ImportGescom3_of_attached_documents_signs_credit_notes_dates_dues_and_marks_private_customers()
         {
             var iva22 = new AliquotaIva { IvaCod = 22, Codice = "22", Descrizione = "Iva 22%", Aliquota = 22, TipoIvaId = (int)TipoIva.TipoIvaEnum.Imponibile };
             var esclusa = new AliquotaIva { IvaCod = 15, Codice = "E15", Descrizione = "Escluso art.15", Aliquota = 0, TipoIvaId = (int)TipoIva.TipoIvaEnum.Escluso };
