@@ -58,17 +58,24 @@ namespace Model.Tests
             string select = c.CommandText.Substring(0, c.CommandText.IndexOf("FROM", StringComparison.Ordinal));
             string table = Regex.Match(c.CommandText, @"FROM\s+\[dbo\]\.\[(\w+)\]").Groups[1].Value;
             var result = new DataTable();
-            // The caption keeps the column an alias selects: a span (Include) query renames its
-            // columns C1, C2..., and a row given by column names answers them through it (a column
-            // selected twice has a digit appended: doc_numero1).
-            foreach (Match m in Regex.Matches(select, @"(?:\[(\w+)\] )?AS \[(\w+)\]"))
-                result.Columns.Add(m.Groups[2].Value, typeof(object)).Caption = m.Groups[1].Value;
+            foreach (Match m in Regex.Matches(select, @"AS \[(\w+)\]"))
+                result.Columns.Add(m.Groups[1].Value, typeof(object));
             if (tables.ContainsKey(table))
                 foreach (var row in tables[table])
-                    result.Rows.Add(result.Columns.Cast<DataColumn>().Select(col => Value(row, col.ColumnName) ?? Value(row, col.Caption) ?? Value(row, col.Caption.TrimEnd("0123456789".ToCharArray())) ?? DBNull.Value).ToArray());
+                    result.Rows.Add(result.Columns.Cast<DataColumn>().Select(col => Value(row, col.ColumnName, select) ?? DBNull.Value).ToArray());
             x.Result = result.CreateDataReader();
         }
-        static object Value(Dictionary<string, object> row, string column) { object v; return row.TryGetValue(column, out v) ? v : null; }
+        /// <summary>
+        /// A span (Include) query renames its columns C1, C2...: a row given by column names answers
+        /// such an alias through the column it selects (a column selected twice gets a digit: doc_numero1).
+        /// </summary>
+        static object Value(Dictionary<string, object> row, string alias, string select)
+        {
+            object v;
+            if (row.TryGetValue(alias, out v)) return v;
+            string column = Regex.Match(select, @"\[(\w+)\] AS \[" + alias + @"\]").Groups[1].Value;
+            return row.TryGetValue(column, out v) || row.TryGetValue(column.TrimEnd("0123456789".ToCharArray()), out v) ? v : null;
+        }
         public void NonQueryExecuting(DbCommand c, DbCommandInterceptionContext<int> x)
         {
             Record(c);
