@@ -62,8 +62,19 @@ namespace Model.Tests
                 result.Columns.Add(m.Groups[1].Value, typeof(object));
             if (tables.ContainsKey(table))
                 foreach (var row in tables[table])
-                    result.Rows.Add(result.Columns.Cast<DataColumn>().Select(col => row.ContainsKey(col.ColumnName) ? row[col.ColumnName] ?? DBNull.Value : (object)DBNull.Value).ToArray());
+                    result.Rows.Add(result.Columns.Cast<DataColumn>().Select(col => Value(row, col.ColumnName, select) ?? DBNull.Value).ToArray());
             x.Result = result.CreateDataReader();
+        }
+        /// <summary>
+        /// A span (Include) query renames its columns C1, C2...: a row given by column names answers
+        /// such an alias through the column it selects (a column selected twice gets a digit: doc_numero1).
+        /// </summary>
+        static object Value(Dictionary<string, object> row, string alias, string select)
+        {
+            object v;
+            if (row.TryGetValue(alias, out v)) return v;
+            string column = Regex.Match(select, @"\[(\w+)\] AS \[" + alias + @"\]").Groups[1].Value;
+            return row.TryGetValue(column, out v) || row.TryGetValue(column.TrimEnd("0123456789".ToCharArray()), out v) ? v : null;
         }
         public void NonQueryExecuting(DbCommand c, DbCommandInterceptionContext<int> x)
         {
