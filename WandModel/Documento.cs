@@ -12,7 +12,10 @@ namespace WandModel
         public enum SuperTipoConstants
         {
             DocumentoVenditaContabile = 3,
-            NotaAccreditoSemplice = 4
+            NotaAccreditoSemplice = 4,
+            // Counter (Progressivi.docTipo) of the protocol numbers of the purchase invoices
+            // booked in the journal.
+            ProtocolloFatturaPassiva = 10
         }
 
         /// <summary>

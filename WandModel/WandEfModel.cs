@@ -242,7 +242,7 @@ namespace WandModel
         public DateTime? dataScadenza { get; set; }
         public decimal? importo { get; set; }
 
-        public virtual Pagamento tipoPagamento { get; set; }
+        public virtual TipoPagamento tipoPagamento { get; set; }
     }
 
     public partial class Pagamento

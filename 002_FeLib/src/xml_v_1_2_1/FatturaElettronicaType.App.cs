@@ -13,6 +13,8 @@ namespace FeLib.xml_v_1_2_1
     {
         [XmlAttribute] public string SistemaEmittente { get; set; }
         [XmlIgnore] public string FileName { get; set; }
+        // Date the received file came in (023 PrisaNix sets it on import; an automatic migration adds the column).
+        [XmlIgnore] public DateTime? receiptDate { get; set; }
         [XmlIgnore] public int Stato { get; set; }
         [XmlIgnore, NotMapped] public bool Selected { get; set; }
         [XmlIgnore, NotMapped] public FeList<FatturaElettronicaBodyType> IFatturaElettronicaBody => FatturaElettronicaBody;

@@ -99,3 +99,25 @@ namespace PrisaNix.ViewModels
         dataRicevimento = 1,
     }
 }
+
+namespace PrisaNix.ViewModels
+{
+    /// <summary>
+    /// Open items filter of the open-items list (--stato=): all, only open or only closed ones.
+    /// </summary>
+    public enum StatoPartiteEnum
+    {
+        tutti,
+        aperte,
+        chiuse
+    }
+
+    /// <summary>
+    /// Open items filter on the account type: customers' or suppliers' items.
+    /// </summary>
+    public enum TipoPartiteEnum
+    {
+        clienti,
+        fornitori
+    }
+}

@@ -240,7 +240,7 @@ namespace PrisaNix.ViewModels
                 if (_registrazioniCollectionView != null) return _registrazioniCollectionView;
 
                 var dataGridCollectionViewSource = new DataGridCollectionViewSource();
-                dataGridCollectionViewSource.AutoFilterMode = AutoFilterMode.Combined;
+                dataGridCollectionViewSource.AutoFilterMode = AutoFilterMode.And;
                 dataGridCollectionViewSource.AutoCreateDetailDescriptions = false;
                 System.Windows.Data.BindingOperations.SetBinding(dataGridCollectionViewSource, DataGridCollectionViewSource.SourceProperty, new System.Windows.Data.Binding() { Mode = System.Windows.Data.BindingMode.OneWay, Source = this, Path = new PropertyPath("registrazioni") });
                 _registrazioniCollectionView = dataGridCollectionViewSource.View;
@@ -334,7 +334,7 @@ namespace PrisaNix.ViewModels
                 if (_dettaglioIvaRegistrazioneCollectionView != null) return _dettaglioIvaRegistrazioneCollectionView;
 
                 var dataGridCollectionViewSource = new DataGridCollectionViewSource();
-                dataGridCollectionViewSource.AutoFilterMode = AutoFilterMode.Combined;
+                dataGridCollectionViewSource.AutoFilterMode = AutoFilterMode.And;
                 dataGridCollectionViewSource.AutoCreateDetailDescriptions = false;
                 System.Windows.Data.BindingOperations.SetBinding(dataGridCollectionViewSource, DataGridCollectionViewSource.SourceProperty, new System.Windows.Data.Binding() { Mode = System.Windows.Data.BindingMode.TwoWay, Source = this, Path = new PropertyPath("editingRecord.dettagliIva") });
                 _dettaglioIvaRegistrazioneCollectionView = dataGridCollectionViewSource.View;

@@ -12,11 +12,9 @@ namespace Xceed.Wpf.DataGrid
     {
         /// <summary>An item must match the filter of every column.</summary>
         And,
-        /// <summary>Column filters combined with the view's own Filter.</summary>
-        Combined,
     }
 
-    public class DataGridCollectionView : ListCollectionView
+    public partial class DataGridCollectionView : ListCollectionView
     {
         public DataGridCollectionView(IList list)
             : base(list)
@@ -24,7 +22,7 @@ namespace Xceed.Wpf.DataGrid
         }
     }
 
-    public class DataGridCollectionViewSource : CollectionViewSource
+    public partial class DataGridCollectionViewSource : CollectionViewSource
     {
         public DataGridCollectionViewSource()
         {
@@ -40,7 +38,7 @@ namespace Xceed.Wpf.DataGrid
 
     public class DataGridItemHandledEventArgs : EventArgs
     {
-        public object Item { get; private set; }
+        public object Item { get; internal set; }
         public bool Handled { get; set; }
     }
 
@@ -56,8 +54,8 @@ namespace Xceed.Wpf.DataGrid
 
     public class DataGridCommittingNewItemEventArgs : EventArgs
     {
-        public ICollectionView CollectionView { get; private set; }
-        public object Item { get; private set; }
+        public ICollectionView CollectionView { get; internal set; }
+        public object Item { get; internal set; }
         public int Index { get; set; }
         public int NewCount { get; set; }
         public bool Handled { get; set; }

@@ -18,7 +18,7 @@ using Xceed.Wpf.DataGrid.Views;
 
 namespace Xceed.Wpf.DataGrid
 {
-    public class DataGridControl : System.Windows.Controls.DataGrid
+    public partial class DataGridControl : System.Windows.Controls.DataGrid
     {
         private readonly HashSet<object> m_ExpandedItems = new HashSet<object>();
         private bool m_bAutoCreateDetailConfigurations;

@@ -113,7 +113,7 @@ namespace Xceed.Wpf.DataGrid
         }
     }
 
-    public abstract class Cell : DataGridCell
+    public abstract partial class Cell : DataGridCell
     {
         /// <summary>Raised (bubbling) when the cell leaves edit mode.</summary>
         public static readonly RoutedEvent EditEndedEvent = EventManager.RegisterRoutedEvent("EditEnded", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(Cell));
