@@ -21,5 +21,11 @@ namespace WandModel
             Cliente = 1,
             Fornitore = 2
         }
+
+        public TipiRiferimentiEnum tipoRiferimento
+        {
+            get { return (TipiRiferimentiEnum)cau_tipo_riferimento.GetValueOrDefault(); }
+            set { cau_tipo_riferimento = (int)value; }
+        }
     }
 }

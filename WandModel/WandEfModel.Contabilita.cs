@@ -193,7 +193,7 @@ namespace WandModel
     {
         public string gestionePartite { get; set; }
         public string tipoRegistro { get; set; }
-        public TipiRiferimentiEnum tipoRiferimento { get; set; }
+        public int? cau_tipo_riferimento { get; set; }
     }
 
     public partial class Conto
