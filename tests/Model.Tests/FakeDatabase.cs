@@ -20,6 +20,7 @@ namespace Model.Tests
         public readonly List<string> Commands = new List<string>();
         readonly Dictionary<string, List<Dictionary<string, object>>> tables = new Dictionary<string, List<Dictionary<string, object>>>();
         readonly HashSet<DbConnection> open = new HashSet<DbConnection>();
+        int identity;
 
         public FakeDatabase() { DbInterception.Add(this); }
         public void Dispose() { DbInterception.Remove(this); }
@@ -55,6 +56,16 @@ namespace Model.Tests
         public void ReaderExecuting(DbCommand c, DbCommandInterceptionContext<DbDataReader> x)
         {
             Record(c);
+            // An INSERT into a table with an identity key reads the new key back: it gets the next number.
+            Match key = Regex.Match(c.CommandText, @"SELECT \[(\w+)\]\s+FROM \[dbo\]\.\[\w+\]\s+WHERE @@ROWCOUNT > 0 AND \[\w+\] = scope_identity\(\)");
+            if (key.Success)
+            {
+                var keys = new DataTable();
+                keys.Columns.Add(key.Groups[1].Value, typeof(int));
+                keys.Rows.Add(++identity);
+                x.Result = keys.CreateDataReader();
+                return;
+            }
             string select = c.CommandText.Substring(0, c.CommandText.IndexOf("FROM", StringComparison.Ordinal));
             string table = Regex.Match(c.CommandText, @"FROM\s+\[dbo\]\.\[(\w+)\]").Groups[1].Value;
             var result = new DataTable();
