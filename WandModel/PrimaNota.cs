@@ -33,6 +33,22 @@ namespace WandModel
             set { if (_contoClienteFornitore != value) { _contoClienteFornitore = value; NotifyPropertyChanged("contoClienteFornitore"); } }
         }
 
+        private string _documentoNumero;
+        /// <summary>
+        /// The document number as written; a number that is an integer is also kept as such
+        /// (documentoNumeroInteger), so that number ranges compare numerically.
+        /// </summary>
+        public string documentoNumero
+        {
+            get { return _documentoNumero; }
+            set
+            {
+                int numero;
+                _documentoNumero = value;
+                documentoNumeroInteger = int.TryParse(value, out numero) ? numero : (int?)null;
+            }
+        }
+
         private string _protocolloSerie;
         public string protocolloSerie
         {
@@ -87,7 +103,6 @@ namespace WandModel
             id = source.id;
             registrazioneData = source.registrazioneData;
             documentoNumero = source.documentoNumero;
-            documentoNumeroInteger = source.documentoNumeroInteger;
             documentoSerie = source.documentoSerie;
             documentoData = source.documentoData;
             documentoTotale = source.documentoTotale;
@@ -196,7 +211,6 @@ namespace WandModel
             decimal importo, decimal importoSaldato, Conto contoAbbuoniAttivi, Conto contoAbbuoniPassivi,
             IEnumerable<PartitaChiusura> partite, TipoPagamento tipoPagamento)
         {
-            int numero;
             var primaNota = new PrimaNota
             {
                 registrazioneData = dataIncasso,
@@ -206,7 +220,6 @@ namespace WandModel
                 pn_tipcnt_id = idTipoConto,
                 pn_tipdoc_id = idTipoDocumento,
                 documentoNumero = numeroDocumento,
-                documentoNumeroInteger = int.TryParse(numeroDocumento, out numero) ? numero : (int?)null,
                 documentoSerie = serieDocumento,
                 documentoData = dataDocumento
             };

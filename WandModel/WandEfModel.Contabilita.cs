@@ -43,7 +43,6 @@ namespace WandModel
 
         public int id { get; set; }
         public DateTime registrazioneData { get; set; }
-        public string documentoNumero { get; set; }
         public int? documentoNumeroInteger { get; set; }
         public string documentoSerie { get; set; }
         public DateTime? documentoData { get; set; }

@@ -66,11 +66,13 @@ namespace Model.Tests
                 x.Result = keys.CreateDataReader();
                 return;
             }
-            string select = c.CommandText.Substring(0, c.CommandText.IndexOf("FROM", StringComparison.Ordinal));
-            string table = Regex.Match(c.CommandText, @"FROM\s+\[dbo\]\.\[(\w+)\]").Groups[1].Value;
+            // A stored procedure (a function import) is answered with the rows given under its name.
+            bool procedure = c.CommandType == CommandType.StoredProcedure;
+            string select = procedure ? "" : c.CommandText.Substring(0, c.CommandText.IndexOf("FROM", StringComparison.Ordinal));
+            string table = procedure ? Regex.Match(c.CommandText, @"(\w+)\]?$").Groups[1].Value : Regex.Match(c.CommandText, @"FROM\s+\[dbo\]\.\[(\w+)\]").Groups[1].Value;
             var result = new DataTable();
-            foreach (Match m in Regex.Matches(select, @"AS \[(\w+)\]"))
-                result.Columns.Add(m.Groups[1].Value, typeof(object));
+            foreach (string column in procedure && tables.ContainsKey(table) ? tables[table][0].Keys : Regex.Matches(select, @"AS \[(\w+)\]").Cast<Match>().Select(m => m.Groups[1].Value))
+                result.Columns.Add(column, typeof(object));
             if (tables.ContainsKey(table))
                 foreach (var row in tables[table])
                     result.Rows.Add(result.Columns.Cast<DataColumn>().Select(col => row.ContainsKey(col.ColumnName) ? row[col.ColumnName] ?? DBNull.Value : (object)DBNull.Value).ToArray());

@@ -1,6 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Data.Entity;
+using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using System.Transactions;
+using System.Xml.Linq;
+using FeLib;
 using Model.Tests;
 using PrisaNix.ViewModels;
 using WandModel;
@@ -10,11 +16,13 @@ namespace PrisaNix.Tests
 {
     public class PrisaNixTests
     {
+        static string Commands(FakeDatabase db) { return string.Join("\n", db.Commands); }
+
         [Fact]
-        public void Prima_nota_new_purchase_entry_saves_VAT_and_debit_credit_lines_with_the_protocol_number()
+        public void Prima_nota_new_purchase_entry_saves_VAT_and_debit_credit_lines_with_the_protocol_number_and_search_filters_dates_and_numbers()
         {
             using (var db = new FakeDatabase()
-                .Row("causali", new { cau_cod = 7, cau_descrizione = "Fattura acquisto", cau_tipo_registro = "A", cau_gestione_partite = "C" })
+                .Row("causali", new { cau_cod = 7, cau_descrizione = "Fattura acquisto", cau_tipo_registro = "A" })
                 .Row("aliquote_iva", new { iva_cod = 22, iva_descrizione = "Iva 22%", iva_aliquota = 22m })
                 .Row("aliquote_iva", new { iva_cod = 10, iva_descrizione = "Iva 10%", iva_aliquota = 10m })
                 .Row("progressivi", new { prog_doc_tipo = (short)10, prog_anno = 2024, prog_serie = "", prog_counter = 41 }))
@@ -25,10 +33,195 @@ namespace PrisaNix.Tests
                 e.registrazioneData = new DateTime(2024, 3, 10);
                 e.causale = vm.causali.Single();
                 Assert.Equal(42, e.protocolloNumero);
+                e.documentoNumero = "15";
+                e.documentoTotale = 177m;
+                // The VAT lines as the grid leaves them: tax = taxable × rate / 100, in cents.
+                e.dettagliIva.Add(new PrimaNotaIva { iva = vm.codiciIva[0], aliquota = 10m, imponibile = 50m, importoIva = 5m });
+                e.dettagliIva.Add(new PrimaNotaIva { iva = vm.codiciIva[1], aliquota = 22m, imponibile = 100m, importoIva = 22m });
+                foreach (var riga in new[] { new { dare = 0m, avere = 177m }, new { dare = 150m, avere = 0m }, new { dare = 27m, avere = 0m } })
+                    e.dettagli.Add(new PrimaNotaDettaglio { dare = riga.dare, avere = riga.avere, flagPartite = "N" });
                 using (new TransactionScope())
                     vm.SaveCommand.Execute(null);
-                foreach (var c in db.Commands) Console.WriteLine(c);
+
+                string sql = Commands(db);
+                Assert.Contains("INSERT [dbo].[prima_nota]", sql);
+                Assert.Contains("UPDATE [dbo].[progressivi]\nSET [prog_counter] = @0", sql.Replace("\r", ""));
+                Assert.Equal(2, db.Commands.Count(c => c.StartsWith("INSERT [dbo].[prima_nota_iva]")));
+                Assert.Contains(db.Commands, c => c.StartsWith("INSERT [dbo].[prima_nota_iva]") && c.Contains("=100,") && c.Contains("=22"));
+                Assert.Equal(3, db.Commands.Count(c => c.StartsWith("INSERT [dbo].[prima_nota_dettagli]")));
+                var inserted = vm.registrazioni.Single();
+                Assert.Equal(new object[] { 42, 15, "A" }, new object[] { inserted.protocolloNumero, inserted.documentoNumeroInteger, inserted.tipoRegistroIva });
+
+                db.Commands.Clear();
+                vm.daDataMovimento = new DateTime(2024, 1, 1);
+                vm.aDataMovimento = new DateTime(2024, 12, 31);
+                vm.daNumeroDocumento = "9";
+                vm.aNumeroDocumento = "10";
+                vm.SearchCommand.Execute(null);
+                string search = db.Commands.Single();
+                foreach (string filter in new[] { "[pn_data_registrazione] >= @p__linq__0", "[pn_data_registrazione] <= @p__linq__1", "[pn_documento_numero_integer] >= @p__linq__2", "[pn_documento_numero_integer] <= @p__linq__3", "p__linq__2=9, p__linq__3=10" })
+                    Assert.Contains(filter, search);
             }
+        }
+
+        [Fact]
+        public void Open_items_Calcola_opens_the_line_amount_and_Salda_settles_the_balance_C_minus_S()
+        {
+            // The dialogs' view models (PartitePrimanota, ChiusuraPartitePrimanota) register weak
+            // event listeners, which Mono's WindowsBase does not implement: their calls are made here.
+            var cliente = new Conto { Id = 20, Descrizione = "Rossi Srl", IdTipoConto = 2 };
+            var aperta = PrimaNota.createPartiteRiga(cliente, 122m, 0m, 3, "15", "", new DateTime(2024, 3, 10), 22m, 122m, null).Single();
+            Assert.Equal(new object[] { "2024/15", 122m, "D", "C", "C", 20 }, new object[] { aperta.numero, aperta.importo, aperta.segno, aperta.flagCreaSalda, aperta.pt_tipo_conto, aperta.pt_cnt_id });
+
+            using (var db = new FakeDatabase()
+                .Row("partite", new { prt_id = 1, prt_numero = "2024/15", prt_data_scadenza = new DateTime(2024, 4, 30), cnt_id = 20, prt_tipo_conto = "C", prt_importo = 122m, prt_flag_crea_salda = "C", prt_segno = "D" })
+                .Row("partite", new { prt_id = 2, prt_numero = "2024/15", prt_data_scadenza = new DateTime(2024, 4, 30), cnt_id = 20, prt_tipo_conto = "C", prt_importo = 22m, prt_flag_crea_salda = "S", prt_segno = "A" })
+                .Row("partite", new { prt_id = 3, prt_numero = "2024/9", prt_data_scadenza = new DateTime(2024, 2, 28), cnt_id = 20, prt_tipo_conto = "C", prt_importo = 50m, prt_flag_crea_salda = "C", prt_segno = "D" })
+                .Row("partite", new { prt_id = 4, prt_numero = "2024/9", prt_data_scadenza = new DateTime(2024, 2, 28), cnt_id = 20, prt_tipo_conto = "C", prt_importo = 50m, prt_flag_crea_salda = "S", prt_segno = "A" }))
+            {
+                var filtri = new FiltersPartite();
+                filtri.ParseArgs(new[] { "--stato=aperte" });
+                var daSaldare = new PartiteWindowViewModel(filtri).partite.Single();
+                Assert.Equal(new object[] { "2024/15", 100m }, new object[] { daSaldare.numero, daSaldare.importo });
+                Assert.Contains("[prt_tipo_conto] = @p__linq__0)", Commands(db));
+                Assert.Contains("p__linq__0=C", Commands(db));
+
+                var chiusura = new PartitaChiusura { numero = daSaldare.numero, importo = daSaldare.importo, segno = "A", saldato = 100m };
+                var saldo = PartitaChiusura.creaPartiteSaldo(new[] { chiusura }).Single();
+                Assert.Equal(new object[] { "2024/15", 100m, "S", "A" }, new object[] { saldo.numero, saldo.importo, saldo.flagCreaSalda, saldo.segno });
+            }
+        }
+
+        [Fact]
+        public void Ledger_card_shows_the_balances_of_p_mastrino_and_the_account_browse_lists_by_type()
+        {
+            using (var db = new FakeDatabase()
+                .Row("p_mastrino", new { pn_id = 3, registrazioneData = new DateTime(2024, 2, 1), descrizione = "Fattura 15", dare = 100m, avere = 0m, saldo_iniziale = 50m, dare_periodo = 100m, avere_periodo = 30m, saldo_finale = 120m })
+                .Row("p_mastrino", new { pn_id = 4, registrazioneData = new DateTime(2024, 2, 9), descrizione = "Incasso", dare = 0m, avere = 30m, saldo_iniziale = 50m, dare_periodo = 100m, avere_periodo = 30m, saldo_finale = 120m })
+                .Row("conti", new { cnt_id = 20, cnt_descrizione = "Rossi Srl", tipcnt_id = 2, cnt_patrimoniale = true, cnt_economico = false, cnt_attivita = true, cnt_passivita = false, cnt_costo = false, cnt_ricavo = false, cnt_clienti = true, cnt_fornitori = false }))
+            {
+                var vm = new SchedeContabiliWindowViewModel(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), TypeCountTableEnum.Clienti);
+                vm.idConto = 20;
+                vm.SearchCommand.Execute(null);
+                Assert.Equal(2, vm.partiteEContropartite.Count);
+                Assert.Equal(new[] { 50m, 100m, 30m, 120m }, new[] { vm.saldoIniziale, vm.totaleDare, vm.totaleAvere, vm.saldo });
+                Assert.Contains("[dbo].[p_mastrino] -- cnt_id=20, da=01/01/2024 00:00:00, a=12/31/2024 00:00:00", Commands(db));
+
+                db.Commands.Clear();
+                var browse = new CountBrowseWindowViewModel(TypeCountTableEnum.Clients);
+                Assert.Equal("Rossi Srl", browse.conti.Single().Descrizione);
+                string sql = Commands(db);
+                Assert.Contains("[tipcnt_id] = @p__linq__0", sql);
+                Assert.Contains("FROM [dbo].[clienti]", sql);
+                Assert.Contains("p__linq__0=2", sql);
+            }
+        }
+
+        [Fact]
+        public void Posting_calls_contabilizza_documenti_with_the_type_of_each_document_and_the_filters()
+        {
+            var tipi = new Dictionary<string, int> { { "F", 3 }, { "N", 4 }, { "C", 11 }, { "T", -1 } };
+            foreach (var tipo in tipi)
+            {
+                var filtri = new FiltersContabilizzaDocumenti();
+                filtri.ParseArgs(new[] { "--tipo-documento=" + tipo.Key, "--da-n-doc=5", "--a-n-doc=9", "--da-serie-doc=A", "--a-serie-doc=B", "--da-dat-doc=2024-01-01", "--a-dat-doc=2024-06-30" });
+                SqlCommand cmd = new ContabilizzaDocumentiWindowViewModel(filtri).ContabilizzaDocumentiCommand(new SqlConnection());
+                Assert.Equal("contabilizza_documenti", cmd.CommandText);
+                Assert.Equal(System.Data.CommandType.StoredProcedure, cmd.CommandType);
+                Assert.Equal(new object[] { tipo.Value, 5, 9, "A", "B", new DateTime(2024, 1, 1), new DateTime(2024, 6, 30), true },
+                    new[] { "@document_type", "@from_document_number", "@to_document_number", "@from_document_serie", "@to_document_serie", "@from_document_date", "@to_document_date", "@lock_pratiche" }.Select(p => cmd.Parameters[p].Value));
+                Assert.Equal(System.Data.ParameterDirection.Output, cmd.Parameters["@result"].Direction);
+                Assert.Equal(System.Data.ParameterDirection.Output, cmd.Parameters["@result_scartati"].Direction);
+            }
+        }
+    
+
+        [Fact]
+        public void Receipt_of_an_invoice_with_a_discount_settles_its_open_item_and_books_the_discount()
+        {
+            using (var db = new FakeDatabase()
+                .Row("parametri_contabilita", new { parcon_id = 1, parcon_cau_cod_incasso = 12, parcon_cnt_id_abbuoni_attivi = 61, parcon_cnt_id_abbuoni_passivi = 62 })
+                .Row("causali", new { cau_cod = 12, cau_descrizione = "Incasso" })
+                .Row("conti", new { cnt_id = 50, cnt_descrizione = "Cassa", tipcnt_id = 1, cnt_patrimoniale = true, cnt_economico = false, cnt_attivita = true, cnt_passivita = false, cnt_costo = false, cnt_ricavo = false, cnt_clienti = false, cnt_fornitori = false })
+                .Row("tipi_pagamenti", new { tpag_id = 1, tpag_nome = "Contanti", modpagfe_id = "MP01" })
+                .Row("partite", new { prt_id = 1, prt_numero = "2024/15", prt_data_scadenza = new DateTime(2024, 4, 30), cnt_id = 20, prt_importo = 122m, prt_flag_crea_salda = "C", prt_segno = "D", prt_numero_documento = "15", prt_data_documento = new DateTime(2024, 3, 10) }))
+            using (var entities = new WandEfEntities())
+            {
+                // The receipt dialog of invoice 15 of customer 20: 120 received for the 122 due.
+                var vm = new IncassoDocumentoWindowViewModel(20, 2, 3, "15", "", new DateTime(2024, 3, 10), new DateTime(2024, 5, 2), null, null, 120m, null);
+                Assert.Equal(122m, vm.importoSaldato);
+                vm.contoCassaBanca = vm.contiCassaBanca.Single();
+                vm.tipoPagamento = vm.tipiPagamenti.Single();
+
+                var incasso = PrimaNota.CreateRegistrazioneIncasso(vm.dataIncasso, Utils.getDefaultCausaleIncasso(entities), 20, 2, 3, "15", "", new DateTime(2024, 3, 10),
+                    vm.contoCassaBanca, vm.importo, vm.importoSaldato, Utils.getDefaultContoAbbuoniAttivi(entities), Utils.getDefaultContoAbbuoniPassivi(entities), vm.partite.Where(x => x.saldato != 0), vm.tipoPagamento);
+
+                Assert.Equal(new object[] { 12, 15, new DateTime(2024, 5, 2) }, new object[] { incasso.pn_cau_cod, incasso.documentoNumeroInteger, incasso.registrazioneData });
+                Assert.Equal(new[] { "20|0|122|S", "50|120|0|N", "50|2|0|N" }, incasso.dettagli.Select(d => d.pnd_cnt_id + "|" + d.dare + "|" + d.avere + "|" + d.flagPartite));
+                var saldo = incasso.partite.Single();
+                Assert.Same(saldo, incasso.dettagli[0].partite.Single());
+                Assert.Equal(new object[] { "2024/15", 122m, "S", "A", 1 }, new object[] { saldo.numero, saldo.importo, saldo.flagCreaSalda, saldo.segno, saldo.tpag_id });
+                Assert.Equal(120m, incasso.importoClienteFornitoreRegistrazioneIncasso - 2m);
+            }
+        }
+
+        [Fact]
+        public void Passive_e_invoices_import_xml_and_p7m_into_FeEntities_skip_imported_files_and_report_wrong_ones()
+        {
+            string dati = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            using (var db = new FakeDatabase().Row("fext_FatturaElettronica", new { C1 = 0 }))
+            using (new TransactionScope())
+            {
+                var vm = new FePassivaWindowViewModel();
+                // FeEntities sets its migrating initializer when built: no server here to migrate.
+                Database.SetInitializer<FeEntities>(null);
+                vm.ImportFiles(new[] { "IT01234567890_00001.xml", "IT01234567890_00002.xml.p7m", "IT01234567890_00003.xml" }.Select(f => Path.Combine(dati, f)));
+                Assert.Equal(new[] { "Il file IT01234567890_00001.xml è stato importato con successo", "Il file IT01234567890_00002.xml.p7m è stato importato con successo" },
+                    vm.report.ReportEvents().TrimEnd('\n').Split('\n'));
+                Assert.Contains("IT01234567890_00003.xml", vm.report.ReportErrors());
+                Assert.Equal(2, db.Commands.Count(c => c.StartsWith("INSERT [dbo].[fext_FatturaElettronica]")));
+                Assert.Contains(db.Commands, c => c.StartsWith("INSERT [dbo].[fext_FatturaElettronica]") && c.Contains("IT01234567890_00002.xml.p7m"));
+            }
+            using (var db = new FakeDatabase().Row("fext_FatturaElettronica", new { C1 = 1 }))
+            {
+                var vm = new FePassivaWindowViewModel();
+                vm.ImportFiles(new[] { Path.Combine(dati, "IT01234567890_00001.xml") });
+                Assert.Equal("Il file IT01234567890_00001.xml è già stato importato\n", vm.report.ReportWarnings());
+                Assert.DoesNotContain(db.Commands, c => c.StartsWith("INSERT"));
+            }
+        }
+
+        [Fact]
+        public void Start_arguments_rewrite_the_WandEfEntities_and_FeEntities_connection_strings_in_the_config()
+        {
+            string config = Path.Combine(Path.GetTempPath(), "PrisaNix.Tests." + Guid.NewGuid() + ".config");
+            File.WriteAllText(config, "<?xml version=\"1.0\"?><configuration><connectionStrings><add name=\"WandEfEntities\" providerName=\"System.Data.EntityClient\" connectionString=\"metadata=res://*/WandEfModel.csdl|res://*/WandEfModel.ssdl|res://*/WandEfModel.msl;provider=System.Data.SqlClient;provider connection string=&quot;data source=VECCHIO;initial catalog=OLTRE;user id=sa;password=x&quot;\" /></connectionStrings></configuration>");
+            // The program rewrites the config of its own exe: here a domain whose config is the file above.
+            var domain = AppDomain.CreateDomain("config", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                domain.SetData("args", new[] { "--data_source=127.0.0.1", "--initial_catalog=DITTA2", "--user_id=contabile", "--password=segreta", "--view=primanota" });
+                domain.DoCallBack(ParseArgs);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+            var connections = XDocument.Load(config).Descendants("add").ToDictionary(a => (string)a.Attribute("name"), a => (string)a.Attribute("connectionString"));
+            File.Delete(config);
+            var wand = new SqlConnectionStringBuilder(new System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder(connections["WandEfEntities"]).ProviderConnectionString);
+            var fe = new SqlConnectionStringBuilder(connections["FeEntities"]);
+            foreach (var builder in new[] { wand, fe })
+                Assert.Equal(new[] { "127.0.0.1", "DITTA2", "contabile", "segreta" }, new[] { builder.DataSource, builder.InitialCatalog, builder.UserID, builder.Password });
+            Assert.StartsWith("metadata=res://*/WandEfModel.csdl", connections["WandEfEntities"]);
+        }
+
+        static void ParseArgs()
+        {
+            // App.OnStartup first sets the Xceed licence, which is refused; the start arguments are
+            // read after it, by the private ParseArgs.
+            typeof(App).GetMethod("ParseArgs", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(new App(), new object[] { (string[])AppDomain.CurrentDomain.GetData("args") });
         }
     }
 }
