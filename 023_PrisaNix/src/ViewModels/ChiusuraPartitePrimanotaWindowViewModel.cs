@@ -405,7 +405,23 @@ namespace PrisaNix.ViewModels
         
         public ICollectionView partiteCollectionView
         {
-            get { return _partiteCollectionView; }
+            get
+            {
+                // Built on first read, bound to partite, with this view model's item handlers.
+                if (_partiteCollectionView == null)
+                {
+                    var source = new DataGridCollectionViewSource();
+                    System.Windows.Data.BindingOperations.SetBinding(source, DataGridCollectionViewSource.SourceProperty, new System.Windows.Data.Binding() { Mode = System.Windows.Data.BindingMode.OneWay, Source = this, Path = new PropertyPath("partite") });
+                    source.CreatingNewItem += partiteCreatingNewItem;
+                    source.CommittingNewItem += partiteCommittingNewItem;
+                    source.CancelingNewItem += partiteCancelingNewItem;
+                    source.BeginningEdit += partiteBeginningEdit;
+                    source.CommittingEdit += partiteCommittingEdit;
+                    source.CancelingEdit += partiteCancelingEdit;
+                    _partiteCollectionView = source.View;
+                }
+                return _partiteCollectionView;
+            }
             private set
             {
                 if (_partiteCollectionView != value)

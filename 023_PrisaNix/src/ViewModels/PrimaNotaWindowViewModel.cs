@@ -381,7 +381,23 @@ namespace PrisaNix.ViewModels
         private ICollectionView _dettaglioRegistrazioneCollectionView;
         public ICollectionView dettaglioRegistrazioneCollectionView
         {
-            get { return _dettaglioRegistrazioneCollectionView; }
+            get
+            {
+                // Built on first read, bound to editingRecord.dettagli, with this view model's item handlers.
+                if (_dettaglioRegistrazioneCollectionView == null)
+                {
+                    var source = new DataGridCollectionViewSource();
+                    System.Windows.Data.BindingOperations.SetBinding(source, DataGridCollectionViewSource.SourceProperty, new System.Windows.Data.Binding() { Mode = System.Windows.Data.BindingMode.OneWay, Source = this, Path = new PropertyPath("editingRecord.dettagli") });
+                    source.CreatingNewItem += dettaglioCreatingNewItem;
+                    source.CommittingNewItem += dettaglioCommittingNewItem;
+                    source.CancelingNewItem += dettaglioCancelingNewItem;
+                    source.BeginningEdit += dettaglioBeginningEdit;
+                    source.CommittingEdit += dettaglioCommittingEdit;
+                    source.CancelingEdit += dettaglioCancelingEdit;
+                    _dettaglioRegistrazioneCollectionView = source.View;
+                }
+                return _dettaglioRegistrazioneCollectionView;
+            }
             private set
             {
                 if (_dettaglioRegistrazioneCollectionView != value)
