@@ -21,5 +21,10 @@ namespace PrisaNix
             DataContext = vm;
             InitializeComponent();
         }
+
+        private void okButton_Click(object sender, RoutedEventArgs e)
+        {
+            DialogResult = true;
+        }
     }
 }

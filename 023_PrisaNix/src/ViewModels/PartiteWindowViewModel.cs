@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -15,6 +16,12 @@ namespace PrisaNix.ViewModels
         private WandEfEntities entities = new WandEfEntities();
 
         public FiltersPartite filtri { get; private set; }
+        public DateTime? daDataScadenza { get { return filtri.daDataScadenza; } set { filtri.daDataScadenza = value; } }
+        public DateTime? aDataScadenza { get { return filtri.aDataScadenza; } set { filtri.aDataScadenza = value; } }
+        public DateTime? daDataDocumento { get { return filtri.daDataDocumento; } set { filtri.daDataDocumento = value; } }
+        public DateTime? aDataDocumento { get { return filtri.aDataDocumento; } set { filtri.aDataDocumento = value; } }
+        public StatoPartiteEnum stato { get { return filtri.statoEnum; } set { filtri.statoEnum = value; } }
+        public TipoPartiteEnum tipo { get { return filtri.tipoEnum; } set { filtri.tipoEnum = value; } }
         public List<StatoPartiteEnum> stati { get; private set; }
         public List<TipoPartiteEnum> tipi { get; private set; }
         public ObservableCollection<Partita> partite { get; private set; }

@@ -211,6 +211,17 @@ namespace PrisaNix.Views
     {
       ExitEditMode();
     }
+
+    /// <summary>
+    /// The rows selected in the entries grid are the view model's SelectedRecords.
+    /// </summary>
+    private void movimentiDataGridControl_SelectionChanged(object sender, DataGridSelectionChangedEventArgs e)
+    {
+      var vm = (PrimaNotaWindowViewModel)DataContext;
+      vm.SelectedRecords.Clear();
+      foreach (PrimaNota registrazione in movimentiDataGridControl.SelectedItems.OfType<PrimaNota>())
+        vm.SelectedRecords.Add(registrazione);
+    }
     #endregion Private Methods
   }
 }
