@@ -83,8 +83,9 @@ namespace PrisaNix.Tests
                 filtri.ParseArgs(new[] { "--stato=aperte" });
                 var daSaldare = new PartiteWindowViewModel(filtri).partite.Single();
                 Assert.Equal(new object[] { "2024/15", 100m }, new object[] { daSaldare.numero, daSaldare.importo });
-                Assert.Contains("[prt_tipo_conto] = @p__linq__0)", Commands(db));
-                Assert.Contains("p__linq__0=C", Commands(db));
+                Assert.Contains("[prt_numero_documento] <= @p__linq__0", Commands(db));
+                Assert.Contains("[prt_tipo_conto] = @p__linq__1)", Commands(db));
+                Assert.Contains("p__linq__0=zzzzzzzzzz, p__linq__1=C", Commands(db));
 
                 var chiusura = new PartitaChiusura { numero = daSaldare.numero, importo = daSaldare.importo, segno = "A", saldato = 100m };
                 var saldo = PartitaChiusura.creaPartiteSaldo(new[] { chiusura }).Single();

@@ -46,6 +46,9 @@ namespace PrisaNix.ViewModels
             if (filtri.cnt_id.HasValue) predicate.And(p => p.pt_cnt_id == filtri.cnt_id);
             if (filtri.daDataScadenza.HasValue) predicate.And(p => p.dataScadenza >= filtri.daDataScadenza);
             if (filtri.aDataScadenza.HasValue) predicate.And(p => p.dataScadenza <= filtri.aDataScadenza);
+            if (!string.IsNullOrEmpty(filtri.daNumeroDocumento)) predicate.And(p => p.numeroDocumento.CompareTo(filtri.daNumeroDocumento) >= 0);
+            if (!string.IsNullOrEmpty(filtri.aNumeroDocumento)) predicate.And(p => p.numeroDocumento.CompareTo(filtri.aNumeroDocumento) <= 0);
+            if (!string.IsNullOrEmpty(filtri.conto)) predicate.And(p => p.nomeConto.Contains(filtri.conto));
             if (filtri.daDataDocumento.HasValue) predicate.And(p => p.dataDocumento >= filtri.daDataDocumento);
             if (filtri.aDataDocumento.HasValue) predicate.And(p => p.dataDocumento <= filtri.aDataDocumento);
             string tipoConto = (filtri.tipoEnum == TipoPartiteEnum.fornitori ? TypeCountTableEnum.Fornitore : TypeCountTableEnum.Cliente).charEnumToString();
