@@ -1,5 +1,20 @@
 namespace WandModel
 {
+    public partial class Conto
+    {
+        /// <summary>
+        /// The account's ledger (mastro), as mas_id.
+        /// </summary>
+        public int? IdMastro
+        {
+            get { return mas_id; }
+            set { mas_id = value; }
+        }
+    }
+}
+
+namespace WandModel
+{
     /// <summary>
     /// The account tables an account is chosen from; the value is the letter of the table: C
     /// customers, F suppliers, T standard accounts (the names are those of the different windows).

@@ -13,7 +13,10 @@ namespace WandModel
         {
             DocumentoVenditaContabile = 3,
             NotaAccreditoSemplice = 4,
-            // Counter (Progressivi.docTipo) of the protocol numbers of the purchase invoices
+            Preventivo = 1,
+            // Counter kind (progressivi.prog_doc_tipo) of the jobs' references; no document has it.
+            Segnalazione = 0,
+            // Counter (progressivi.prog_doc_tipo) of the protocol numbers of the purchase invoices
             // booked in the journal.
             ProtocolloFatturaPassiva = 10
         }

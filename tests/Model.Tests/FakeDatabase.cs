@@ -13,14 +13,15 @@ namespace Model.Tests
     /// Stands in for SQL Server inside a test: opening a store connection is suppressed, every
     /// command's T-SQL is recorded, and a reader command is answered with the rows the test gives
     /// for the table it reads (columns by the aliases of the SELECT list). SaveChanges needs an
-    /// ambient TransactionScope here: the store connection takes no local transaction.
+    /// ambient TransactionScope here: the store connection takes no local transaction. An insert
+    /// of a row with an identity key gets a new number for it.
     /// </summary>
     sealed class FakeDatabase : IDbConnectionInterceptor, IDbCommandInterceptor, IDisposable
     {
         public readonly List<string> Commands = new List<string>();
         readonly Dictionary<string, List<Dictionary<string, object>>> tables = new Dictionary<string, List<Dictionary<string, object>>>();
         readonly HashSet<DbConnection> open = new HashSet<DbConnection>();
-        int identity;
+        int lastGenerated;
 
         public FakeDatabase() { DbInterception.Add(this); }
         public void Dispose() { DbInterception.Remove(this); }
@@ -56,14 +57,15 @@ namespace Model.Tests
         public void ReaderExecuting(DbCommand c, DbCommandInterceptionContext<DbDataReader> x)
         {
             Record(c);
-            // An INSERT into a table with an identity key reads the new key back: it gets the next number.
-            Match key = Regex.Match(c.CommandText, @"SELECT \[(\w+)\]\s+FROM \[dbo\]\.\[\w+\]\s+WHERE @@ROWCOUNT > 0 AND \[\w+\] = scope_identity\(\)");
-            if (key.Success)
+            if (c.CommandText.StartsWith("INSERT", StringComparison.Ordinal))
             {
-                var keys = new DataTable();
-                keys.Columns.Add(key.Groups[1].Value, typeof(int));
-                keys.Rows.Add(++identity);
-                x.Result = keys.CreateDataReader();
+                // An insert reading back its store-generated keys: one row, a new number per column.
+                string read = c.CommandText.Substring(c.CommandText.LastIndexOf("SELECT", StringComparison.Ordinal));
+                var generated = new DataTable();
+                foreach (Match m in Regex.Matches(read.Substring(0, read.IndexOf("FROM", StringComparison.Ordinal)), @"\[(\w+)\]"))
+                    generated.Columns.Add(m.Groups[1].Value, typeof(int));
+                generated.Rows.Add(generated.Columns.Cast<DataColumn>().Select(col => (object)++lastGenerated).ToArray());
+                x.Result = generated.CreateDataReader();
                 return;
             }
             // A stored procedure (a function import) is answered with the rows given under its name.
