@@ -31,15 +31,29 @@ namespace WpfControls.Editors
             set { DisplayMemberPath = value; TextSearch.SetTextPath(this, value); }
         }
 
+        private bool updating;
+
         private void OnTextChanged(object sender, TextChangedEventArgs e)
         {
             // A text that is the chosen item's own text asks nothing.
-            if (Provider == null || !IsKeyboardFocusWithin || (SelectedItem != null && Text == GetItemText(SelectedItem)))
+            if (updating || Provider == null || !IsKeyboardFocusWithin || (SelectedItem != null && Text == GetItemText(SelectedItem)))
                 return;
-            string text = Text;
-            ItemsSource = string.IsNullOrWhiteSpace(text) ? null : Provider.GetSuggestions(text);
-            Text = text;
-            IsDropDownOpen = ItemsSource != null && HasItems;
+            updating = true;
+            try
+            {
+                string text = Text;
+                ItemsSource = string.IsNullOrWhiteSpace(text) ? null : Provider.GetSuggestions(text);
+                Text = text;
+                IsDropDownOpen = ItemsSource != null && HasItems;
+                // Opening the list selects the text: the caret goes back after it, to type on.
+                TextBox editor = Template.FindName("PART_EditableTextBox", this) as TextBox;
+                if (editor != null)
+                    editor.Select(text.Length, 0);
+            }
+            finally
+            {
+                updating = false;
+            }
         }
 
         private string GetItemText(object item)

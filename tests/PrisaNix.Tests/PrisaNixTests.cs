@@ -143,6 +143,7 @@ namespace PrisaNix.Tests
             using (var db = new FakeDatabase()
                 .Row("parametri_contabilita", new { parcon_id = 1, parcon_cau_cod_incasso = 12, parcon_cnt_id_abbuoni_attivi = 61, parcon_cnt_id_abbuoni_passivi = 62 })
                 .Row("causali", new { cau_cod = 12, cau_descrizione = "Incasso" })
+                .Row("conti", new { cnt_id = 62, cnt_descrizione = "Abbuoni passivi", tipcnt_id = 1, cnt_patrimoniale = false, cnt_economico = true, cnt_attivita = false, cnt_passivita = false, cnt_costo = true, cnt_ricavo = false, cnt_clienti = false, cnt_fornitori = false })
                 .Row("conti", new { cnt_id = 50, cnt_descrizione = "Cassa", tipcnt_id = 1, cnt_patrimoniale = true, cnt_economico = false, cnt_attivita = true, cnt_passivita = false, cnt_costo = false, cnt_ricavo = false, cnt_clienti = false, cnt_fornitori = false })
                 .Row("tipi_pagamenti", new { tpag_id = 1, tpag_nome = "Contanti", modpagfe_id = "MP01" })
                 .Row("partite", new { prt_id = 1, prt_numero = "2024/15", prt_data_scadenza = new DateTime(2024, 4, 30), cnt_id = 20, prt_importo = 122m, prt_flag_crea_salda = "C", prt_segno = "D", prt_numero_documento = "15", prt_data_documento = new DateTime(2024, 3, 10) }))
@@ -151,18 +152,18 @@ namespace PrisaNix.Tests
                 // The receipt dialog of invoice 15 of customer 20: 120 received for the 122 due.
                 var vm = new IncassoDocumentoWindowViewModel(20, 2, 3, "15", "", new DateTime(2024, 3, 10), new DateTime(2024, 5, 2), null, null, 120m, null);
                 Assert.Equal(122m, vm.importoSaldato);
-                vm.contoCassaBanca = vm.contiCassaBanca.Single();
+                vm.contoCassaBanca = vm.contiCassaBanca.Single(c => c.Id == 50);
                 vm.tipoPagamento = vm.tipiPagamenti.Single();
 
                 var incasso = PrimaNota.CreateRegistrazioneIncasso(vm.dataIncasso, Utils.getDefaultCausaleIncasso(entities), 20, 2, 3, "15", "", new DateTime(2024, 3, 10),
                     vm.contoCassaBanca, vm.importo, vm.importoSaldato, Utils.getDefaultContoAbbuoniAttivi(entities), Utils.getDefaultContoAbbuoniPassivi(entities), vm.partite.Where(x => x.saldato != 0), vm.tipoPagamento);
 
                 Assert.Equal(new object[] { 12, 15, new DateTime(2024, 5, 2) }, new object[] { incasso.pn_cau_cod, incasso.documentoNumeroInteger, incasso.registrazioneData });
-                Assert.Equal(new[] { "20|0|122|S", "50|120|0|N", "50|2|0|N" }, incasso.dettagli.Select(d => d.pnd_cnt_id + "|" + d.dare + "|" + d.avere + "|" + d.flagPartite));
+                Assert.Equal(new[] { "20|0|122|S", "50|120|0|N", "62|2|0|N" }, incasso.dettagli.Select(d => d.pnd_cnt_id + "|" + d.dare + "|" + d.avere + "|" + d.flagPartite));
                 var saldo = incasso.partite.Single();
                 Assert.Same(saldo, incasso.dettagli[0].partite.Single());
                 Assert.Equal(new object[] { "2024/15", 122m, "S", "A", 1 }, new object[] { saldo.numero, saldo.importo, saldo.flagCreaSalda, saldo.segno, saldo.tpag_id });
-                Assert.Equal(120m, incasso.importoClienteFornitoreRegistrazioneIncasso - 2m);
+                Assert.Equal(new object[] { 122m, 50, "Contanti" }, new object[] { incasso.importoClienteFornitoreRegistrazioneIncasso, incasso.contoCassaBancaRegistrazioneIncasso.Id, incasso.tipoPagamentoRegistrazioneIncasso.nome });
             }
         }
 

@@ -86,7 +86,7 @@ namespace PrisaNix.ViewModels
                     string segno = p.flagCreaSalda != crea ? p.segno : p.segno == SegnoPartitaEnum.D.charEnumToString() ? SegnoPartitaEnum.A.charEnumToString() : SegnoPartitaEnum.D.charEnumToString();
                     var chiusura = new PartitaChiusura
                     {
-                        numero = p.numero, dataScadenza = p.dataScadenza, pt_cnt_id = p.pt_cnt_id, conto = p.conto, pt_tipo_conto = p.pt_tipo_conto,
+                        numero = p.numero, dataScadenza = p.dataScadenza, pt_cnt_id = p.pt_cnt_id, pt_tipo_conto = p.pt_tipo_conto,
                         pt_conto = p.pt_conto, nomeConto = p.nomeConto, tipoDocumentoFiscale = p.tipoDocumentoFiscale, numeroDocumento = p.numeroDocumento,
                         serieDocumento = p.serieDocumento, dataDocumento = p.dataDocumento, totaleDocumento = p.totaleDocumento, segno = segno,
                         importo = g.Where(x => !saldate.Contains(x)).Sum(x => x.flagCreaSalda == crea ? x.importo : -x.importo)
