@@ -12,7 +12,13 @@ namespace WandModel
         public enum SuperTipoConstants
         {
             DocumentoVenditaContabile = 3,
-            NotaAccreditoSemplice = 4
+            NotaAccreditoSemplice = 4,
+            Preventivo = 1,
+            // Counter kind (progressivi.prog_doc_tipo) of the jobs' references; no document has it.
+            Segnalazione = 0,
+            // Counter (progressivi.prog_doc_tipo) of the protocol numbers of the purchase invoices
+            // booked in the journal.
+            ProtocolloFatturaPassiva = 10
         }
 
         /// <summary>

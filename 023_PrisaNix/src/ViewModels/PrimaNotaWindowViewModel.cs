@@ -240,7 +240,7 @@ namespace PrisaNix.ViewModels
                 if (_registrazioniCollectionView != null) return _registrazioniCollectionView;
 
                 var dataGridCollectionViewSource = new DataGridCollectionViewSource();
-                dataGridCollectionViewSource.AutoFilterMode = AutoFilterMode.Combined;
+                dataGridCollectionViewSource.AutoFilterMode = AutoFilterMode.And;
                 dataGridCollectionViewSource.AutoCreateDetailDescriptions = false;
                 System.Windows.Data.BindingOperations.SetBinding(dataGridCollectionViewSource, DataGridCollectionViewSource.SourceProperty, new System.Windows.Data.Binding() { Mode = System.Windows.Data.BindingMode.OneWay, Source = this, Path = new PropertyPath("registrazioni") });
                 _registrazioniCollectionView = dataGridCollectionViewSource.View;
@@ -334,7 +334,7 @@ namespace PrisaNix.ViewModels
                 if (_dettaglioIvaRegistrazioneCollectionView != null) return _dettaglioIvaRegistrazioneCollectionView;
 
                 var dataGridCollectionViewSource = new DataGridCollectionViewSource();
-                dataGridCollectionViewSource.AutoFilterMode = AutoFilterMode.Combined;
+                dataGridCollectionViewSource.AutoFilterMode = AutoFilterMode.And;
                 dataGridCollectionViewSource.AutoCreateDetailDescriptions = false;
                 System.Windows.Data.BindingOperations.SetBinding(dataGridCollectionViewSource, DataGridCollectionViewSource.SourceProperty, new System.Windows.Data.Binding() { Mode = System.Windows.Data.BindingMode.TwoWay, Source = this, Path = new PropertyPath("editingRecord.dettagliIva") });
                 _dettaglioIvaRegistrazioneCollectionView = dataGridCollectionViewSource.View;
@@ -381,7 +381,23 @@ namespace PrisaNix.ViewModels
         private ICollectionView _dettaglioRegistrazioneCollectionView;
         public ICollectionView dettaglioRegistrazioneCollectionView
         {
-            get { return _dettaglioRegistrazioneCollectionView; }
+            get
+            {
+                // Built on first read, bound to editingRecord.dettagli, with this view model's item handlers.
+                if (_dettaglioRegistrazioneCollectionView == null)
+                {
+                    var source = new DataGridCollectionViewSource();
+                    System.Windows.Data.BindingOperations.SetBinding(source, DataGridCollectionViewSource.SourceProperty, new System.Windows.Data.Binding() { Mode = System.Windows.Data.BindingMode.OneWay, Source = this, Path = new PropertyPath("editingRecord.dettagli") });
+                    source.CreatingNewItem += dettaglioCreatingNewItem;
+                    source.CommittingNewItem += dettaglioCommittingNewItem;
+                    source.CancelingNewItem += dettaglioCancelingNewItem;
+                    source.BeginningEdit += dettaglioBeginningEdit;
+                    source.CommittingEdit += dettaglioCommittingEdit;
+                    source.CancelingEdit += dettaglioCancelingEdit;
+                    _dettaglioRegistrazioneCollectionView = source.View;
+                }
+                return _dettaglioRegistrazioneCollectionView;
+            }
             private set
             {
                 if (_dettaglioRegistrazioneCollectionView != value)
