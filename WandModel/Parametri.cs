@@ -30,6 +30,16 @@ namespace WandModel
     public partial class ParametriContabilita
     {
         /// <summary>
+        /// The ledger (mastro) of the customers' account of the accounting parameters; null when
+        /// the parameters or that account are missing.
+        /// </summary>
+        public static int? GetIDMastroContoCliDefault(WandEfEntities entities)
+        {
+            string codiceContoClienti = entities.ParametriContabilitas.Select(p => p.CodiceContoClienti).FirstOrDefault();
+            return entities.Conti.Where(c => c.Codice == codiceContoClienti).Select(c => c.mas_id).FirstOrDefault();
+        }
+
+        /// <summary>
         /// The customers' account of the accounting parameters, used for a customer without an
         /// account of its own; null when the parameters are not set.
         /// </summary>

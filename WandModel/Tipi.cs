@@ -19,7 +19,11 @@ namespace WandModel
     /// </summary>
     public enum CategoriaTypes
     {
-        Bollo
+        Bollo,
+        Ricambi,
+        Riparazioni,
+        Manodopera_Collisione,
+        Manodopera_Meccanica
     }
 }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Data.Entity;
 
 namespace WandModel
 {
@@ -43,6 +44,26 @@ namespace WandModel
             string rifPra = pratica.RifPra;
             foreach (Pratica praticaSuperpratica in Pratiche.Where(p => p.RifPra == rifPra).ToList())
                 praticaSuperpratica.DataUltimaModifica = dataUltimaModifica;
+        }
+    
+        /// <summary>
+        /// Stamps the last-change date on every customer added or changed in this context.
+        /// </summary>
+        public void SetDataUltimaModificaClienti()
+        {
+            DateTime now = DateTime.Now;
+            foreach (var entry in ChangeTracker.Entries<Cliente>().Where(e => e.State == EntityState.Added || e.State == EntityState.Modified))
+                entry.Entity.DataUltimaModifica = now;
+        }
+
+        /// <summary>
+        /// Stamps the last-change date on every job added or changed in this context.
+        /// </summary>
+        public void SetDataUltimaModificaPratiche()
+        {
+            DateTime now = DateTime.Now;
+            foreach (var entry in ChangeTracker.Entries<Pratica>().Where(e => e.State == EntityState.Added || e.State == EntityState.Modified))
+                entry.Entity.DataUltimaModifica = now;
         }
     }
 }

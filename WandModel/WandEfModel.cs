@@ -80,11 +80,11 @@ namespace WandModel
         public int tipo { get; set; }
         public string descrizione { get; set; }
         public string codiceCostruttore { get; set; }
-        public decimal? quantita { get; set; }
+        public double? quantita { get; set; }
         public int unitaMisura { get; set; }
         public decimal? prezzo { get; set; }
         public decimal? imponibile { get; set; }
-        public decimal? scontoPercentuale { get; set; }
+        public double? scontoPercentuale { get; set; }
         public decimal? aliquotaIva { get; set; }
         public bool? soggettaARitenuta { get; set; }
         public string riferimentoAmministrazione { get; set; }

@@ -143,9 +143,9 @@ namespace RaltaTroIOApp {
                             // an AggregateException, whose inner messages the catch shows one by
                             // one.
                             task.Wait();
-                            // If loading fails or the state is no longer wait, nothing is selected
+                            // If loading fails or no claim was found, nothing is selected
                             // and the current state is reported below.
-                            if (task.Result && io.ioState == RaltaTroIO.RaltaTroIo.ioStateEnum.wait) {
+                            if (task.Result && io.ioState == RaltaTroIO.RaltaTroIo.ioStateEnum.SomePraticheFound) {
                                 var pratica = io.SelectPraticaOxygen();
                                 if (pratica != null) {
                                     bool ok = true;
@@ -176,12 +176,12 @@ namespace RaltaTroIOApp {
                                     result = 0;
                                     // The state is set to cancel so the message below reports the
                                     // operation as cancelled.
-                                    io.ioState = RaltaTroIO.RaltaTroIo.ioStateEnum.cancel;
+                                    io.ioState = RaltaTroIO.RaltaTroIo.ioStateEnum.cancelled;
                                 }
                             }
                         } else {
                             result = 0;
-                            io.ioState = RaltaTroIO.RaltaTroIo.ioStateEnum.cancel;
+                            io.ioState = RaltaTroIO.RaltaTroIo.ioStateEnum.cancelled;
                         }
                     } else {
                         MessageBox.Show("Per procedere con la ricerca occorre impostare una targa.", Properties.Resources.MESSAGE_TITLE, MessageBoxButton.OK, MessageBoxImage.Information);
@@ -193,17 +193,17 @@ namespace RaltaTroIOApp {
                 }
 
                 // Show messages to user
-                if (io.ioState == RaltaTroIO.RaltaTroIo.ioStateEnum.ok) {
+                if (io.ioState == RaltaTroIO.RaltaTroIo.ioStateEnum.completed) {
                     MessageBox.Show("Operazione terminata con successo.", Properties.Resources.MESSAGE_TITLE, MessageBoxButton.OK, MessageBoxImage.Information);
-                } else if (io.ioState == RaltaTroIO.RaltaTroIo.ioStateEnum.error || io.ioState == RaltaTroIO.RaltaTroIo.ioStateEnum.timeout) {
+                } else if (io.ioState == RaltaTroIO.RaltaTroIo.ioStateEnum.failed || io.ioState == RaltaTroIO.RaltaTroIo.ioStateEnum.failedOnUIThread) {
                     StringBuilder sb = new StringBuilder(1000);
                     sb.AppendFormat("Si sono verificati problemi durante l'operazione.\n{0}", io.error);
                     MessageBox.Show(sb.ToString(), Properties.Resources.MESSAGE_TITLE, MessageBoxButton.OK, MessageBoxImage.Warning);
-                } else if (io.ioState == RaltaTroIO.RaltaTroIo.ioStateEnum.cancel) {
+                } else if (io.ioState == RaltaTroIO.RaltaTroIo.ioStateEnum.cancelled) {
                     MessageBox.Show("Operazione annullata.", Properties.Resources.MESSAGE_TITLE, MessageBoxButton.OK, MessageBoxImage.Information);
-                } else if (io.ioState == RaltaTroIO.RaltaTroIo.ioStateEnum.locked) {
+                } else if (io.ioState == RaltaTroIO.RaltaTroIo.ioStateEnum.PraticaLocked) {
                     MessageBox.Show("Pratica correntemente già in uso. Provare successivamente la ricezione.", Properties.Resources.MESSAGE_TITLE, MessageBoxButton.OK, MessageBoxImage.Information);
-                } else if (io.ioState == RaltaTroIO.RaltaTroIo.ioStateEnum.notfound) {
+                } else if (io.ioState == RaltaTroIO.RaltaTroIo.ioStateEnum.PraticheNotfound) {
                     MessageBox.Show("Per la targa e l'anno indicati non sono state trovate pratiche su Oxygen.", Properties.Resources.MESSAGE_TITLE, MessageBoxButton.OK, MessageBoxImage.Information);
                 } else {
                     MessageBox.Show("Interruzione non prevista dell'operazione.", Properties.Resources.MESSAGE_TITLE, MessageBoxButton.OK, MessageBoxImage.Warning);

@@ -12,6 +12,7 @@ namespace RaltaTroIO
     using System.Data.SqlClient;
     using System.Data.EntityClient;
     using System.Linq;
+    using VehiclesDatabaseModel;
 
     /// <summary>
     /// Claim record in the external platform's field-by-field shape. CopyFrom fills it from a shop

@@ -1,4 +1,3 @@
-using OXYGEN.Communication.Check;
 using System;
 using System.Net.Http;
 using System.Web.Script.Serialization;

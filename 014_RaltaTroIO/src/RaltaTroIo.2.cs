@@ -193,7 +193,8 @@ namespace RaltaTroIO
                     return OldOxygenApiProtocol;
                 }
 
-                if (Properties.Settings.Default.ApiProtocol == OldOxygenApiProtocol)
+                // Only the old Oxygen address moves to the new protocol; another http address stays as set.
+                if (Properties.Settings.Default.ApiProtocol == OldOxygenApiProtocol && ApiDomain == OxygenApiDomain)
                 {
                     if (DateTime.Now >= DataRilascioNuovoOxygenURL)
                     {
@@ -907,7 +908,7 @@ namespace RaltaTroIO
             bool bSuccess = (pratica != null);
             if (pratica != null)
             {
-                pratica.oltre3dEntities = oltre3dEntities;
+                pratica.zenberenEntities = oltre3dEntities;
                 pratica.CopyTo(SP);
                 string modCodice;
                 string verCodice;
