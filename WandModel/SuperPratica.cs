@@ -129,7 +129,7 @@ namespace WandModel
         /// </summary>
         public Fotografia CreateFotografia()
         {
-            Fotografia fotografia = new Fotografia();
+            Fotografia fotografia = new Fotografia() { PraCod = PraticaCli.PraCod };
             PraticaCli.Fotografie.Add(fotografia);
             return fotografia;
         }

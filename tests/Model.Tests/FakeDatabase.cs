@@ -13,13 +13,15 @@ namespace Model.Tests
     /// Stands in for SQL Server inside a test: opening a store connection is suppressed, every
     /// command's T-SQL is recorded, and a reader command is answered with the rows the test gives
     /// for the table it reads (columns by the aliases of the SELECT list). SaveChanges needs an
-    /// ambient TransactionScope here: the store connection takes no local transaction.
+    /// ambient TransactionScope here: the store connection takes no local transaction. An insert
+    /// of a row with an identity key gets a new number for it.
     /// </summary>
     sealed class FakeDatabase : IDbConnectionInterceptor, IDbCommandInterceptor, IDisposable
     {
         public readonly List<string> Commands = new List<string>();
         readonly Dictionary<string, List<Dictionary<string, object>>> tables = new Dictionary<string, List<Dictionary<string, object>>>();
         readonly HashSet<DbConnection> open = new HashSet<DbConnection>();
+        int lastGenerated;
 
         public FakeDatabase() { DbInterception.Add(this); }
         public void Dispose() { DbInterception.Remove(this); }
@@ -55,6 +57,17 @@ namespace Model.Tests
         public void ReaderExecuting(DbCommand c, DbCommandInterceptionContext<DbDataReader> x)
         {
             Record(c);
+            if (c.CommandText.StartsWith("INSERT", StringComparison.Ordinal))
+            {
+                // An insert reading back its store-generated keys: one row, a new number per column.
+                string read = c.CommandText.Substring(c.CommandText.LastIndexOf("SELECT", StringComparison.Ordinal));
+                var generated = new DataTable();
+                foreach (Match m in Regex.Matches(read.Substring(0, read.IndexOf("FROM", StringComparison.Ordinal)), @"\[(\w+)\]"))
+                    generated.Columns.Add(m.Groups[1].Value, typeof(int));
+                generated.Rows.Add(generated.Columns.Cast<DataColumn>().Select(col => (object)++lastGenerated).ToArray());
+                x.Result = generated.CreateDataReader();
+                return;
+            }
             string select = c.CommandText.Substring(0, c.CommandText.IndexOf("FROM", StringComparison.Ordinal));
             string table = Regex.Match(c.CommandText, @"FROM\s+\[dbo\]\.\[(\w+)\]").Groups[1].Value;
             var result = new DataTable();
