@@ -110,6 +110,25 @@ namespace Pratica.Tests
         }
 
         [Fact]
+        public async Task A_wrong_password_fails_the_list_with_the_server_message()
+        {
+            var settings = RaltaTroIO.Properties.Settings.Default;
+            string password = settings.Password;
+            settings.Password = "sbagliata";
+            try
+            {
+                var io = new RaltaTroIo();
+                Assert.False(await io.LoadPraticheOxygen("AB123CD", "2024"));
+                Assert.Equal(RaltaTroIo.ioStateEnum.failedOnUIThread, io.ioState);
+                Assert.Contains("Utente o password non validi", io.error);
+            }
+            finally
+            {
+                settings.Password = password;
+            }
+        }
+
+        [Fact]
         public async Task Send_posts_the_claim_and_one_image_per_photo_which_the_server_then_holds()
         {
             var io = new RaltaTroIo();
