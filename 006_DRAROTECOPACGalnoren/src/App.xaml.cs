@@ -18,6 +18,7 @@ using Xceed.Wpf.DataGrid;
 
 using DRAROTEC.Common.General;
 using DRAROTEC.Common.Sys;
+using DRAROTEC.Data;
 using DRAROTEC.Data.Ado;
 using DRAROTEC.Windows.Utility;
 using DRAROTEC.Cryptography;

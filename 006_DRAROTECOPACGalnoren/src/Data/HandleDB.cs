@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 
+using DRAROTEC.Data;
 using DRAROTEC.OPACGalnorenServiceContract;
 using OPACGalnoren.Properties;
 

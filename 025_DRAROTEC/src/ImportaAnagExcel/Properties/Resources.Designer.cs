@@ -292,7 +292,7 @@ namespace ImportaAnagExcel.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Il File Excel {0} non esiste o non è leggibile. Impossibile continuare !!.
+        ///   Looks up a localized string similar to Il File Excel % non esiste o non è leggibile. Impossibile continuare !!.
         /// </summary>
         internal static string USRMSGTXT_FILE_EXCEL_NOT_EXISTS {
             get {

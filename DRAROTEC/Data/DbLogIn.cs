@@ -1,4 +1,4 @@
-namespace DRAROTEC.OPACGalnoren.Data
+namespace DRAROTEC.Data
 {
     /// <summary>
     /// Only the first member is numbered explicitly; the rest follow as 1 to 6.
