@@ -925,6 +925,33 @@ SELECT versioni.ver_cod, ver_codice, ver_descr, ver_data_vendita_da, ver_data_ve
 		}
 
 		/// <summary>
+		/// Vehicles on file whose plate contains the typed text (so a VIN typed in the plate box
+		/// finds nothing but plates); null when nothing is typed.
+		/// </summary>
+		private IQueryable<Veicolo> SearchTargaVeicolo(string targa)
+		{
+			string sTargaBlankTrimmed = (targa != null) ? targa.Trim(' ') : string.Empty;
+			if (sTargaBlankTrimmed.Length == 0)
+				return null;
+			return oltre3d.Veicoli
+					.Include("Cliente")
+					.Where(v => v.Targa.Contains(sTargaBlankTrimmed));
+		}
+
+		/// <summary>
+		/// Vehicles on file with the typed VIN; null when none is typed or it is "n/d".
+		/// </summary>
+		private IQueryable<Veicolo> SearchTelaioVeicolo(string telaio)
+		{
+			string sTelaioBlankTrimmed = (telaio != null) ? telaio.Trim(' ') : string.Empty;
+			if (sTelaioBlankTrimmed.Length == 0 || sTelaioBlankTrimmed == NON_DISPONIBILE)
+				return null;
+			return oltre3d.Veicoli
+					.Include("Cliente")
+					.Where(v => v.Telaio == sTelaioBlankTrimmed);
+		}
+
+		/// <summary>
 		/// Shows the information icon when vehicles on file match the typed plate or VIN, and
 		/// builds the Italian message from the parts found. The popup opens on its own only once
 		/// per plate edit. After that it opens on hover.
