@@ -172,5 +172,25 @@ namespace WandModel
                 orario.Fine = OraPresenza.Orario(orario.OraFine, orario.MinutiFine);
             }
         }
+
+        /// <summary>
+        /// Stamps the last-change date on every customer added or changed in this context.
+        /// </summary>
+        public void SetDataUltimaModificaClienti()
+        {
+            DateTime now = DateTime.Now;
+            foreach (var entry in ChangeTracker.Entries<Cliente>().Where(e => e.State == EntityState.Added || e.State == EntityState.Modified))
+                entry.Entity.DataUltimaModifica = now;
+        }
+
+        /// <summary>
+        /// Stamps the last-change date on every job added or changed in this context.
+        /// </summary>
+        public void SetDataUltimaModificaPratiche()
+        {
+            DateTime now = DateTime.Now;
+            foreach (var entry in ChangeTracker.Entries<Pratica>().Where(e => e.State == EntityState.Added || e.State == EntityState.Modified))
+                entry.Entity.DataUltimaModifica = now;
+        }
     }
 }

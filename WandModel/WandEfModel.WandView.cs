@@ -103,12 +103,6 @@ namespace WandModel
         public int? cat_cod { get; set; }
     }
 
-    public partial class Veicolo
-    {
-        public string Targa { get; set; }
-        public string Telaio { get; set; }
-    }
-
     public partial class AttivitaBase
     {
         public int Key { get; set; }
