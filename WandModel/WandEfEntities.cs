@@ -99,17 +99,25 @@ namespace WandModel
         }
 
         /// <summary>
-        /// Easter and Easter Monday move every year: the year's two predefined holidays are added
-        /// to the context (saved with its next SaveChanges) unless the year has them already.
+        /// Easter and Easter Monday move every year: the two predefined holidays "Pasqua" and
+        /// "Pasquetta" are set to the dates of the year (added when missing); the change is saved
+        /// with the context's next SaveChanges.
         /// </summary>
         public static void CheckPasquaPasquetta(ref WandEfEntities ctx, int anno)
         {
-            ctx.Festivita.Where(f => f.Anno == anno).Load();
+            ctx.Festivita.Where(f => f.FlagPredefinita && (f.Descr == "Pasqua" || f.Descr == "Pasquetta")).Load();
             DateTime pasqua = Pasqua(anno);
-            foreach (var festa in new[] { new { Descr = "Pasqua", Data = pasqua }, new { Descr = "Lunedì dell'Angelo", Data = pasqua.AddDays(1) } })
+            foreach (var festa in new[] { new { Descr = "Pasqua", Data = pasqua }, new { Descr = "Pasquetta", Data = pasqua.AddDays(1) } })
             {
-                if (!ctx.Festivita.Local.Any(f => f.Anno == anno && f.Descr == festa.Descr))
-                    ctx.Festivita.Local.Add(new Festivita() { Descr = festa.Descr, Giorno = festa.Data.Day, Mese = festa.Data.Month, Anno = anno, FlagPredefinita = true });
+                Festivita festivita = ctx.Festivita.Local.FirstOrDefault(f => f.FlagPredefinita && f.Descr == festa.Descr);
+                if (festivita == null)
+                {
+                    festivita = new Festivita() { Descr = festa.Descr, FlagPredefinita = true };
+                    ctx.Festivita.Local.Add(festivita);
+                }
+                festivita.Giorno = festa.Data.Day;
+                festivita.Mese = festa.Data.Month;
+                festivita.Anno = anno;
             }
         }
 
