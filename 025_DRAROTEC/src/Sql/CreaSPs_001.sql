@@ -94,8 +94,8 @@ BEGIN
 
             UPDATE v SET
                 cli_cod = LEFT(x.COD_CLIENTE_PROPRIETARIO, 20),
-                vei_targa = x.TARGA,
-                vei_telaio = x.NUM_TELAIO,
+                vei_targa = LEFT(x.TARGA, 10),
+                vei_telaio = LEFT(x.NUM_TELAIO, 50),
                 vei_descr = LTRIM(RTRIM(ISNULL(x.MARCA, N'') + N' ' + ISNULL(x.MODELLO, N'') + N' ' + ISNULL(x.VERSIONE, N'')))
             FROM veicoli v
             INNER JOIN #veicoli_excel x ON v.vei_cod = LEFT(x.ID_VEICOLO, 20);
@@ -114,7 +114,7 @@ BEGIN
           AND NOT EXISTS (SELECT 1 FROM clienti c WHERE c.cli_cod = LEFT(x.COD_SAP, 20));
 
         INSERT INTO veicoli (vei_cod, cli_cod, vei_targa, vei_telaio, vei_descr)
-        SELECT LEFT(x.ID_VEICOLO, 20), LEFT(x.COD_CLIENTE_PROPRIETARIO, 20), x.TARGA, x.NUM_TELAIO,
+        SELECT LEFT(x.ID_VEICOLO, 20), LEFT(x.COD_CLIENTE_PROPRIETARIO, 20), LEFT(x.TARGA, 10), LEFT(x.NUM_TELAIO, 50),
                LTRIM(RTRIM(ISNULL(x.MARCA, N'') + N' ' + ISNULL(x.MODELLO, N'') + N' ' + ISNULL(x.VERSIONE, N'')))
         FROM #veicoli_excel x
         WHERE x.ID_VEICOLO IS NOT NULL
