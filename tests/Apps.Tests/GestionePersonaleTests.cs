@@ -30,7 +30,7 @@ namespace Apps.Tests
         [Fact]
         public void AggiornaTotali_TotaliGiornalieriDiOgniOperaioTraLeDueDate()
         {
-            // two workers in service and one deleted; Monday to Friday 8-12 and 13-17, overtime from
+            // two workers in service and one deleted; Wednesdays 8-12 and 13-17, overtime from
             // 30 minutes rounded down to 15
             using (FakeDatabase db = new FakeDatabase()
                 .Row("operai", new { ope_key = 1, ope_cod = 10, ope_nome = "Rossi Mario", att_ope_badge_att_cod = 1, prof_orario_cod = 1, ope_flag_cancellato = false, ope_perc_ore_produttive = 100m })
