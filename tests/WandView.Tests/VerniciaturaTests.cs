@@ -17,8 +17,7 @@ namespace WandView.Tests
         [Fact]
         public void CycleWithTwoPhasesAndResources_IsSavedInOneSaveChanges()
         {
-            using (var db = new FakeDatabase()
-                .Row("cicli_verniciatura", new { ciclo_verniciatura_id = 7 }))
+            using (var db = new FakeDatabase())
             using (new TransactionScope())
             {
                 var ctx = new WandEfEntities();
@@ -31,9 +30,31 @@ namespace WandView.Tests
                     ciclo.FasiCicloVerniciatura.Add(fase);
                 }
                 ctx.CicliVerniciatura.Add(ciclo);
-                int saved = ctx.SaveChanges();
-                Assert.True(saved > 0, ctx.MessaggioErrore);
-                foreach (string c in db.Commands) Console.WriteLine(c);
+                Assert.Equal(7, ctx.SaveChanges());
+
+                Assert.Equal(new[] { "cicli_verniciatura", "fasi_cicli_verniciatura", "dettagli_fasi_cicli_verniciatura", "dettagli_fasi_cicli_verniciatura",
+                    "fasi_cicli_verniciatura", "dettagli_fasi_cicli_verniciatura", "dettagli_fasi_cicli_verniciatura" },
+                    db.Commands.Select(c => c.Substring(14, c.IndexOf(']', 14) - 14)));
+                // The generated keys reach the rows below: each phase points at the cycle, each detail at its phase.
+                Assert.All(ciclo.FasiCicloVerniciatura, f => Assert.Equal(ciclo.ciclo_verniciatura_id, f.ciclo_verniciatura_id));
+                Assert.All(ciclo.FasiCicloVerniciatura.SelectMany(f => f.DettagliFaseCicloVerniciatura), d => Assert.Equal(d.FaseCicloVerniciatura.fase_ciclo_verniciatura_id, d.fase_ciclo_verniciatura_id));
+                Assert.Contains("@0=5, @1=1, @2=1", db.Commands[5]);
+            }
+        }
+
+        [Fact]
+        public void PhaseInUse_ShowsItsCycles_WhichFasiVerniciaturaWindowRefusesToDelete()
+        {
+            using (new FakeDatabase()
+                .Row("fasi_verniciatura", new { fase_verniciatura_id = 11, fase_verniciatura_descr = "Fondo" })
+                .Row("fasi_verniciatura", new { fase_verniciatura_id = 12, fase_verniciatura_descr = "Lucidatura" })
+                .Row("fasi_cicli_verniciatura", new { fase_ciclo_verniciatura_id = 1, ciclo_verniciatura_id = 7, fase_verniciatura_id = 11, fase_ciclo_verniciatura_n = 1 }))
+            {
+                var ctx = new WandEfEntities();
+                ctx.FasiVerniciatura.Load();
+                ctx.FasiCicliVerniciatura.Load();
+                // The window's test: a phase with a cycle phase bound to a cycle cannot be deleted.
+                Assert.Equal(new[] { "Fondo" }, ctx.FasiVerniciatura.Local.Where(f => f.fasi_cicli_verniciatura.Any(c => c.ciclo_verniciatura_id != null)).Select(f => f.fase_verniciatura_descr));
             }
         }
     }
