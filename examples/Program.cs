@@ -28,6 +28,7 @@ namespace Examples
                     case "peltedor-foto": return PelteDorCommands.Foto(args);
                     case "fe-read": return FeCommands.Read(args);
                     case "fe-validate": return FeCommands.Validate(args);
+                    case "verniciatura-costo": return WandViewCommands.CostoFasi(args);
                     default:
                         Console.WriteLine("Uso: Examples.exe <comando> [argomenti]");
                         Console.WriteLine("  ftp-list <host[:porta]> <utente> <password> <cartella remota>");
@@ -44,6 +45,7 @@ namespace Examples
                         Console.WriteLine("  peltedor-foto <utente> <password> <targa> [operazione: Check|List|PullPlate|DeletePlate|PullList|DeleteList]");
                         Console.WriteLine("  fe-read <fattura.xml|fattura.xml.p7m>");
                         Console.WriteLine("  fe-validate <fattura.xml>");
+                        Console.WriteLine("  verniciatura-costo <fase>[,<fase>...] <risorsa>=<costo>[:<categoria>] ...");
                         return 1;
                 }
             }
