@@ -29,7 +29,7 @@ namespace Model.Tests
                     .SelectMany(m => m.EntityTypeMappings).ToDictionary(m => m.EntityType.Name, m => m.Fragments.Single().StoreEntitySet.Name);
 
                 var entityTypes = workspace.GetItems<EntityType>(DataSpace.CSpace);
-                Assert.Equal(42, entityTypes.Count);
+                Assert.Equal(59, entityTypes.Count);
                 foreach (EntityType type in entityTypes)
                 {
                     Assert.Equal("WandModel." + type.Name, objectItems.GetClrType(workspace.GetObjectSpaceType(type)).FullName);
