@@ -119,5 +119,19 @@ namespace WandView.Tests
             Assert.False(new Festivita { Descr = "Festa", Giorno = 30, Mese = 2 }.ValidationRule(out msg));
             Assert.False(new CausaleOrePresenza().ValidationRule(out msg));
         }
+    
+        [Fact]
+        public void SaveChanges_OnFailure_ReturnsMinusOneWithTheReason()
+        {
+            using (var db = new FakeDatabase())
+            using (new TransactionScope())
+            {
+                var ctx = new WandEfEntities();
+                ctx.CausaliOrePresenza.Add(new CausaleOrePresenza { Descr = new string('x', 101) });
+                Assert.Equal(-1, ctx.SaveChanges());
+                Assert.StartsWith("Descr: ", ctx.MessaggioErrore);
+                Assert.Empty(db.Commands);
+            }
+        }
     }
 }
