@@ -269,7 +269,7 @@ namespace WandModel
     public partial class TipoCategoria
     {
         public string Descr { get; set; }
-        public bool CategoriaPredefinita { get; set; }
+        public Categoria CategoriaPredefinita { get; set; }
     }
 
     public partial class CategoriaOperazioneIva
