@@ -65,6 +65,7 @@ namespace WandModel
                     int opeKey = operaio != null ? operaio.Key : giorno.Key.OpeKey;
                     Operaio ope = operaio ?? ctx.Operai.Local.First(x => x.Key == opeKey);
                     var timbrature = ctx.OrePresenza.Local.Where(x => x.OpeKey == opeKey && x.Data == giorno.Key.Data).Union(giorno).ToList();
+                    WandEfEntities.CheckPasquaPasquetta(ref ctx, giorno.Key.Data.Year);
                     CalcolaGiorno(ctx, ope, giorno.Key.Data, timbrature);
                 }
                 return true;
@@ -88,6 +89,7 @@ namespace WandModel
             {
                 Operaio ope = operai.First(x => x.Key == giornoOperaio.Value);
                 DateTime giorno = giornoOperaio.Key.Date;
+                WandEfEntities.CheckPasquaPasquetta(ref ctx, giorno.Year);
                 var timbrature = new List<OraPresenza>();
                 foreach (OrarioGiornaliero orario in Orari(ctx, ope, giorno))
                 {
