@@ -134,7 +134,7 @@ namespace Pratica.Tests
             var io = new RaltaTroIo();
             using (var db = new FakeDatabase()
                 .Row("pratiche", new { pra_cod = "P1", vei_cod = "V1" })
-                .Row("veicoli", new { vei_cod = "V1", cli_cod = "C1", vei_targa = "GH789JK", vei_descrizione = "FIAT PANDA" })
+                .Row("veicoli", new { vei_cod = "V1", cli_cod = "C1", vei_targa = "GH789JK", vei_descr = "FIAT PANDA" })
                 .Row("clienti", new { cli_cod = "C1", cli_id = 1, cli_nome = "Verdi Luca", cli_nome_f = "Luca", cli_nome_l = "Verdi", cli_provincia = "TO", cli_persona_fisica = true })
                 .Row("fotografie", new { fot_cod = 11, pra_cod = "P1", fot_nome = "ant.jpg", fot_bytes = new byte[] { 1, 2, 3 } })
                 .Row("fotografie", new { fot_cod = 12, pra_cod = "P1", fot_nome = "post.jpg", fot_bytes = new byte[] { 4, 5 } }))
