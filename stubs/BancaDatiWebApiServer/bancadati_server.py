@@ -2,7 +2,8 @@
 # Stand-in for the BancaDati parts web API called by 001_BancaDatiWebApi (ApiBancadatiClient):
 # POST Account/LogIn (bearer token), GET SparePartsLists/manufacturer/{m}/vehicletype/{v},
 # GET SparePartsLists/list/{id}/articles (paging, sort, filter). Works on its own small data.
-# Start: python3 stubs/BancaDatiWebApiServer/bancadati_server.py [PORT]   (127.0.0.1, default 5101)
+# Start: python3 stubs/BancaDatiWebApiServer/bancadati_server.py [PORT] [EMAIL...]   (127.0.0.1, default 5101)
+# Each EMAIL is an account whose password the stand-in is not given: its first login sets it.
 import json, re, secrets, sys
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlparse, parse_qs
@@ -26,6 +27,7 @@ ARTICOLI = {
     4: [{"id": 401, "codCostr": "5G0807221", "descr": "Paraurti anteriore", "prezzo": 402.10}],
 }
 TOKENS = set()
+NUOVI = set(sys.argv[2:])
 
 
 def articolo(a):
@@ -50,6 +52,8 @@ class Handler(BaseHTTPRequestHandler):
         corpo = json.loads(self.rfile.read(int(self.headers.get("Content-Length", 0))) or b"{}")
         if urlparse(self.path).path.rstrip("/").lower() != "/account/login":
             return self.rispondi(404, {"Success": False, "Message": "Risorsa non trovata"})
+        if corpo.get("email") in NUOVI:
+            UTENTI.setdefault(corpo.get("email"), corpo.get("password"))
         if UTENTI.get(corpo.get("email")) != corpo.get("password"):
             return self.rispondi(400, {"Success": False, "Message": "Nome utente o password errati"})
         token = secrets.token_hex(16)

@@ -87,7 +87,7 @@ namespace WandView.ViewModels
             var password = "placeholder";
 
             string clientSecret = XorDecode(fullBase64, password);
-            webApiBancaDatiClient = new ApiBancadatiClient("https://partsdata.example", "client@partsdata.example", clientSecret);
+            webApiBancaDatiClient = new ApiBancadatiClient(System.Configuration.ConfigurationManager.AppSettings["BancaDatiWebApiUrl"] ?? "https://partsdata.example", "client@partsdata.example", clientSecret);
             // Search results are keyed here by article id, so a repeated search never adds the
             // same article to parti twice.
             partsFromLists = new Dictionary<int, ParteCheckable>();
