@@ -30,7 +30,6 @@ namespace WandView.Tests
         [Fact]
         public void VersionPartsWithAftermarketsAndTimes_AftermarketSearchThroughWebApi()
         {
-            Environment.SetEnvironmentVariable("OLTRE3D_PRATICHE_DIR", System.IO.Path.GetTempPath());
             using (var server = new StandIn("BancaDatiWebApiServer/bancadati_server.py", "client@partsdata.example"))
             {
                 string esito = Ospite.Esegui(() =>
