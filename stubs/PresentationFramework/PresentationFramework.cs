@@ -1,7 +1,8 @@
 // Stand-in for WPF's PresentationFramework (System.Windows.MessageBox, Application,
-// System.Windows.Data.CollectionViewSource.GetDefaultView) for programs run under Mono, which has
-// no WPF. A message box shows nothing: its text goes to MessageBox.Shown and to the console, and
-// the user's answer is the box's default button (OK, Yes).
+// System.Windows.Data.CollectionViewSource.GetDefaultView; Window and Controls.Button only as the
+// types a window class names, to load it) for programs run under Mono, which has no WPF. A message
+// box shows nothing: its text goes to MessageBox.Shown and to the console, and the user's answer
+// is the box's default button (OK, Yes).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -47,6 +48,13 @@ namespace System.Windows
         public int Run() { OnStartup(new StartupEventArgs { Args = new string[0] }); return 0; }
         public void Shutdown(int exitCode) { }
     }
+
+    public class Window { }
+}
+
+namespace System.Windows.Controls
+{
+    public class Button { }
 }
 
 namespace System.Windows.Data

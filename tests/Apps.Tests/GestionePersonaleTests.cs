@@ -3,30 +3,26 @@ using System.Configuration;
 using System.Data;
 using System.Data.EntityClient;
 using System.Data.SqlClient;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Transactions;
+using Core.Tests;
 using Model.Tests;
 using DRAROTEC.Data;
-using DRAROTEC.Data.SqlClient;
-using DRAROTEC.Touch.Data;
+using GestionePersonale;
 using WandModel;
 using Xunit;
 
 namespace Apps.Tests
 {
     /// <summary>
-    /// 024 GestionePersonale. Its App and MainWindow are WPF types, which do not load under Mono:
-    /// what they do is followed through the code, and the pieces they call run here.
+    /// 024 GestionePersonale. Its App and MainWindow are WPF types: they load here beside the
+    /// stand-in of PresentationFramework, and their methods run without a WPF window behind them.
     /// </summary>
     public class GestionePersonaleTests
     {
-        static string ExeDir
-        {
-            get { return Path.GetDirectoryName(typeof(GestionePersonale.Properties.Settings).Assembly.Location); }
-        }
-
         [Fact]
         public void AggiornaTotali_TotaliGiornalieriDiOgniOperaioTraLeDueDate()
         {
@@ -87,49 +83,55 @@ namespace Apps.Tests
         [Fact]
         public void StampaCartellini_RigaDiComandoArrivaAReportViewer()
         {
-            // MainWindow.VisualizzaReport looks for ReportViewer.exe in the program's folder and passes
-            // report, server, catalog, user, password, 0 and the filters in this form (one worker, then
-            // all workers of March 2026)
-            string strExe = Path.Combine(ExeDir, "ReportViewer.exe");
-            string strComune = " \"C:\\Stampe\\{0}\" \"127.0.0.1\" \"OLTRE\" \"sa\" \"segreta\" 0 \"({1}Numero, anno, \\\"2026\\\"), (Numero, mese, \\\"3\\\")\"";
-            string[] righe =
-            {
-                string.Format(strComune, "CartellinoOperaio.rpt", "Numero, ope_key, \\\"7\\\"), ("),
-                string.Format(strComune, "CartellinoOperai.rpt", ""),
-            };
-            string[] attese =
+            // MainWindow.VisualizzaReport starts BaseDirectory + "ReportViewer.exe": it runs in a domain whose
+            // base directory ends with the separator, as a program's does (the test runner's does not)
+            string strDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string strLog = Path.Combine(strDir, "ReportViewer.log");
+            File.Delete(strLog);
+            AppDomain domain = AppDomain.CreateDomain("GestionePersonale", null, new AppDomainSetup { ApplicationBase = strDir, ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile });
+            try { domain.DoCallBack(StampaCartellini); }
+            finally { AppDomain.Unload(domain); }
+            Assert.Equal(new[]
             {
                 "report=C:\\Stampe\\CartellinoOperaio.rpt | server=127.0.0.1 | catalog=OLTRE | user=sa | password=******* | flag=0 | filters=(Numero, ope_key, \"7\"), (Numero, anno, \"2026\"), (Numero, mese, \"3\")",
                 "report=C:\\Stampe\\CartellinoOperai.rpt | server=127.0.0.1 | catalog=OLTRE | user=sa | password=******* | flag=0 | filters=(Numero, anno, \"2026\"), (Numero, mese, \"3\")",
-            };
-            for (int i = 0; i < righe.Length; i++)
-            {
-                Process viewer = new Process { StartInfo = { FileName = strExe, Arguments = righe[i], UseShellExecute = false, RedirectStandardOutput = true } };
-                viewer.Start();
-                string strOutput = viewer.StandardOutput.ReadToEnd();
-                viewer.WaitForExit();
-                Assert.Equal(attese[i], strOutput.Trim());
-            }
+            }, File.ReadAllLines(strLog));
+        }
+
+        static void StampaCartellini()
+        {
+            // one worker, then all workers of March 2026; the window object is made without WPF, which is not here
+            App.DataSource = "127.0.0.1"; App.Catalog = "OLTRE"; App.ID = "sa"; App.Password = "segreta";
+            object mainWindow = FormatterServices.GetUninitializedObject(typeof(MainWindow));
+            MethodInfo visualizzaReport = typeof(MainWindow).GetMethod("VisualizzaReport");
+            visualizzaReport.Invoke(mainWindow, new object[] { "C:\\Stampe\\CartellinoOperaio.rpt", 7, 3, 2026 });
+            visualizzaReport.Invoke(mainWindow, new object[] { "C:\\Stampe\\CartellinoOperai.rpt", null, 3, 2026 });
         }
 
         [Fact]
-        public void AggiornaTotali_Turni24Ore_ComandoPBehaviorEnabled()
+        public void AggiornaTotali_Turni24Ore_RifiutatoSeIlComportamentoEAttivo()
         {
-            // the parameters App.ReadTurni24OreOption gives p_behavior_enabled, through DRAROTEC's AddSqlParameter
-            SqlCommand cmd = new SqlCommand("p_behavior_enabled") { CommandType = CommandType.StoredProcedure };
-            SqlParameter behavior = cmd.Parameters.AddSqlParameter("@BehaviorId", DbType.Int16, BehaviorIDs.SHIFT_24_HOUR_TIMBRATURA_CONVERTION, ParameterDirection.Input);
-            SqlParameter result = cmd.Parameters.AddSqlParameter("@Result", DbType.Boolean, false, ParameterDirection.Output);
-            Assert.Equal(SqlDbType.SmallInt, behavior.SqlDbType);
-            Assert.Equal((short)1, behavior.Value);
-            Assert.Equal(SqlDbType.Bit, result.SqlDbType);
-            Assert.Equal(ParameterDirection.Output, result.Direction);
-
-            // the answer read back: a true @Result refuses the batch, a NULL one lets it run
-            Assert.True(((object)true).ConvertFromDBVal<bool>());
-            Assert.False(DBNull.Value.ConvertFromDBVal<bool>());
-
-            // no Touch server: the option is not read (null), so the totals are computed
-            Assert.Null(SqlClientUtility.TryCheckExistsDatabase(new SqlConnectionStringBuilder("Data Source=127.0.0.1,1;Initial Catalog=Touch;Connect Timeout=1")));
+            StringWriter shown = new StringWriter();
+            TextWriter console = Console.Out;
+            using (FakeSqlServer server = new FakeSqlServer())
+            {
+                // the Touch database answers p_behavior_enabled with @Result = 1
+                server.Output["@Result"] = true;
+                App app = new App();
+                // the Touch connection as CreateEntityConnectionStringFromParameters leaves it
+                typeof(App).GetField("m_sbTouchDbConnString", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(app, new SqlConnectionStringBuilder(server.ConnectionString));
+                Console.SetOut(shown);
+                try
+                {
+                    typeof(App).GetMethod("ReadTurni24OreOption", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app, null);
+                    typeof(App).GetMethod("CalcolaTotaliOreGiornaliere", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app, null);
+                }
+                finally { Console.SetOut(console); }
+                Assert.Equal(new[] { "p_behavior_enabled -- @BehaviorId=1" }, server.Commands);
+                Assert.True(app.Turni24Ore);
+            }
+            // aggiorna_totali stops with the warning and computes nothing
+            Assert.Equal("[" + GestionePersonale.Properties.Resources.MainWndTitle + "] " + WandView.Properties.Resources.WarningTurni24Ore, shown.ToString().Trim());
         }
     }
 }

@@ -13,18 +13,33 @@ namespace Core.Tests
     /// Stands in for SQL Server on 127.0.0.1 (free port) at the TDS level, for code that uses
     /// SqlClient directly: it accepts the login without encryption, records each parameterised
     /// command ("sql -- @name=value, ...") and answers a SELECT with the one row the test gives
-    /// (short, bool, byte or int columns), any other command with one row affected.
+    /// (short, bool, byte or int columns), any other command with one row affected. A stored
+    /// procedure called by name is recorded the same way ("name -- @input=value, ...") and its
+    /// output parameters are answered with the values the test gives in Output.
     /// </summary>
     sealed class FakeSqlServer : IDisposable
     {
         public readonly List<string> Commands = new List<string>();
         public object[] Row = new object[0];
+        public readonly Dictionary<string, object> Output = new Dictionary<string, object>();
         readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 
         public FakeSqlServer()
         {
             listener.Start();
-            new Thread(() => { try { while (true) Serve(listener.AcceptTcpClient()); } catch (SocketException) { } }) { IsBackground = true }.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        // one thread per connection: a program may keep its connection open
+                        TcpClient c = listener.AcceptTcpClient();
+                        new Thread(() => { try { Serve(c); } catch (IOException) { } }) { IsBackground = true }.Start();
+                    }
+                }
+                catch (SocketException) { }
+            }) { IsBackground = true }.Start();
         }
 
         public string ConnectionString
@@ -54,19 +69,49 @@ namespace Core.Tests
         byte[] Rpc(byte[] m)
         {
             var r = new BinaryReader(new MemoryStream(m), Encoding.Unicode);
-            r.BaseStream.Position = r.ReadInt32() + 6; // ALL_HEADERS, then 0xFFFF, sp_executesql id, flags
+            r.BaseStream.Position = r.ReadInt32(); // ALL_HEADERS, then 0xFFFF and sp_executesql's id or the procedure's name
+            ushort n = r.ReadUInt16();
+            string procedure = n == 0xFFFF ? null : new string(r.ReadChars(n));
+            r.BaseStream.Position += n == 0xFFFF ? 4 : 2; // id, flags
             var values = new List<object>();
             var names = new List<string>();
+            var output = new List<int>();
             while (r.BaseStream.Position < m.Length)
             {
                 names.Add(new string(r.ReadChars(r.ReadByte())));
-                r.ReadByte();
+                if ((r.ReadByte() & 1) != 0) output.Add(names.Count - 1);
                 byte t = r.ReadByte();
-                if (t == 0xE7) { r.ReadBytes(7); values.Add(new string(r.ReadChars(r.ReadUInt16() / 2))); }
-                else { r.ReadByte(); byte[] v = r.ReadBytes(r.ReadByte()); values.Add(t == 0x68 ? (object)(v[0] != 0) : v.Length == 1 ? v[0] : v.Length == 2 ? BitConverter.ToInt16(v, 0) : (object)BitConverter.ToInt32(v, 0)); }
+                if (t == 0xE7 || t == 0xA7) // nvarchar, varchar: length, collation, value
+                {
+                    r.ReadBytes(7);
+                    int size = r.ReadUInt16();
+                    values.Add(size == 0xFFFF ? null : (t == 0xE7 ? Encoding.Unicode : Encoding.GetEncoding(28591)).GetString(r.ReadBytes(size)));
+                }
+                else
+                {
+                    r.ReadByte();
+                    byte[] v = r.ReadBytes(r.ReadByte());
+                    values.Add(v.Length == 0 ? null : t == 0x68 ? (object)(v[0] != 0) : t == 0x6F ? new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(v, 0)).AddMilliseconds(BitConverter.ToUInt32(v, 4) * 10 / 3.0)
+                        : v.Length == 1 ? v[0] : v.Length == 2 ? BitConverter.ToInt16(v, 0) : (object)BitConverter.ToInt32(v, 0));
+                }
             }
-            string sql = (string)values[0];
-            lock (Commands) Commands.Add(sql + " -- " + string.Join(", ", names.Skip(2).Zip(values.Skip(2), (n, v) => n + "=" + v)));
+            int first = procedure == null ? 2 : 0;
+            string sql = procedure ?? (string)values[0];
+            lock (Commands) Commands.Add(sql + " -- " + string.Join(", ", names.Select((p, i) => i).Where(i => i >= first && !output.Contains(i))
+                .Select(i => names[i] + "=" + Convert.ToString(values[i], System.Globalization.CultureInfo.InvariantCulture))));
+            if (procedure != null)
+            {
+                // RETURNVALUE per output parameter: ordinal, name, status, user type, flags, type, value
+                var ret = new List<byte>();
+                foreach (int i in output)
+                {
+                    object v = Output[names[i]];
+                    ret.AddRange(new byte[] { 0xAC, (byte)i, 0, (byte)names[i].Length }.Concat(Encoding.Unicode.GetBytes(names[i])));
+                    ret.AddRange(new byte[] { 1, 0, 0, 0, 0, 0, 0, (byte)(v is bool ? 0x68 : 0x26), (byte)Size(v), (byte)Size(v) });
+                    ret.AddRange(BitConverter.GetBytes(Convert.ToInt32(v)).Take(Size(v)));
+                }
+                return ret.Concat(Done(0)).ToArray();
+            }
             if (!sql.StartsWith("SELECT")) return Done(1);
             var o = new List<byte> { 0x81, (byte)Row.Length, 0 };
             foreach (object v in Row) o.AddRange(new byte[] { 0, 0, 0, 0, 0, 0, (byte)(v is bool ? 0x32 : v is byte ? 0x30 : v is short ? 0x34 : 0x38), 0 });

@@ -4,9 +4,11 @@ using System.Data.Entity;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Transactions;
 using System.Xml.Linq;
 using FeLib;
+using Core.Tests;
 using Model.Tests;
 using PrisaNix.ViewModels;
 using WandModel;
@@ -122,18 +124,32 @@ namespace PrisaNix.Tests
         public void Posting_calls_contabilizza_documenti_with_the_type_of_each_document_and_the_filters()
         {
             var tipi = new Dictionary<string, int> { { "F", 3 }, { "N", 4 }, { "C", 11 }, { "T", -1 } };
-            foreach (var tipo in tipi)
+            var shown = new StringWriter();
+            TextWriter console = Console.Out;
+            using (var server = new FakeSqlServer())
             {
-                var filtri = new FiltersContabilizzaDocumenti();
-                filtri.ParseArgs(new[] { "--tipo-documento=" + tipo.Key, "--da-n-doc=5", "--a-n-doc=9", "--da-serie-doc=A", "--a-serie-doc=B", "--da-dat-doc=2024-01-01", "--a-dat-doc=2024-06-30" });
-                SqlCommand cmd = new ContabilizzaDocumentiWindowViewModel(filtri).ContabilizzaDocumentiCommand(new SqlConnection());
-                Assert.Equal("contabilizza_documenti", cmd.CommandText);
-                Assert.Equal(System.Data.CommandType.StoredProcedure, cmd.CommandType);
-                Assert.Equal(new object[] { tipo.Value, 5, 9, "A", "B", new DateTime(2024, 1, 1), new DateTime(2024, 6, 30), true },
-                    new[] { "@document_type", "@from_document_number", "@to_document_number", "@from_document_serie", "@to_document_serie", "@from_document_date", "@to_document_date", "@lock_pratiche" }.Select(p => cmd.Parameters[p].Value));
-                Assert.Equal(System.Data.ParameterDirection.Output, cmd.Parameters["@result"].Direction);
-                Assert.Equal(System.Data.ParameterDirection.Output, cmd.Parameters["@result_scartati"].Direction);
+                server.Output["@result"] = 7;
+                server.Output["@result_scartati"] = 2;
+                Console.SetOut(shown);
+                try
+                {
+                    foreach (var tipo in tipi)
+                    {
+                        var filtri = new FiltersContabilizzaDocumenti();
+                        filtri.ParseArgs(new[] { "--tipo-documento=" + tipo.Key, "--da-n-doc=5", "--a-n-doc=9", "--da-serie-doc=A", "--a-serie-doc=B", "--da-dat-doc=2024-01-01", "--a-dat-doc=2024-06-30" });
+                        var vm = new ContabilizzaDocumentiWindowViewModel(filtri);
+                        // the command opens its own connection with the model's connection string: the fake server's here
+                        var entities = (WandEfEntities)typeof(ContabilizzaDocumentiWindowViewModel).GetField("entities", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(vm);
+                        entities.Database.Connection.ConnectionString = server.ConnectionString;
+                        vm.ContabilizzaCommand.Execute(null);
+                    }
+                }
+                finally { Console.SetOut(console); }
+                Assert.Equal(tipi.Values.Select(t => "contabilizza_documenti -- @document_type=" + t + ", @from_document_number=5, @to_document_number=9, @from_document_serie=A, @to_document_serie=B, "
+                    + "@from_document_date=01/01/2024 00:00:00, @to_document_date=06/30/2024 00:00:00, @lock_pratiche=True"), server.Commands);
             }
+            // the counts the procedure gives back are shown
+            Assert.Contains("Contabilizzazione terminata, sono stati:\n- contabilizzati 7 documenti;\n- scartati 2 documenti (perchè utilizzati da altro utente).", shown.ToString());
         }
     
 

@@ -210,17 +210,36 @@ namespace PrisaNix.ViewModels
                 SqlConnection conn = new SqlConnection(entities.Database.Connection.ConnectionString);
                 conn.Open();
 
-                var cmd = ContabilizzaDocumentiCommand(conn);
+                var cmd = new SqlCommand("contabilizza_documenti", conn);
+                cmd.CommandType = CommandType.StoredProcedure;
+                // The enum goes to the procedure as its integer value, so renumbering
+                // TipiDocumentiEnum changes what the procedure receives.
+                cmd.Parameters.Add(new SqlParameter("@document_type", System.Data.SqlDbType.Int)).Value = StoredProcedureParameterValue((int)this._tipoDocumento);
+                cmd.Parameters.Add(new SqlParameter("@from_document_number", System.Data.SqlDbType.Int)).Value = StoredProcedureParameterValue(this.daNumeroDocumento);
+                cmd.Parameters.Add(new SqlParameter("@to_document_number", System.Data.SqlDbType.Int)).Value = StoredProcedureParameterValue(this.aNumeroDocumento);
+                cmd.Parameters.Add(new SqlParameter("@from_document_serie", System.Data.SqlDbType.VarChar)).Value = StoredProcedureParameterValue(this.daSerie);
+                cmd.Parameters.Add(new SqlParameter("@to_document_serie", System.Data.SqlDbType.VarChar)).Value = StoredProcedureParameterValue(this.aSerie);
+                cmd.Parameters.Add(new SqlParameter("@from_document_date", System.Data.SqlDbType.DateTime)).Value = StoredProcedureParameterValue(this.daDataDocumento);
+                cmd.Parameters.Add(new SqlParameter("@to_document_date", System.Data.SqlDbType.DateTime)).Value = StoredProcedureParameterValue(this.aDataDocumento);
+                // Always true from this screen. The rejected count below is reported as documents
+                // in use by another user.
+                cmd.Parameters.Add(new SqlParameter("@lock_pratiche", System.Data.SqlDbType.Bit)).Value = StoredProcedureParameterValue(true);
+                SqlParameter paramResult= new SqlParameter("@result", System.Data.SqlDbType.Int);
+                paramResult.Direction = ParameterDirection.Output;
+                cmd.Parameters.Add(paramResult);
+                SqlParameter paramResultScartati = new SqlParameter("@result_scartati", System.Data.SqlDbType.Int);
+                paramResultScartati.Direction = ParameterDirection.Output;
+                cmd.Parameters.Add(paramResultScartati);
                 // The output parameters hold their values only after the procedure has finished
                 // executing.
                 cmd.ExecuteNonQuery();
 
                 message.Append("Contabilizzazione terminata, sono stati:");
-                message.AppendFormat("\n- contabilizzati {0} documenti;", cmd.Parameters["@result"].Value);
+                message.AppendFormat("\n- contabilizzati {0} documenti;", paramResult.Value);
                 // Convert.ToInt32 gives 0 for a DBNull value, so the rejected-documents line
                 // appears only when the count is positive.
-                if (Convert.ToInt32(cmd.Parameters["@result_scartati"].Value)>0)
-                    message.AppendFormat("\n- scartati {0} documenti (perchè utilizzati da altro utente).", cmd.Parameters["@result_scartati"].Value);
+                if (Convert.ToInt32(paramResultScartati.Value)>0)
+                    message.AppendFormat("\n- scartati {0} documenti (perchè utilizzati da altro utente).", paramResultScartati.Value);
 
               
                 MessageBox.Show(message.ToString(),"Contabilizzazione Documenti");
@@ -230,35 +249,6 @@ namespace PrisaNix.ViewModels
                 MessageBox.Show(message.ToString(),"Contabilizzazione Documenti");
             }
         }
-        /// <summary>
-        /// The call of the stored procedure contabilizza_documenti with the window's filters, on
-        /// the given connection.
-        /// </summary>
-        public SqlCommand ContabilizzaDocumentiCommand(SqlConnection conn)
-        {
-            var cmd = new SqlCommand("contabilizza_documenti", conn);
-            cmd.CommandType = CommandType.StoredProcedure;
-            // The enum goes to the procedure as its integer value, so renumbering
-            // TipiDocumentiEnum changes what the procedure receives.
-            cmd.Parameters.Add(new SqlParameter("@document_type", System.Data.SqlDbType.Int)).Value = StoredProcedureParameterValue((int)this._tipoDocumento);
-            cmd.Parameters.Add(new SqlParameter("@from_document_number", System.Data.SqlDbType.Int)).Value = StoredProcedureParameterValue(this.daNumeroDocumento);
-            cmd.Parameters.Add(new SqlParameter("@to_document_number", System.Data.SqlDbType.Int)).Value = StoredProcedureParameterValue(this.aNumeroDocumento);
-            cmd.Parameters.Add(new SqlParameter("@from_document_serie", System.Data.SqlDbType.VarChar)).Value = StoredProcedureParameterValue(this.daSerie);
-            cmd.Parameters.Add(new SqlParameter("@to_document_serie", System.Data.SqlDbType.VarChar)).Value = StoredProcedureParameterValue(this.aSerie);
-            cmd.Parameters.Add(new SqlParameter("@from_document_date", System.Data.SqlDbType.DateTime)).Value = StoredProcedureParameterValue(this.daDataDocumento);
-            cmd.Parameters.Add(new SqlParameter("@to_document_date", System.Data.SqlDbType.DateTime)).Value = StoredProcedureParameterValue(this.aDataDocumento);
-            // Always true from this screen. The rejected count below is reported as documents
-            // in use by another user.
-            cmd.Parameters.Add(new SqlParameter("@lock_pratiche", System.Data.SqlDbType.Bit)).Value = StoredProcedureParameterValue(true);
-            SqlParameter paramResult= new SqlParameter("@result", System.Data.SqlDbType.Int);
-            paramResult.Direction = ParameterDirection.Output;
-            cmd.Parameters.Add(paramResult);
-            SqlParameter paramResultScartati = new SqlParameter("@result_scartati", System.Data.SqlDbType.Int);
-            paramResultScartati.Direction = ParameterDirection.Output;
-            cmd.Parameters.Add(paramResultScartati);
-            return cmd;
-        }
-
         private bool contabilizzaCommandCanExecute(object parameter)
         {
             return true;
