@@ -16,8 +16,12 @@ namespace Services.Tests
         public static string Esegui(Func<string> pezzo, params string[] impostazioni)
         {
             string config = Path.GetTempFileName();
+            // Mono gives a connection back to its pool only some time after a response stream the
+            // clients read to the end but never close; with the default two connections a host,
+            // a busy machine then leaves a later request waiting until its timeout.
             new XElement("configuration", new XElement("appSettings",
-                impostazioni.Select(i => i.Split(new[] { '=' }, 2)).Select(kv => new XElement("add", new XAttribute("key", kv[0]), new XAttribute("value", kv[1])))))
+                impostazioni.Select(i => i.Split(new[] { '=' }, 2)).Select(kv => new XElement("add", new XAttribute("key", kv[0]), new XAttribute("value", kv[1])))),
+                new XElement("system.net", new XElement("connectionManagement", new XElement("add", new XAttribute("address", "*"), new XAttribute("maxconnection", "16")))))
                 .Save(config);
             AppDomain dominio = AppDomain.CreateDomain("ospite", null, new AppDomainSetup
             {
