@@ -16,6 +16,12 @@ namespace WandModel
     /// - Arrotondato: scheduled minutes not covered by absences, less a shortfall rounded up to
     ///   blocks of DifettoBloccoDecurtatoMinuti (a shortfall up to DifettoRitardoAbbuonoMinuti is
     ///   forgiven), plus the overtime;
+    /// - Ritardo (lateness), only on a profile that is not TotOreGiornaliereFlessibile: the day's
+    ///   first entry later than the start of the day's schedule by RitardoAPartireDaMinuti or more
+    ///   is lateness, rounded up to blocks of RitardoBloccoAggiuntivoMinuti; the ordinary part of
+    ///   Arrotondato is then at most the scheduled minutes not covered by absences less that
+    ///   lateness, so staying longer does not make it up. A flexible profile compares only the
+    ///   day's total (as above);
     /// - Scarto: Matematico less Arrotondato (negative when the rounding gave more).
     /// A total the user changed by hand (ModificatoDaUtente) is kept.
     /// </summary>
@@ -33,15 +39,18 @@ namespace WandModel
                 DateTime a = (aData ?? DateTime.Today).Date;
                 DateTime da = (daData ?? new DateTime(a.Year, a.Month, 1)).Date;
                 CaricaRegole(ctx);
-                for (int anno = da.Year; anno <= a.Year; anno++)
-                    WandEfEntities.CheckPasquaPasquetta(ref ctx, anno);
                 ctx.OrePresenza.Where(x => x.Data >= da && x.Data <= a).Load();
                 ctx.TotaliOreGiornaliere.Where(x => x.Data >= da && x.Data <= a).Load();
 
                 List<Operaio> operai = operaio != null ? new List<Operaio>() { operaio } : ctx.Operai.Local.Where(x => !x.FlagCancellato).ToList();
-                foreach (Operaio ope in operai)
-                    for (DateTime giorno = da; giorno <= a; giorno = giorno.AddDays(1))
+                for (DateTime giorno = da; giorno <= a; giorno = giorno.AddDays(1))
+                {
+                    // Easter and Easter Monday of the day's own year
+                    if (giorno == da || giorno.DayOfYear == 1)
+                        WandEfEntities.CheckPasquaPasquetta(ref ctx, giorno.Year);
+                    foreach (Operaio ope in operai)
                         CalcolaGiorno(ctx, ope, giorno, ctx.OrePresenza.Local.Where(x => x.OpeKey == ope.Key && x.Data == giorno).ToList());
+                }
                 return !bSalva || ctx.SaveChanges() != -1;
             }
             catch (Exception ex)
@@ -91,9 +100,10 @@ namespace WandModel
                 DateTime giorno = giornoOperaio.Key.Date;
                 WandEfEntities.CheckPasquaPasquetta(ref ctx, giorno.Year);
                 var timbrature = new List<OraPresenza>();
-                foreach (OrarioGiornaliero orario in Orari(ctx, ope, giorno))
+                foreach (OraPresenza ora in Orari(ctx, ope, giorno).SelectMany(x => x.Intervalli()))
                 {
-                    var ora = new OraPresenza() { Data = giorno, OraEntrata = orario.OraInizio, MinutiEntrata = orario.MinutiInizio, OraUscita = orario.OraFine, MinutiUscita = orario.MinutiFine, CausaliOrePresenza = causale };
+                    ora.Data = giorno;
+                    ora.CausaliOrePresenza = causale;
                     ora.GetNextProg(ctx);
                     ora.OpeKey = ope.Key;
                     ctx.OrePresenza.Add(ora);
@@ -124,7 +134,7 @@ namespace WandModel
                 return new List<OrarioGiornaliero>();
             // GiornoCod: 1 Monday ... 7 Sunday.
             int giornoSettimana = giorno.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)giorno.DayOfWeek;
-            return profilo.OrarioGiornaliero.Where(x => x.GiornoCod == giornoSettimana).OrderBy(x => x.OraInizio).ThenBy(x => x.MinutiInizio).ToList();
+            return profilo.OrarioGiornaliero.Where(x => x.GiornoCod == giornoSettimana).OrderBy(x => x.Inizio()).ToList();
         }
 
         private static void CalcolaGiorno(WandEfEntities ctx, Operaio ope, DateTime giorno, List<OraPresenza> timbrature)
@@ -139,7 +149,8 @@ namespace WandModel
             }
 
             ProfiloOrario profilo = ctx.ProfiliOrario.Local.FirstOrDefault(x => x.Cod == ope.ProfOrarioCod) ?? new ProfiloOrario();
-            int teorico = Orari(ctx, ope, giorno).Sum(x => x.Minuti());
+            List<OrarioGiornaliero> orari = Orari(ctx, ope, giorno);
+            int teorico = orari.Sum(x => x.Minuti());
             int matematico = timbrature.Where(x => x.CausaliOrePresenza == null || !x.CausaliOrePresenza.Assenza).Sum(x => x.Minuti());
             int assenza = timbrature.Where(x => x.CausaliOrePresenza != null && x.CausaliOrePresenza.Assenza).Sum(x => x.Minuti());
 
@@ -160,6 +171,16 @@ namespace WandModel
             {
                 int blocco = profilo.DifettoBloccoDecurtatoMinuti.Value;
                 ordinario = Math.Max(dovuto - (difetto + blocco - 1) / blocco * blocco, 0);
+            }
+
+            // Lateness, on a profile that is not flexible: the day's first entry against the schedule's start.
+            TimeSpan? inizio = orari.Select(x => x.Inizio()).FirstOrDefault(), entrata = timbrature.Select(x => OraPresenza.Orario(x.OraEntrata, x.MinutiEntrata)).Min();
+            int ritardo = (int)(entrata - inizio).GetValueOrDefault().TotalMinutes;
+            if (profilo.TotOreGiornaliereFlessibile != true && ritardo > 0 && ritardo >= profilo.RitardoAPartireDaMinuti.GetValueOrDefault())
+            {
+                if (profilo.RitardoBloccoAggiuntivoMinuti > 0)
+                    ritardo = (ritardo + profilo.RitardoBloccoAggiuntivoMinuti.Value - 1) / profilo.RitardoBloccoAggiuntivoMinuti.Value * profilo.RitardoBloccoAggiuntivoMinuti.Value;
+                ordinario = Math.Min(ordinario, Math.Max(dovuto - ritardo, 0));
             }
 
             totale.Matematico = TimeSpan.FromMinutes(matematico);

@@ -2,11 +2,17 @@ using System;
 
 namespace WandModel
 {
+    /// <summary>
+    /// One weekday of an hour profile: a morning and an afternoon, each with its entry and exit
+    /// (either may be left empty, e.g. a Saturday morning only).
+    /// </summary>
     public partial class OrarioGiornaliero
     {
-        /// <summary>Start and end time, from the stored hours and minutes (UpdateOrarioGiornalieroTimeSpanValue).</summary>
-        public TimeSpan? Inizio { get; set; }
-        public TimeSpan? Fine { get; set; }
+        /// <summary>The four times, from the stored hours and minutes (UpdateOrarioGiornalieroTimeSpanValue).</summary>
+        public TimeSpan? EntrataMattino { get; set; }
+        public TimeSpan? UscitaMattino { get; set; }
+        public TimeSpan? EntrataPomeriggio { get; set; }
+        public TimeSpan? UscitaPomeriggio { get; set; }
 
         /// <summary>Copies the row (profile, day, times) into this new one.</summary>
         public void CopiaDa(OrarioGiornaliero orario)
@@ -14,30 +20,60 @@ namespace WandModel
             ProfCod = orario.ProfCod;
             ProfiloOrario = orario.ProfiloOrario;
             GiornoCod = orario.GiornoCod;
-            OraInizio = orario.OraInizio;
-            MinutiInizio = orario.MinutiInizio;
-            OraFine = orario.OraFine;
-            MinutiFine = orario.MinutiFine;
-            Inizio = orario.Inizio;
-            Fine = orario.Fine;
+            OraEntrataMattino = orario.OraEntrataMattino;
+            MinutiEntrataMattino = orario.MinutiEntrataMattino;
+            OraUscitaMattino = orario.OraUscitaMattino;
+            MinutiUscitaMattino = orario.MinutiUscitaMattino;
+            OraEntrataPomeriggio = orario.OraEntrataPomeriggio;
+            MinutiEntrataPomeriggio = orario.MinutiEntrataPomeriggio;
+            OraUscitaPomeriggio = orario.OraUscitaPomeriggio;
+            MinutiUscitaPomeriggio = orario.MinutiUscitaPomeriggio;
+            EntrataMattino = orario.EntrataMattino;
+            UscitaMattino = orario.UscitaMattino;
+            EntrataPomeriggio = orario.EntrataPomeriggio;
+            UscitaPomeriggio = orario.UscitaPomeriggio;
         }
 
-        /// <summary>Scheduled minutes of the row.</summary>
+        /// <summary>The morning and the afternoon as clock-ins (not added to any context); an empty one gives none.</summary>
+        public OraPresenza[] Intervalli()
+        {
+            var mattino = new OraPresenza() { OraEntrata = OraEntrataMattino, MinutiEntrata = MinutiEntrataMattino, OraUscita = OraUscitaMattino, MinutiUscita = MinutiUscitaMattino };
+            var pomeriggio = new OraPresenza() { OraEntrata = OraEntrataPomeriggio, MinutiEntrata = MinutiEntrataPomeriggio, OraUscita = OraUscitaPomeriggio, MinutiUscita = MinutiUscitaPomeriggio };
+            return Array.FindAll(new[] { mattino, pomeriggio }, x => x.OraEntrata != null || x.OraUscita != null);
+        }
+
+        /// <summary>Start of the row: its morning entry, or the afternoon's without a morning.</summary>
+        public TimeSpan? Inizio()
+        {
+            return OraPresenza.Orario(OraEntrataMattino, MinutiEntrataMattino) ?? OraPresenza.Orario(OraEntrataPomeriggio, MinutiEntrataPomeriggio);
+        }
+
+        /// <summary>Scheduled minutes of the row: morning plus afternoon.</summary>
         public int Minuti()
         {
-            return new OraPresenza() { OraEntrata = OraInizio, MinutiEntrata = MinutiInizio, OraUscita = OraFine, MinutiUscita = MinutiFine }.Minuti();
+            int minuti = 0;
+            foreach (OraPresenza intervallo in Intervalli())
+                minuti += intervallo.Minuti();
+            return minuti;
         }
 
-        /// <summary>A row needs its day, valid hours (0-23) and minutes (0-59), and an end after its start.</summary>
+        /// <summary>
+        /// A row needs its day and at least a morning or an afternoon; each given one needs valid
+        /// hours (0-23) and minutes (0-59) of entry and exit, an exit after its entry, and the
+        /// afternoon must follow the morning.
+        /// </summary>
         public bool ValidationRule(out string msg)
         {
             msg = "";
+            OraPresenza[] intervalli = Intervalli();
             if (GiornoCod == null)
                 msg = "Il giorno della settimana è obbligatorio.";
-            else if (!Valida(OraInizio, MinutiInizio) || !Valida(OraFine, MinutiFine))
+            else if (intervalli.Length == 0 || Array.Exists(intervalli, x => !Valida(x.OraEntrata, x.MinutiEntrata) || !Valida(x.OraUscita, x.MinutiUscita)))
                 msg = "Ore (0-23) e minuti (0-59) di inizio e fine sono obbligatori.";
-            else if (OraFine * 60 + MinutiFine <= OraInizio * 60 + MinutiInizio)
+            else if (Array.Exists(intervalli, x => x.OraUscita * 60 + x.MinutiUscita <= x.OraEntrata * 60 + x.MinutiEntrata))
                 msg = "L'ora di fine deve seguire quella di inizio.";
+            else if (intervalli.Length == 2 && OraEntrataPomeriggio * 60 + MinutiEntrataPomeriggio < OraUscitaMattino * 60 + MinutiUscitaMattino)
+                msg = "Il pomeriggio deve seguire il mattino.";
             return msg == "";
         }
 

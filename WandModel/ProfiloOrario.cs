@@ -1,7 +1,15 @@
+using System.Linq;
+
 namespace WandModel
 {
     public partial class ProfiloOrario
     {
+        /// <summary>Scheduled hours of the profile's longest weekday (the profile list shows them).</summary>
+        public double TotOreGiornaliere
+        {
+            get { return OrarioGiornaliero.GroupBy(x => x.GiornoCod).Select(x => x.Sum(o => o.Minuti())).DefaultIfEmpty(0).Max() / 60.0; }
+        }
+
         /// <summary>A profile needs a description, and each of its minute settings must pass.</summary>
         public bool ValidationRule(out string msg)
         {

@@ -169,15 +169,17 @@ namespace WandModel
         }
 
         /// <summary>
-        /// Sets the Inizio/Fine times of the daily schedules in the context from their stored
-        /// hours and minutes.
+        /// Sets the morning and afternoon entry and exit times of the daily schedules in the
+        /// context from their stored hours and minutes.
         /// </summary>
         public void UpdateOrarioGiornalieroTimeSpanValue()
         {
             foreach (OrarioGiornaliero orario in OrariGiornalieri.Local)
             {
-                orario.Inizio = OraPresenza.Orario(orario.OraInizio, orario.MinutiInizio);
-                orario.Fine = OraPresenza.Orario(orario.OraFine, orario.MinutiFine);
+                orario.EntrataMattino = OraPresenza.Orario(orario.OraEntrataMattino, orario.MinutiEntrataMattino);
+                orario.UscitaMattino = OraPresenza.Orario(orario.OraUscitaMattino, orario.MinutiUscitaMattino);
+                orario.EntrataPomeriggio = OraPresenza.Orario(orario.OraEntrataPomeriggio, orario.MinutiEntrataPomeriggio);
+                orario.UscitaPomeriggio = OraPresenza.Orario(orario.OraUscitaPomeriggio, orario.MinutiUscitaPomeriggio);
             }
         }
 

@@ -161,10 +161,14 @@ namespace WandModel
         public int Id { get; set; }
         public int ProfCod { get; set; }
         public int? GiornoCod { get; set; }
-        public int? OraInizio { get; set; }
-        public int? MinutiInizio { get; set; }
-        public int? OraFine { get; set; }
-        public int? MinutiFine { get; set; }
+        public int? OraEntrataMattino { get; set; }
+        public int? MinutiEntrataMattino { get; set; }
+        public int? OraUscitaMattino { get; set; }
+        public int? MinutiUscitaMattino { get; set; }
+        public int? OraEntrataPomeriggio { get; set; }
+        public int? MinutiEntrataPomeriggio { get; set; }
+        public int? OraUscitaPomeriggio { get; set; }
+        public int? MinutiUscitaPomeriggio { get; set; }
 
         public virtual ProfiloOrario ProfiloOrario { get; set; }
         public virtual GiornoSettimanale GiornoSettimanale { get; set; }

@@ -33,8 +33,8 @@ namespace Apps.Tests
                 .Row("operai", new { ope_key = 2, ope_cod = 11, ope_nome = "Bianchi Luca", att_ope_badge_att_cod = 1, prof_orario_cod = 1, ope_flag_cancellato = false, ope_perc_ore_produttive = 100m })
                 .Row("operai", new { ope_key = 3, ope_cod = 12, ope_nome = "Verdi Anna", att_ope_badge_att_cod = 1, prof_orario_cod = 1, ope_flag_cancellato = true, ope_perc_ore_produttive = 100m })
                 .Row("profili_orario", new { prof_orario_cod = 1, prof_orario_descr = "Giornata", prof_straordinario_soglia_minuti = 30, prof_straordinario_arrotondamento_minuti = 15 })
-                .Row("orari_giornalieri", new { orario_id = 1, prof_orario_cod = 1, giorno_cod = 3, orario_ora_inizio = 8, orario_minuti_inizio = 0, orario_ora_fine = 12, orario_minuti_fine = 0 })
-                .Row("orari_giornalieri", new { orario_id = 2, prof_orario_cod = 1, giorno_cod = 3, orario_ora_inizio = 13, orario_minuti_inizio = 0, orario_ora_fine = 17, orario_minuti_fine = 0 })
+                .Row("orari_giornalieri", new { orario_id = 1, prof_orario_cod = 1, giorno_cod = 3, orario_ora_entrata_mattino = 8, orario_minuti_entrata_mattino = 0, orario_ora_uscita_mattino = 12, orario_minuti_uscita_mattino = 0,
+                    orario_ora_entrata_pomeriggio = 13, orario_minuti_entrata_pomeriggio = 0, orario_ora_uscita_pomeriggio = 17, orario_minuti_uscita_pomeriggio = 0 })
                 .Row("festivita", new { fest_id = 2, fest_descr = "Pasqua", fest_giorno = 31, fest_mese = 3, fest_anno = 2024, fest_predefinita = true })
                 .Row("festivita", new { fest_id = 3, fest_descr = "Pasquetta", fest_giorno = 1, fest_mese = 4, fest_anno = 2024, fest_predefinita = true })
                 .Row("ore_presenza", new { ope_key = 1, ore_pres_prog = 1, ore_pres_data = new DateTime(2024, 4, 10), ore_pres_ora_entrata = 8, ore_pres_minuti_entrata = 0, ore_pres_ora_uscita = 12, ore_pres_minuti_uscita = 0 })

@@ -25,12 +25,9 @@ namespace WandView.Tests
                 .Row("festivita", new { fest_id = 1, fest_descr = "Festa della Liberazione", fest_giorno = 25, fest_mese = 4, fest_predefinita = true })
                 .Row("festivita", new { fest_id = 2, fest_descr = "Pasqua", fest_giorno = 9, fest_mese = 4, fest_anno = 2023, fest_predefinita = true })
                 .Row("festivita", new { fest_id = 3, fest_descr = "Pasquetta", fest_giorno = 10, fest_mese = 4, fest_anno = 2023, fest_predefinita = true });
-            int id = 1;
             for (int giorno = 1; giorno <= 5; giorno++)
-            {
-                db.Row("orari_giornalieri", new { orario_id = id++, prof_orario_cod = 1, giorno_cod = giorno, orario_ora_inizio = 8, orario_minuti_inizio = 0, orario_ora_fine = 12, orario_minuti_fine = 0 });
-                db.Row("orari_giornalieri", new { orario_id = id++, prof_orario_cod = 1, giorno_cod = giorno, orario_ora_inizio = 13, orario_minuti_inizio = 0, orario_ora_fine = 17, orario_minuti_fine = 0 });
-            }
+                db.Row("orari_giornalieri", new { orario_id = giorno, prof_orario_cod = 1, giorno_cod = giorno, orario_ora_entrata_mattino = 8, orario_minuti_entrata_mattino = 0, orario_ora_uscita_mattino = 12, orario_minuti_uscita_mattino = 0,
+                    orario_ora_entrata_pomeriggio = 13, orario_minuti_entrata_pomeriggio = 0, orario_ora_uscita_pomeriggio = 17, orario_minuti_uscita_pomeriggio = 0 });
             return db;
         }
 
@@ -111,9 +108,9 @@ namespace WandView.Tests
         [Fact]
         public void ValidationRules_RefuseAWrongEntry()
         {
-            Assert.False(new OrarioGiornaliero { GiornoCod = 1, OraInizio = 13, MinutiInizio = 0, OraFine = 12, MinutiFine = 0 }.ValidationRule(out string msg));
+            Assert.False(new OrarioGiornaliero { GiornoCod = 1, OraEntrataMattino = 13, MinutiEntrataMattino = 0, OraUscitaMattino = 12, MinutiUscitaMattino = 0 }.ValidationRule(out string msg));
             Assert.Equal("L'ora di fine deve seguire quella di inizio.", msg);
-            Assert.True(new OrarioGiornaliero { GiornoCod = 1, OraInizio = 8, MinutiInizio = 0, OraFine = 12, MinutiFine = 0 }.ValidationRule(out msg));
+            Assert.True(new OrarioGiornaliero { GiornoCod = 1, OraEntrataMattino = 8, MinutiEntrataMattino = 0, OraUscitaMattino = 12, MinutiUscitaMattino = 0 }.ValidationRule(out msg));
             Assert.False(new ProfiloOrario { Descr = "Turno", StraordinarioSogliaMinuti = 90 }.ValidationRule(out msg));
             Assert.False(new Operaio { Cod = 1, Nome = "Rossi", PercentualeOreProduttive = 120 }.ValidationRule("PercentualeOreProduttive", out msg));
             Assert.False(new Festivita { Descr = "Festa", Giorno = 30, Mese = 2 }.ValidationRule(out msg));
