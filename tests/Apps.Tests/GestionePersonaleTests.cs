@@ -59,25 +59,45 @@ namespace Apps.Tests
         [Fact]
         public void Impostazioni_ConnessioneWandEfEntitiesDaServerDatabaseUtentePassword()
         {
-            // first argument as a caller passes it (OLE DB form): App.CreateEntityConnectionStringFromParameters
-            // turns it into SqlClient's and hands server, database, user and password on
-            SqlConnectionStringBuilder sbParam = new SqlConnectionStringBuilder("Provider=SQLOLEDB.1;Data Source=127.0.0.1;Initial Catalog=OLTRE;User ID=sa;Password=segreta".ToSqlClientConnectionString());
-            Assert.Equal(new[] { "127.0.0.1", "OLTRE", "sa", "segreta" }, new[] { sbParam.DataSource, sbParam.InitialCatalog, sbParam.UserID, sbParam.Password });
+            // App rewrites the config of its own exe: here a domain whose config is a copy of GestionePersonale.exe.config
+            string config = Path.Combine(Path.GetTempPath(), "GestionePersonale." + Guid.NewGuid() + ".config");
+            File.Copy(typeof(GestionePersonale.Properties.Settings).Assembly.Location + ".config", config);
+            AppDomain domain = AppDomain.CreateDomain("GestionePersonale", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                domain.DoCallBack(Impostazioni);
+                Assert.Equal(new[] { true, true, true }, (bool[])domain.GetData("esiti"));
+            }
+            finally { AppDomain.Unload(domain); }
 
-            // the exe's config has the entry App.UpdateEntityConnectionString rewrites, in the form it writes,
-            // and the model's metadata loads from it
-            Configuration config = ConfigurationManager.OpenExeConfiguration(typeof(GestionePersonale.Properties.Settings).Assembly.Location);
-            ConnectionStringSettings entry = config.ConnectionStrings.ConnectionStrings["WandEfEntities"];
+            // the entry App.UpdateEntityConnectionString wrote, and the model's metadata loads from it
+            ConnectionStringSettings entry = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = config }, ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["WandEfEntities"];
+            File.Delete(config);
             EntityConnectionStringBuilder sbEntity = new EntityConnectionStringBuilder(entry.ConnectionString);
             Assert.Equal(@"res://*/WandEfModel.csdl|res://*/WandEfModel.ssdl|res://*/WandEfModel.msl", sbEntity.Metadata);
             Assert.Equal("System.Data.SqlClient", sbEntity.Provider);
+            SqlConnectionStringBuilder sbProvider = new SqlConnectionStringBuilder(sbEntity.ProviderConnectionString);
+            Assert.Equal(new[] { "127.0.0.1", "OLTRE", "sa", "segreta" }, new[] { sbProvider.DataSource, sbProvider.InitialCatalog, sbProvider.UserID, sbProvider.Password });
             using (WandEfEntities ctx = new WandEfEntities(entry.ConnectionString))
             {
                 Assert.Contains("[dbo].[operai]", ctx.Operai.ToString());
             }
+        }
 
-            // a missing entry is reported with this text
-            Assert.StartsWith("Impossibile effettuare le modifiche alla stringa di connessione", GestionePersonale.Properties.Resources.ErrUpdateEntityConnection);
+        static void Impostazioni()
+        {
+            // the first argument as a caller passes it (OLE DB form), then what Application_Startup does with it
+            App app = new App();
+            object startup = Activator.CreateInstance(typeof(App).BaseType.Assembly.GetType("System.Windows.StartupEventArgs"));
+            startup.GetType().GetProperty("Args").SetValue(startup, new[] { "Provider=SQLOLEDB.1;Data Source=127.0.0.1;Initial Catalog=OLTRE;User ID=sa;Password=segreta" });
+            object[] args = { startup };
+            bool argomenti = (bool)typeof(App).GetMethod("CheckArgs", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app, args);
+            bool connessione = (bool)typeof(App).GetMethod("CreateEntityConnectionStringFromParameters", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app, null);
+            SqlConnection paramConnection = (SqlConnection)typeof(App).GetField("ParamConnection", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app);
+            SqlConnectionStringBuilder paramBuilder = (SqlConnectionStringBuilder)typeof(App).GetField("ParamConnectionBuilder", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app);
+            bool aggiornata = (bool)typeof(App).GetMethod("UpdateEntityConnectionString", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(app, new object[] { paramConnection.DataSource, paramConnection.Database, paramBuilder.UserID, paramBuilder.Password });
+            AppDomain.CurrentDomain.SetData("esiti", new[] { argomenti, connessione, aggiornata });
         }
 
         [Fact]
