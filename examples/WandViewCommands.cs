@@ -24,6 +24,8 @@ namespace Examples
             List<IPaintingPhaseResource> risorse = args.Skip(2).Select((r, i) =>
             {
                 string[] nomeCosto = r.Split('=');
+                if (nomeCosto.Length < 2)
+                    throw new ArgumentException("risorsa senza costo: " + r + ". Uso: " + Uso);
                 string[] costoCategoria = nomeCosto[1].Split(':');
                 return (IPaintingPhaseResource)new PaintingPhaseResource(i + 1, nomeCosto[0], decimal.Parse(costoCategoria[0], CultureInfo.InvariantCulture),
                     costoCategoria.Length > 1 ? int.Parse(costoCategoria[1]) : 4);

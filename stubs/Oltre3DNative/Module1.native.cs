@@ -12,9 +12,9 @@ internal partial class Module1
 
     internal static unsafe double fal(CDocumento* d) => d->rifiutiPerc;
 
-    internal static unsafe double fam(CDocumento* d) => d->totTempoManodoperaFasi;
+    internal static unsafe double fam(CDocumento* d) => (double)d->totTempoManodoperaFasi;
 
-    internal static unsafe double fan(CDocumento* d) => d->totTempoProcessoFasi;
+    internal static unsafe double fan(CDocumento* d) => (double)d->totTempoProcessoFasi;
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool fad(CDocumento* d) => d->fiscLocked != 0;
@@ -72,7 +72,7 @@ internal partial class Module1
     internal static unsafe bool fij(CRepairXPraticaExt* r) => r->isChecked != 0;
 
     // CVoce: quantity, painting phase number and ids, category, VAT code.
-    internal static unsafe double fcb(CVoce* v) => v->qta;
+    internal static unsafe double fcb(CVoce* v) => (double)v->qta;
 
     internal static unsafe int fdq(CVoce* v) => v->faseCicloVerniciaturaN;
 

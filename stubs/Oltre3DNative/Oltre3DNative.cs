@@ -9,7 +9,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
+using DRAROTEC.BancaDati.Modello;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Oltre3D.ManSPratica;
 
@@ -123,7 +126,7 @@ namespace Oltre3DNative
                 {
                     CIva* a = (CIva*)Marshal.AllocHGlobal(NumAliquote * sizeof(CIva));
                     int[] cod = { 1, 2, 3, 4 };
-                    double[] perc = { 22, 10, 4, 0 };
+                    decimal[] perc = { 22, 10, 4, 0 };
                     string[] descr = { "Iva 22%", "Iva 10%", "Iva 4%", "Esente" };
                     for (int i = 0; i < NumAliquote; i++)
                     {
@@ -138,6 +141,12 @@ namespace Oltre3DNative
             }
         }
 
+        /// <summary>An amount rounded to the cent, half away from zero.</summary>
+        internal static decimal Cent(decimal amount) => Math.Round(amount, 2, MidpointRounding.AwayFromZero);
+
+        /// <summary>The tax at that rate on a taxable amount, rounded to the cent.</summary>
+        internal static decimal Imposta(decimal imponibile, CIva* iva) => Cent(imponibile * iva->aliquota / 100);
+
         /// <summary>The rate with that code; an unknown code is taxed at the ordinary rate.</summary>
         internal static CIva* FindIva(int ivaCod)
         {
@@ -145,6 +154,43 @@ namespace Oltre3DNative
                 if (Aliquote[i].ivaCod == ivaCod)
                     return &Aliquote[i];
             return &Aliquote[0];
+        }
+    }
+
+    /// <summary>
+    /// A document's vehicle-database version as the engine keeps it: the version, its model and
+    /// its parts with their times of each time-table owner (1..7), as JSON text.
+    /// </summary>
+    internal static class VersioneStore
+    {
+        internal static string Write(Versione versione)
+        {
+            JObject o = JObject.FromObject(versione);
+            for (int i = 0; i < versione.parti.Count; i++)
+            {
+                JObject tempi = new JObject();
+                for (int owner = 1; owner <= 7; owner++)
+                {
+                    decimal[,,] t = versione.parti[i].GetTempi(versione, owner);
+                    if (t.Cast<decimal>().Any(x => x != 0))
+                        tempi[owner.ToString()] = JArray.FromObject(t);
+                }
+                o["parti"][i]["tempi"] = tempi;
+            }
+            return o.ToString(Formatting.None);
+        }
+
+        /// <summary>The version the text holds, or null for no text.</summary>
+        internal static Versione Read(string text)
+        {
+            if (string.IsNullOrEmpty(text))
+                return null;
+            JObject o = JObject.Parse(text);
+            Versione versione = o.ToObject<Versione>();
+            for (int i = 0; i < versione.parti.Count; i++)
+                foreach (JProperty t in ((JObject)o["parti"][i]["tempi"]).Properties())
+                    versione.parti[i].SetTempi(int.Parse(t.Name), t.Value.ToObject<decimal[,,]>());
+            return versione;
         }
     }
 
@@ -246,6 +292,7 @@ namespace Oltre3DNative
                 ["tipoCalcolo"] = d->tipoCalcolo, ["codTempi"] = d->codTempi, ["fiscLocked"] = d->fiscLocked, ["opacLocked"] = d->opacLocked,
                 ["cicloVerniciaturaId"] = d->idCicloVerniciatura, ["statoValoreTempi"] = doc->statoValoreTempi, ["escludiLA"] = doc->escludiLA,
                 ["verCodPratica"] = NativeString.Get(doc->verCodPratica), ["verCodAggiornato"] = NativeString.Get(doc->verCodAggiornato),
+                ["versionePratica"] = NativeString.Get(doc->versionePratica), ["versioneAggiornato"] = NativeString.Get(doc->versioneAggiornato),
                 ["voci"] = voci
             };
         }
@@ -268,6 +315,8 @@ namespace Oltre3DNative
             doc->escludiLA = (byte)o["escludiLA"];
             NativeString.Set(ref doc->verCodPratica, (string)o["verCodPratica"]);
             NativeString.Set(ref doc->verCodAggiornato, (string)o["verCodAggiornato"]);
+            NativeString.Set(ref doc->versionePratica, (string)o["versionePratica"]);
+            NativeString.Set(ref doc->versioneAggiornato, (string)o["versioneAggiornato"]);
             foreach (JObject j in o["voci"])
             {
                 CVoceDoc* vd = CVoceDoc.New();
@@ -277,9 +326,9 @@ namespace Oltre3DNative
                 NativeString.Set(ref v->parCodice, (string)j["parCodice"]);
                 NativeString.Set(ref v->codiceCostruttore, (string)j["codiceCostruttore"]);
                 v->tipo = (int)j["tipo"];
-                v->prezzo = (double)j["prezzo"];
-                v->qta = (double)j["qta"];
-                v->imponibile = (double)j["imponibile"];
+                v->prezzo = (decimal)j["prezzo"];
+                v->qta = (decimal)j["qta"];
+                v->imponibile = (decimal)j["imponibile"];
                 v->faseCicloVerniciaturaN = (int)j["faseN"];
                 v->faseVerniciaturaId = (int)j["faseId"];
                 v->risorsaFaseCicloVerniciaturaId = (int)j["risorsaId"];
@@ -315,9 +364,9 @@ public struct CVoce
     internal IntPtr parCodice;
     internal IntPtr codiceCostruttore;
     internal int tipo;
-    internal double prezzo;
-    internal double qta;
-    internal double imponibile;
+    internal decimal prezzo;
+    internal decimal qta;
+    internal decimal imponibile;
     internal int faseCicloVerniciaturaN;
     internal int faseVerniciaturaId;
     internal int risorsaFaseCicloVerniciaturaId;
@@ -365,12 +414,26 @@ public unsafe struct CVoceDoc
             CDocumentoDoc.Calcola(v->documento);
     }
 
+    /// <summary>
+    /// The kind of a line follows its codes: a part code (par_codice) makes it a catalogue spare
+    /// part, a manufacturer code without one a generic spare part, no code an ordinary line.
+    /// </summary>
+    internal static void SetTipoDaCodici(CVoceDoc* v)
+    {
+        if (Oltre3DNative.NativeString.Get(v->voce.parCodice) != "")
+            v->voce.tipo = (int)TipoVoce.Ricambio;
+        else if (Oltre3DNative.NativeString.Get(v->voce.codiceCostruttore) != "")
+            v->voce.tipo = (int)TipoVoce.RicambioGen;
+        else
+            v->voce.tipo = (int)TipoVoce.Generica;
+    }
+
     /// <summary>Price and quantity give the taxable amount, rounded to the cent.</summary>
-    internal static void SetPrezzoQta(CVoceDoc* v, double prezzo, double qta, string propertyName)
+    internal static void SetPrezzoQta(CVoceDoc* v, decimal prezzo, decimal qta, string propertyName)
     {
         v->voce.prezzo = prezzo;
         v->voce.qta = qta;
-        v->voce.imponibile = Math.Round(prezzo * qta, 2, MidpointRounding.AwayFromZero);
+        v->voce.imponibile = Oltre3DNative.EngineTables.Cent(prezzo * qta);
         Oltre3DNative.ObservableSubjects.Notify((IntPtr)v, propertyName);
         Changed(v, "Imponibile");
     }
@@ -454,18 +517,18 @@ public struct CDocumento
     internal byte fiscLocked;
     internal byte opacLocked;
     internal int idCicloVerniciatura;
-    internal double totImponibile;
-    internal double totImposta;
-    internal double totGenerale;
-    internal double totTempoManodoperaFasi;
-    internal double totTempoProcessoFasi;
+    internal decimal totImponibile;
+    internal decimal totImposta;
+    internal decimal totGenerale;
+    internal decimal totTempoManodoperaFasi;
+    internal decimal totTempoProcessoFasi;
 }
 
 [StructLayout(LayoutKind.Sequential)]
 public struct CIva
 {
     internal int ivaCod;
-    internal double aliquota;
+    internal decimal aliquota;
     internal IntPtr descr;
 }
 
@@ -473,9 +536,9 @@ public struct CIva
 public unsafe struct CTotaleIva
 {
     internal CIva* iva;
-    internal double imponibile;
-    internal double imposta;
-    internal double totale;
+    internal decimal imponibile;
+    internal decimal imposta;
+    internal decimal totale;
 }
 
 [StructLayout(LayoutKind.Sequential)]
@@ -483,9 +546,9 @@ public struct CTotaleCategoria
 {
     internal int catCod;
     internal IntPtr descr;
-    internal double imponibile;
-    internal double imposta;
-    internal double totale;
+    internal decimal imponibile;
+    internal decimal imposta;
+    internal decimal totale;
 }
 
 /// <summary>
@@ -513,6 +576,9 @@ public unsafe struct CDocumentoDoc
     // Codes of the vehicle-database versions (of the job file, updated for the times).
     internal IntPtr verCodPratica;
     internal IntPtr verCodAggiornato;
+    // The same versions with their model and parts (VersioneStore's text).
+    internal IntPtr versionePratica;
+    internal IntPtr versioneAggiornato;
 
     internal CDocumento* GetCDocumentoPtr()
     {
@@ -587,7 +653,8 @@ public unsafe struct CDocumentoDoc
 
     /// <summary>
     /// Totals: per VAT rate, taxable sum, tax on the sum rounded to the cent, total; per category,
-    /// the taxable sum and the tax of its lines; the document's totals are the sums of the rates.
+    /// the taxable sum and the tax on the sum of its lines of each rate, as for the rate's total;
+    /// the document's totals are the sums of the rates.
     /// Painting-phase times: labour (resource 1) and process (energy, resource 3) quantities.
     /// </summary>
     internal static void Calcola(CDocumentoDoc* d)
@@ -625,11 +692,7 @@ public unsafe struct CDocumentoDoc
                 tc->imponibile = tc->imposta = 0;
             }
             if (tc != null)
-            {
                 tc->imponibile += v->imponibile;
-                tc->imposta += Math.Round(v->imponibile * iva->aliquota / 100, 2, MidpointRounding.AwayFromZero);
-                tc->totale = tc->imponibile + tc->imposta;
-            }
 
             if (v->faseCicloVerniciaturaN > 0)
             {
@@ -639,12 +702,25 @@ public unsafe struct CDocumentoDoc
                     d->doc.totTempoProcessoFasi += v->qta;
             }
         }
+        for (int c = 0; c < d->nTotaliCategoria; c++)
+        {
+            CTotaleCategoria* tc = &d->totaliCategoria[c];
+            for (int t = 0; t < d->nTotaliIva; t++)
+            {
+                decimal imponibile = 0;
+                for (int i = 0; i < d->nVoci; i++)
+                    if (d->voci[i]->voce.catCod == tc->catCod && Oltre3DNative.EngineTables.FindIva(d->voci[i]->voce.ivaCod) == d->totaliIva[t].iva)
+                        imponibile += d->voci[i]->voce.imponibile;
+                tc->imposta += Oltre3DNative.EngineTables.Imposta(imponibile, d->totaliIva[t].iva);
+            }
+            tc->totale = tc->imponibile + tc->imposta;
+        }
         d->doc.totImponibile = d->doc.totImposta = 0;
         for (int t = 0; t < d->nTotaliIva; t++)
         {
             CTotaleIva* ti = &d->totaliIva[t];
-            ti->imponibile = Math.Round(ti->imponibile, 2);
-            ti->imposta = Math.Round(ti->imponibile * ti->iva->aliquota / 100, 2, MidpointRounding.AwayFromZero);
+            ti->imponibile = Oltre3DNative.EngineTables.Cent(ti->imponibile);
+            ti->imposta = Oltre3DNative.EngineTables.Imposta(ti->imponibile, ti->iva);
             ti->totale = ti->imponibile + ti->imposta;
             d->doc.totImponibile += ti->imponibile;
             d->doc.totImposta += ti->imposta;

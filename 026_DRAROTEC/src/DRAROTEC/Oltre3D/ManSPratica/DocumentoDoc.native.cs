@@ -48,14 +48,14 @@ namespace DRAROTEC.Oltre3D.ManSPratica
 
         public virtual unsafe decimal GetDocTotGenerale()
         {
-            decimal value = m_pNativeDocument == null ? 0m : (decimal)Math.Round(m_pNativeDocument->doc.totGenerale, 2);
+            decimal value = m_pNativeDocument == null ? 0m : m_pNativeDocument->doc.totGenerale;
             GC.KeepAlive(this);
             return value;
         }
 
         public virtual unsafe decimal GetDocTotImponibile()
         {
-            decimal value = m_pNativeDocument == null ? 0m : (decimal)Math.Round(m_pNativeDocument->doc.totImponibile, 2);
+            decimal value = m_pNativeDocument == null ? 0m : m_pNativeDocument->doc.totImponibile;
             GC.KeepAlive(this);
             return value;
         }
@@ -163,7 +163,8 @@ namespace DRAROTEC.Oltre3D.ManSPratica
 
         /// <summary>
         /// Sets the vehicle-database version (with its model) of the document: the engine keeps its
-        /// code, this wrapper the version and model objects (versioni, modelli).
+        /// code and the version itself (saved with the job), this wrapper the version and model
+        /// objects (versioni, modelli).
         /// </summary>
         public virtual unsafe void SetVersione(VeicoliBancadati Veicolo, Versione Versione)
         {
@@ -172,21 +173,41 @@ namespace DRAROTEC.Oltre3D.ManSPratica
             if (m_pNativeDocument != null)
             {
                 if (Veicolo == VeicoliBancadati.Aggiornato)
+                {
                     NativeString.Set(ref m_pNativeDocument->verCodAggiornato, Versione.codice);
+                    NativeString.Set(ref m_pNativeDocument->versioneAggiornato, VersioneStore.Write(Versione));
+                }
                 else
+                {
                     NativeString.Set(ref m_pNativeDocument->verCodPratica, Versione.codice);
+                    NativeString.Set(ref m_pNativeDocument->versionePratica, VersioneStore.Write(Versione));
+                }
             }
             GC.KeepAlive(this);
         }
 
-        /// <summary>The document's version of that vehicle, or null.</summary>
+        /// <summary>
+        /// The document's version of that vehicle, or null; one this wrapper has not seen yet (set
+        /// through another wrapper, or read with the job) comes from the engine.
+        /// </summary>
         public virtual unsafe Versione GetVersione(VeicoliBancadati Veicolo)
         {
             if (m_pNativeDocument == null)
                 return null;
-            string codice = NativeString.Get(Veicolo == VeicoliBancadati.Aggiornato ? m_pNativeDocument->verCodAggiornato : m_pNativeDocument->verCodPratica);
+            bool aggiornato = Veicolo == VeicoliBancadati.Aggiornato;
+            string codice = NativeString.Get(aggiornato ? m_pNativeDocument->verCodAggiornato : m_pNativeDocument->verCodPratica);
+            Versione versione = versioni.FirstOrDefault(v => v.codice == codice);
+            if (versione == null)
+            {
+                versione = VersioneStore.Read(NativeString.Get(aggiornato ? m_pNativeDocument->versioneAggiornato : m_pNativeDocument->versionePratica));
+                if (versione != null)
+                {
+                    versioni.Add(versione);
+                    modelli.Add(versione.modello);
+                }
+            }
             GC.KeepAlive(this);
-            return versioni.FirstOrDefault(v => v.codice == codice);
+            return versione;
         }
 
         /// <summary>The model of the document's version of that vehicle, or null.</summary>

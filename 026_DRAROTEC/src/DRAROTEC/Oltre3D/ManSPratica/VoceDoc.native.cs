@@ -22,6 +22,9 @@ namespace DRAROTEC.Oltre3D.ManSPratica
             if (v != null)
             {
                 NativeString.Set(ref (&v->voce.descr)[field], value);
+                // ParCodice and CodiceCostruttore (fields 2 and 3) give the line its kind.
+                if (field >= 2)
+                    CVoceDoc.SetTipoDaCodici(v);
                 CVoceDoc.Changed(v, propertyName);
             }
             GC.KeepAlive(this);
@@ -51,14 +54,14 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
             CVoceDoc* v = m_pNativeVoceDoc;
             if (v != null)
-                CVoceDoc.SetPrezzoQta(v, (double)MVocPrezzo, v->voce.qta, "Prezzo");
+                CVoceDoc.SetPrezzoQta(v, MVocPrezzo, v->voce.qta, "Prezzo");
             GC.KeepAlive(this);
         }
 
         public virtual unsafe decimal GetVocPrezzo()
         {
             CVoceDoc* v = m_pNativeVoceDoc;
-            decimal value = v == null ? 0m : new decimal(v->voce.prezzo);
+            decimal value = v == null ? 0m : v->voce.prezzo;
             GC.KeepAlive(this);
             return value;
         }
@@ -67,7 +70,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
             CVoceDoc* v = m_pNativeVoceDoc;
             if (v != null)
-                CVoceDoc.SetPrezzoQta(v, v->voce.prezzo, (double)VocQta, "Quantita");
+                CVoceDoc.SetPrezzoQta(v, v->voce.prezzo, VocQta, "Quantita");
             GC.KeepAlive(this);
         }
 
@@ -77,7 +80,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
             CVoceDoc* v = m_pNativeVoceDoc;
             if (v != null)
             {
-                v->voce.imponibile = (double)VocImponibile;
+                v->voce.imponibile = VocImponibile;
                 CVoceDoc.Changed(v, "Imponibile");
             }
             GC.KeepAlive(this);
@@ -86,7 +89,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         public virtual unsafe decimal GetVocImponibile()
         {
             CVoceDoc* v = m_pNativeVoceDoc;
-            decimal value = v == null ? 0m : new decimal(v->voce.imponibile);
+            decimal value = v == null ? 0m : v->voce.imponibile;
             GC.KeepAlive(this);
             return value;
         }
