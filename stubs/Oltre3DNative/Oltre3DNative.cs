@@ -1,9 +1,10 @@
 // STAND-IN (stubs/Oltre3DNative): replaces the product's native document engine (the C++ half of
 // DRAROTEC.Oltre3D.ManSPratica, compiled into that module), which is not in the repository. The
 // native classes the wrappers point at are plain unmanaged structs in unmanaged memory holding the
-// fields the wrappers read and write; the engine keeps the lines of each document, recomputes its
-// totals by VAT rate and by category after every change, keeps the repair checklist and the lock
-// flags, tells subscribed wrappers which property changed, and stores a whole job file
+// fields the wrappers read and write; the engine keeps the lines of each document and its
+// vehicle-database versions, recomputes its totals by VAT rate and by category (in decimal, to the
+// cent) after every change, keeps the repair checklist and the lock flags, tells subscribed
+// wrappers which property changed, and stores a whole job file
 // (CSuperPratica) as a JSON file in a folder (OLTRE3D_PRATICHE_DIR, else "Pratiche" next to the
 // program) where the real engine writes the shop database.
 using System;
@@ -711,7 +712,7 @@ public unsafe struct CDocumentoDoc
                 for (int i = 0; i < d->nVoci; i++)
                     if (d->voci[i]->voce.catCod == tc->catCod && Oltre3DNative.EngineTables.FindIva(d->voci[i]->voce.ivaCod) == d->totaliIva[t].iva)
                         imponibile += d->voci[i]->voce.imponibile;
-                tc->imposta += Oltre3DNative.EngineTables.Imposta(imponibile, d->totaliIva[t].iva);
+                tc->imposta += Oltre3DNative.EngineTables.Imposta(Oltre3DNative.EngineTables.Cent(imponibile), d->totaliIva[t].iva);
             }
             tc->totale = tc->imponibile + tc->imposta;
         }
