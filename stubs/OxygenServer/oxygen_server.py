@@ -76,9 +76,14 @@ def json_oxygen(obj):
     return re.sub(r'"@@Date\((\d+)\)@@"', r'"\\/Date(\1)\\/"', json.dumps(obj, default=conv))
 
 
-def valore(testo):
-    # The form fields come as text: numbers, True/False and "s" dates back to their types.
-    if re.fullmatch(r"-?\d+", testo):
+# The claim's numeric fields (int? in 014's PraticaOxygen): ids, catalogue codes, cc, km, kW.
+NUMERICI = re.compile(r".*ID|.*Codice10001|P\d_Veicolo(Cilindrata|Km|PotenzaKw)")
+
+
+def valore(nome, testo):
+    # The form fields come as text: the numeric fields, True/False and "s" dates back to their
+    # types; any other text (postcode, phone, ...) stays text.
+    if NUMERICI.fullmatch(nome) and re.fullmatch(r"-?\d+", testo):
         return int(testo)
     if testo in ("True", "False"):
         return testo == "True"
@@ -160,7 +165,7 @@ class Handler(BaseHTTPRequestHandler):
             return None if _ else self.invia("Not found", "text/plain", 404)
         with BLOCCO:
             if comando == "PraticaInsert":
-                campi = {k: valore(v[0]) for k, v in parse_qs(corpo.decode("utf-8"), keep_blank_values=True).items()}
+                campi = {k: valore(k, v[0]) for k, v in parse_qs(corpo.decode("utf-8"), keep_blank_values=True).items()}
                 if not campi.get("P1_Targa"):
                     return self.risposta(None, False, "Targa obbligatoria")
                 PROSSIMO["pratica"] += 1

@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Threading;
 using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Transactions;
+using Core.Tests;
 using Model.Tests;
 using RaltaTroIO;
 using WandModel;
@@ -166,13 +168,78 @@ namespace Pratica.Tests
         }
 
         [Fact]
-        public void Lock_query_selects_the_claim_row_and_without_a_server_the_claim_is_not_locked()
+        public async Task A_claim_already_imported_gets_only_its_estimates_bound_to_it()
         {
-            Assert.Equal("SELECT pra_cod FROM pratiche WHERE pra_cod = 'P''1'", WandModel.Pratica.GetQueryLockPratica("P'1"));
-            Assert.Equal("pratica_P1", WandModel.Pratica.GetCursorNamePratica("P1"));
             var io = new RaltaTroIo();
-            Assert.False(io.IsPraticaLocked("P1"));
-            Assert.NotEqual(RaltaTroIo.ioStateEnum.PraticaLocked, io.ioState);
+            Assert.True(await io.LoadPraticheOxygen("AB123CD", "2024"));
+            PraticaSubsetData scelta = new PraticheOxygen(io.PraticheOxygenLoaded).Single();
+            using (var db = new FakeDatabase()
+                .Row("trascodifiche_software_esterni", new { tse_id = 3, se_id = 1, tse_external_id = "501", tse_internal_id = "P77", tiptra_id = 1 })
+                .Row("valute", new { val_cod = 1, val_codice = "EUR", val_valuta_conto = true })
+                .Row("aliquote_iva", new { iva_cod = 22, iva_aliquota = 22m })
+                .Row("progressivi", new { prog_doc_tipo = (short)Documento.SuperTipoConstants.Preventivo, prog_anno = 2024, prog_serie = "", prog_counter = 7 })
+                .Row("documenti", new { C1 = 1 }))
+            {
+                string praCod;
+                Assert.True(io.PraticaOxygenAlreadySentOrReceived(scelta.ID.Value.ToString(), out praCod));
+                Assert.Equal("P77", praCod);
+                using (new TransactionScope())
+                    Step(io, "DoReceivePraticaOxygen", scelta, praCod);
+                Assert.NotEqual(RaltaTroIo.ioStateEnum.failed, io.ioState);
+
+                Assert.Contains(db.Commands, c => c.StartsWith("INSERT [dbo].[documenti]") && c.Contains("=P77,"));
+                Assert.Contains(db.Commands, c => c.StartsWith("INSERT [dbo].[voci]"));
+                foreach (string table in new[] { "pratiche", "veicoli", "clienti", "sinistri", "fotografie", "immagini", "trascodifiche_software_esterni" })
+                    Assert.DoesNotContain(db.Commands, c => c.StartsWith("INSERT [dbo].[" + table + "]"));
+            }
+        }
+
+        /// <summary>
+        /// --receive of a claim already imported first asks whether it is open in the shop program
+        /// (IsPraticaLocked on the WandEfEntities server), which locks a job as 027's LockPratica
+        /// does: same cursor name and query. -8 from p_cursor_lock is that lock (013 then imports
+        /// nothing); 0 is a lock of its own, released at once. WandEfEntities is read from the
+        /// config: here a domain whose config points at the fake server.
+        /// </summary>
+        [Fact]
+        public void A_claim_locked_by_the_shop_program_is_locked_else_the_check_unlocks_it()
+        {
+            string lockCmd = "p_cursor_lock -- @CursorName=pratica_cursor_P17, @Query=SELECT pra_cod, pra_rif_pra FROM pratiche WHERE pra_cod = 'P-17', @MillisecTimeout=300";
+            using (var server = new FakeSqlServer())
+            {
+                server.Output["@ResMsg"] = 0;
+                server.Output["@Result"] = -8;
+                Assert.Equal("True PraticaLocked", IsPraticaLocked(server, "P-17"));
+                Assert.Equal(new[] { lockCmd }, server.Commands);
+
+                server.Commands.Clear();
+                server.Output["@Result"] = 0;
+                Assert.Equal("False initiated", IsPraticaLocked(server, "P-17"));
+                Assert.Equal(new[] { lockCmd, "p_cursor_unlock -- @CursorName=pratica_cursor_P17" }, server.Commands);
+            }
+        }
+
+        private static string IsPraticaLocked(FakeSqlServer server, string praCod)
+        {
+            string config = Path.Combine(Path.GetTempPath(), "Pratica.Tests." + Guid.NewGuid() + ".config");
+            File.WriteAllText(config, "<?xml version=\"1.0\"?><configuration><connectionStrings><add name=\"WandEfEntities\" providerName=\"System.Data.EntityClient\" connectionString=\"metadata=res://*/WandEfModel.csdl|res://*/WandEfModel.ssdl|res://*/WandEfModel.msl;provider=System.Data.SqlClient;provider connection string=&quot;"
+                + server.ConnectionString + "&quot;\" /></connectionStrings></configuration>");
+            AppDomain domain = AppDomain.CreateDomain("config", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                domain.SetData("praCod", praCod);
+                domain.DoCallBack(() =>
+                {
+                    var io = new RaltaTroIo();
+                    AppDomain.CurrentDomain.SetData("result", io.IsPraticaLocked((string)AppDomain.CurrentDomain.GetData("praCod")) + " " + io.ioState);
+                });
+                return (string)domain.GetData("result");
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.Delete(config);
+            }
         }
     }
 }
