@@ -40,11 +40,17 @@ namespace System.Windows
         public string[] Args { get; set; }
     }
 
+    public class ExitEventArgs : EventArgs
+    {
+        public int ApplicationExitCode { get; set; }
+    }
+
     public class Application
     {
         public Application() { Current = this; }
         public static Application Current { get; private set; }
         protected virtual void OnStartup(StartupEventArgs e) { }
+        protected virtual void OnExit(ExitEventArgs e) { }
         public int Run() { OnStartup(new StartupEventArgs { Args = new string[0] }); return 0; }
         public void Shutdown(int exitCode) { }
     }

@@ -6,6 +6,9 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Xml.Linq;
+using Core.Tests;
+using DRAROTEC.ImportaAnagExcel;
 using DRAROTEC.ImportaAnagExcel.Data;
 using Microsoft.SqlServer.TransactSql.ScriptDom;
 using Xunit;
@@ -124,6 +127,49 @@ namespace Apps.Tests
                                             .Definition.ColumnDefinitions.Select(c => c.ColumnIdentifier.Value);
                 Assert.Equal(colonneTabella, colonneQuery);
             }
+        }
+
+        [Fact]
+        public void Importa_ConLOpzioneAggiornaLaProceduraRiceveBDoUpdate()
+        {
+            using (FakeSqlServer server = new FakeSqlServer())
+            {
+                server.Output["@bOk"] = true;
+                server.Output["@ErrorMessage"] = 0;
+                // App is a WPF type (here beside the stand-in of PresentationFramework): its own domain,
+                // where it is Application.Current
+                AppDomain domain = AppDomain.CreateDomain("ImportaAnagExcel", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile });
+                try
+                {
+                    domain.SetData("conn", server.ConnectionString);
+                    domain.DoCallBack(Importa);
+                    Assert.Equal(Res.USRMSGTXT_IMPORTAZIONE_DATI_EXCEL_OK + "|" + Res.USRMSGTXT_IMPORTAZIONE_DATI_EXCEL_OK, domain.GetData("msg"));
+                }
+                finally
+                {
+                    AppDomain.Unload(domain);
+                }
+                // "Importa" without, then with the option of GRP_PROVIDER_SETNGS: the window's check box sets App.UpdateOltreDbData
+                XElement grp = XDocument.Load(Path.Combine(SourceRoot(), "025_DRAROTEC", "src", "DRAROTEC", "ImportaAnagExcel", "ImportaWnd.xaml"))
+                                        .Descendants().Single(e => (string)e.Attribute(XName.Get("Name", "http://schemas.microsoft.com/winfx/2006/xaml")) == "GRP_PROVIDER_SETNGS");
+                Assert.Equal("{Binding Source={x:Static local:App.ThisApp}, Path=UpdateOltreDbData}", (string)grp.Elements().Single().Attribute("IsChecked"));
+                Assert.Equal(2, server.Commands.Count);
+                Assert.StartsWith("p_importa_anag_excel -- @ProviderStringClienti=", server.Commands[0]);
+                Assert.EndsWith(", @ProviderName=SqlServer, @QueryOnExcelClienti=" + Res.APPSTR_DEFAULT_QUERYCLI + ", @QueryOnExcelVeicoli=" + Res.APPSTR_DEFAULT_QUERYVEI + ", @bDoUpdate=False", server.Commands[0]);
+                Assert.EndsWith(", @bDoUpdate=True", server.Commands[1]);
+            }
+        }
+
+        static void Importa()
+        {
+            App app = new App();
+            App.HANDLEDB.OltreConnString.ConnectionString = (string)AppDomain.CurrentDomain.GetData("conn");
+            StringBuilder sbMsg = new StringBuilder();
+            app.HandleData.ExecImportaAnagExcel(sbMsg);
+            sbMsg.Append("|");
+            app.UpdateOltreDbData = true;
+            app.HandleData.ExecImportaAnagExcel(sbMsg);
+            AppDomain.CurrentDomain.SetData("msg", sbMsg.ToString());
         }
 
         internal static string SourceRoot()

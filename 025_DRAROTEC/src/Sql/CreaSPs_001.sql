@@ -96,7 +96,7 @@ BEGIN
                 cli_cod = LEFT(x.COD_CLIENTE_PROPRIETARIO, 20),
                 vei_targa = LEFT(x.TARGA, 10),
                 vei_telaio = LEFT(x.NUM_TELAIO, 50),
-                vei_descr = LTRIM(RTRIM(ISNULL(x.MARCA, N'') + N' ' + ISNULL(x.MODELLO, N'') + N' ' + ISNULL(x.VERSIONE, N'')))
+                vei_descr = LEFT(LTRIM(RTRIM(ISNULL(x.MARCA, N'') + N' ' + ISNULL(x.MODELLO, N'') + N' ' + ISNULL(x.VERSIONE, N''))), 200)
             FROM veicoli v
             INNER JOIN #veicoli_excel x ON v.vei_cod = LEFT(x.ID_VEICOLO, 20);
         END
@@ -115,7 +115,7 @@ BEGIN
 
         INSERT INTO veicoli (vei_cod, cli_cod, vei_targa, vei_telaio, vei_descr)
         SELECT LEFT(x.ID_VEICOLO, 20), LEFT(x.COD_CLIENTE_PROPRIETARIO, 20), LEFT(x.TARGA, 10), LEFT(x.NUM_TELAIO, 50),
-               LTRIM(RTRIM(ISNULL(x.MARCA, N'') + N' ' + ISNULL(x.MODELLO, N'') + N' ' + ISNULL(x.VERSIONE, N'')))
+               LEFT(LTRIM(RTRIM(ISNULL(x.MARCA, N'') + N' ' + ISNULL(x.MODELLO, N'') + N' ' + ISNULL(x.VERSIONE, N''))), 200)
         FROM #veicoli_excel x
         WHERE x.ID_VEICOLO IS NOT NULL
           AND NOT EXISTS (SELECT 1 FROM veicoli v WHERE v.vei_cod = LEFT(x.ID_VEICOLO, 20));
