@@ -81,7 +81,7 @@ namespace Core.Tests
                 names.Add(new string(r.ReadChars(r.ReadByte())));
                 if ((r.ReadByte() & 1) != 0) output.Add(names.Count - 1);
                 byte t = r.ReadByte();
-                if (t == 0xE7 || t == 0xA7) // nvarchar, varchar: length, collation, value
+                if (t == 0xE7 || t == 0xA7 || t == 0xAF) // nvarchar, varchar, char: length, collation, value
                 {
                     r.ReadBytes(7);
                     int size = r.ReadUInt16();

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Text;
+using Core.Tests;
 using DRAROTEC.OPACGalnoren.Data;
 using DRAROTEC.OPACGalnorenServiceContract;
 using OPACGalnoren.Properties;
@@ -55,6 +56,37 @@ namespace Opac.Tests
             finally
             {
                 File.Delete(strFile);
+            }
+        }
+
+        [Fact]
+        public void HandleDB_Scarico_LeggeIlRangeEInserisceIBolliniConParametri()
+        {
+            using (FakeSqlServer server = new FakeSqlServer())
+            {
+                // as "scarico datasource=... " with a user: the local database on the same server
+                HandleDB db = new HandleDB();
+                db.OltreConnString.ConnectionString = server.ConnectionString;
+                db.OPACGalnorenDbConnString.DataSource = db.OltreConnString.DataSource;
+                db.SetOPACGalnorenDbConnString();
+                StringBuilder sbMsg = new StringBuilder();
+                string strParametri = "@boll_tipo=2, @boll_serie=A, @boll_numero_da=1, @boll_numero_a=50";
+
+                // the range is not in the local table yet: its stickers are inserted
+                server.Row = new object[] { 0 };
+                server.Output["@bollini_inseriti"] = 50;
+                Assert.False(db.RangeGiaScaricato(TipiBollino.OPAC, 'A', 1, 50, sbMsg));
+                Assert.True(db.InsertBollini(TipiBollino.OPAC, 'A', 1, 50, sbMsg));
+                Assert.Equal(0, sbMsg.Length);
+
+                // a range already there is reported, from first to last sticker
+                server.Row = new object[] { 3 };
+                Assert.True(db.RangeGiaScaricato(TipiBollino.OPAC, 'A', 1, 50, sbMsg));
+                Assert.Equal("Bollini già scaricati: da A00001 a A00050.", sbMsg.ToString());
+                db.CloseOPACGalnorenDbConn(true);
+
+                string strLettura = "SELECT COUNT(*) FROM bollini WHERE boll_tipo = @boll_tipo AND boll_serie = @boll_serie AND boll_numero BETWEEN @boll_numero_da AND @boll_numero_a -- " + strParametri;
+                Assert.Equal(new[] { strLettura, "p_inserisci_bollini -- " + strParametri, strLettura }, server.Commands);
             }
         }
     }
