@@ -1,5 +1,5 @@
-// Stand-in for Xceed.Wpf.DataGrid Row/DataRow and Cell/DataCell (Xceed DataGrid for WPF): the
-// grid's row and cell containers, built on WPF's DataGridRow and DataGridCell.
+// Stand-in for Xceed.Wpf.DataGrid Row/DataRow/InsertionRow and Cell/DataCell (Xceed DataGrid for
+// WPF): the grid's row and cell containers, built on WPF's DataGridRow and DataGridCell.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
@@ -113,6 +113,14 @@ namespace Xceed.Wpf.DataGrid
         }
     }
 
+    /// <summary>
+    /// The row where the user types a new item, placed in a view's FixedHeaders or FixedFooters;
+    /// the stand-in grid shows it as WPF's new-item row.
+    /// </summary>
+    public class InsertionRow : DataRow
+    {
+    }
+
     public abstract partial class Cell : DataGridCell
     {
         /// <summary>Raised (bubbling) when the cell leaves edit mode.</summary>
@@ -133,8 +141,8 @@ namespace Xceed.Wpf.DataGrid
         {
             get
             {
-                Column column = Column as Column;
-                return column != null ? column.FieldName : Column?.SortMemberPath;
+                GridColumn column = Column as GridColumn;
+                return column != null ? column.Owner.FieldName : Column?.SortMemberPath;
             }
         }
 
