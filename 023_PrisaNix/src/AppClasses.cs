@@ -376,7 +376,7 @@ namespace PrisaNix
                 // No --view argument leaves view null, which also opens the invoice window.
                 if ((view == "fatture") || (String.IsNullOrWhiteSpace(view)))
                 {
-                    MainWindowViewModel mwvm = new MainWindowViewModel();
+                    MainWindowViewModel mwvm = new MainWindowViewModel(filtersFatture);
                     MainWindowViewModelInstance = mwvm;
                     MainWindow mw = new MainWindow(mwvm);
                     mw.Show();

@@ -15,17 +15,56 @@ namespace PrisaNix.ViewModels
     {
         private FePassiva fePassiva = new FePassiva();
 
-        public DateTime daData { get; set; }
-        public DateTime aData { get; set; }
+        private DateTime _daData;
+        public DateTime daData
+        {
+            get { return _daData; }
+            set
+            {
+                if (_daData != value)
+                {
+                    _daData = value;
+                    NotifyPropertyChanged("daData");
+                }
+            }
+        }
+
+        private DateTime _aData;
+        public DateTime aData
+        {
+            get { return _aData; }
+            set
+            {
+                if (_aData != value)
+                {
+                    _aData = value;
+                    NotifyPropertyChanged("aData");
+                }
+            }
+        }
+
         public FePassivaReport report { get { return fePassiva.report; } }
+
+        #region comandi
+
         public RelayCommand ImportFilesCommand { get; private set; }
         public RelayCommand ImportWebServiceCommand { get; private set; }
+
+        #endregion
 
         public FePassivaWindowViewModel()
         {
             daData = DateTime.Today.AddDays(-30);
             aData = DateTime.Today;
-            ImportFilesCommand = new RelayCommand(p =>
+            ImportFilesCommand = new RelayCommand(importFilesCommandMethod);
+            ImportWebServiceCommand = new RelayCommand(importWebServiceCommandMethod);
+        }
+
+        #region metodi di implementazione comandi
+
+        private void importFilesCommandMethod(object parameter)
+        {
+            try
             {
                 var dialog = new Microsoft.Win32.OpenFileDialog { Multiselect = true, Filter = "Fatture elettroniche (*.xml;*.p7m)|*.xml;*.p7m" };
                 if (dialog.ShowDialog().GetValueOrDefault())
@@ -33,14 +72,24 @@ namespace PrisaNix.ViewModels
                     ImportFiles(dialog.FileNames);
                     ShowReport();
                 }
-            });
-            ImportWebServiceCommand = new RelayCommand(p =>
+            }
+            catch (Exception ex)
             {
-                try { fePassiva.ImportFromWebService(daData, aData); }
-                catch (Exception ex) { report.AddError(FeException.StackExceptionMessage(ex)); }
-                ShowReport();
-            });
+                ErrorMessage.ShowErrorMessage(ex, "FePassivaWindowViewModel.importFilesCommandMethod: impossibile importare i file. Motivo:", "Contabilità DRAROTEC - importazione documenti passivi");
+            }
         }
+
+        /// <summary>
+        /// A failure of the service is shown in the report, with the documents imported before it.
+        /// </summary>
+        private void importWebServiceCommandMethod(object parameter)
+        {
+            try { fePassiva.ImportFromWebService(daData, aData); }
+            catch (Exception ex) { report.AddError(FeException.StackExceptionMessage(ex)); }
+            ShowReport();
+        }
+
+        #endregion
 
         /// <summary>
         /// Imports the files one by one: a file that fails is reported and the others go on.
