@@ -5,7 +5,7 @@ namespace WpfControls.Panels
 {
     /// <summary>
     /// A Border that an owner slides by its Margin; MaxBottomBorder is the bottom margin it takes
-    /// when shrunk to its top part.
+    /// when shrunk to its top part; the height of its panel shrinks it away entirely.
     /// </summary>
     public class ResizableBorder : Border
     {

@@ -609,6 +609,8 @@ namespace PrisaNix.ViewModels
             registrazioni = new ObservableCollection<PrimaNota>();
 
             editingRecord = new PrimaNota();
+            // copy and clear end with a change of every property: the totals follow the lines.
+            editingRecord.PropertyChanged += (sender, e) => { if (string.IsNullOrEmpty(e.PropertyName)) NotifyTotaliChanged(); };
 
             CreateCommands();
         }
@@ -1163,6 +1165,29 @@ namespace PrisaNix.ViewModels
         }
 
         /// <summary>
+        /// The provider of the customer/supplier box: GetCliForSuggestions.
+        /// </summary>
+        public ISuggestionProvider cliForSuggestionProvider
+        {
+            get { return new CliForSuggestionProvider(this); }
+        }
+
+        private class CliForSuggestionProvider : ISuggestionProvider
+        {
+            private readonly PrimaNotaWindowViewModel vm;
+
+            public CliForSuggestionProvider(PrimaNotaWindowViewModel vm)
+            {
+                this.vm = vm;
+            }
+
+            public IEnumerable GetSuggestions(string filter)
+            {
+                return vm.GetCliForSuggestions(filter);
+            }
+        }
+
+        /// <summary>
         /// The type is taken from the causale's reference type, not from the row. For any other
         /// reference type the result is null.
         /// </summary>
@@ -1279,6 +1304,28 @@ namespace PrisaNix.ViewModels
         }
         #endregion
         #region proprtietà di supporto
+        /// <summary>
+        /// Totals of the VAT lines (taxable amount, tax) and of the debit/credit lines; the
+        /// imbalance is debit less credit.
+        /// </summary>
+        public decimal totaleImponibile { get { return editingRecord.dettagliIva.Sum(x => x.imponibile); } }
+        public decimal totaleImposta { get { return editingRecord.dettagliIva.Sum(x => x.importoIva).Value; } }
+        public decimal totaleDare { get { return editingRecord.dettagli.Sum(x => x.dare).Value; } }
+        public decimal totaleAvere { get { return editingRecord.dettagli.Sum(x => x.avere).Value; } }
+        public decimal sbilancio { get { return totaleDare - totaleAvere; } }
+
+        /// <summary>
+        /// Raised when the lines change: a record is loaded or cleared, a cell of a line is edited.
+        /// </summary>
+        public void NotifyTotaliChanged()
+        {
+            NotifyPropertyChanged("totaleImponibile");
+            NotifyPropertyChanged("totaleImposta");
+            NotifyPropertyChanged("totaleDare");
+            NotifyPropertyChanged("totaleAvere");
+            NotifyPropertyChanged("sbilancio");
+        }
+
         /// <summary>
         /// True only when the editing record's causale uses the purchase VAT register. A null
         /// record or null causale counts as false.

@@ -749,8 +749,10 @@ namespace PrisaNix.ViewModels
                     return;
                 }
                 var account = (Conto)vm.SelectedAccount;
-                // Sets idConto and the name directly, not conto, so conto stays as it was;
-                // CreatePrintArguments reads conto, while the search reads idConto.
+                // CreatePrintArguments reads conto, the search idConto: both are set. The field
+                // is set, not the property, so that the account box's selection (among its
+                // suggestions, which may not hold this account) is not asked to change.
+                _conto = account;
                 idConto = account.Id;
                 nomeConto = account.Descrizione;
             }

@@ -44,16 +44,17 @@ namespace PrisaNix.Views
     {
       var cell = (Xceed.Wpf.DataGrid.DataCell)e.OriginalSource;
       // Only an edit of the TypeCountTableEnum column is passed on, as the view model's
-      // CurrentCountTable.
+      // CurrentCountTable; every edit refreshes the totals.
       if (cell.FieldName == "TypeCountTableEnum")
       {
         ((PrimaNotaWindowViewModel)DataContext).CurrentCountTable = (TypeCountTableEnum)cell.Content;
       }
+      ((PrimaNotaWindowViewModel)DataContext).NotifyTotaliChanged();
     }
 
     /// <summary>
     /// Recomputes the row's tax whenever its rate or taxable amount is edited; edits to other
-    /// columns change nothing here.
+    /// columns change nothing here but the totals, refreshed after every edit.
     /// </summary>
     private void registrazioneDettagliIvaDataGridControl_CellEditEnded(object sender, RoutedEventArgs e)
     {
@@ -113,6 +114,7 @@ namespace PrisaNix.Views
           }
         }
       }
+      ((PrimaNotaWindowViewModel)DataContext).NotifyTotaliChanged();
     }
 
     /// <summary>
