@@ -67,6 +67,86 @@ namespace PrisaNix.Tests
         }
 
         [Fact]
+        public void Prima_nota_totals_of_the_VAT_and_debit_credit_lines_and_the_imbalance_follow_the_entry()
+        {
+            using (new FakeDatabase())
+            {
+                var vm = new PrimaNotaWindowViewModel();
+                var registrazione = new PrimaNota();
+                registrazione.dettagliIva.Add(new PrimaNotaIva { imponibile = 100m, importoIva = 22m });
+                registrazione.dettagliIva.Add(new PrimaNotaIva { imponibile = 50m, importoIva = 5m });
+                registrazione.dettagli.Add(new PrimaNotaDettaglio { dare = 150m, avere = 0m });
+                registrazione.dettagli.Add(new PrimaNotaDettaglio { dare = 0m, avere = 177m });
+                var changed = new List<string>();
+                vm.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+                // the entry chosen in the search grid is copied into the edit fields
+                vm.CurrentRecord = registrazione;
+                Assert.Equal(new[] { 150m, 27m, 150m, 177m, -27m }, new[] { vm.totaleImponibile, vm.totaleImposta, vm.totaleDare, vm.totaleAvere, vm.sbilancio });
+                Assert.Contains("sbilancio", changed);
+                // a line added in the grid balances the entry
+                vm.editingRecord.dettagli.Add(new PrimaNotaDettaglio { dare = 27m });
+                Assert.Equal(0m, vm.sbilancio);
+            }
+        }
+
+        [Fact]
+        public void Fatture_window_searches_with_the_start_filters_and_the_register_chosen_in_it()
+        {
+            using (var db = new FakeDatabase())
+            {
+                var filtri = new FiltersDocuments();
+                filtri.ParseArgs(new[] { "--reg=A", "--da-n-doc=9", "--a-n-doc=15", "--conto=Rossi" });
+                var vm = new MainWindowViewModel(filtri);
+                string search = db.Commands.Single();
+                foreach (string filter in new[] { "[pn_tipo_registro_iva] = @p__linq__0", "[pn_documento_numero_integer] >= @p__linq__1", "[pn_documento_numero_integer] <= @p__linq__2", "p__linq__0=A, p__linq__1=9, p__linq__2=15, p__linq__3=%Rossi%" })
+                    Assert.Contains(filter, search);
+                vm.registro = TipiRegistriIvaEnum.vendite;
+                vm.SearchCommand.Execute(null);
+                Assert.Contains("p__linq__0=V,", db.Commands.Last());
+            }
+        }
+
+        [Fact]
+        public void Open_items_document_number_range_is_numeric_and_each_item_keeps_its_origin_entry()
+        {
+            using (var db = new FakeDatabase())
+            {
+                foreach (int numero in new[] { 2, 9, 10, 15, 150 })
+                    db.Row("partite", new { prt_id = numero, prt_numero = "2024/" + numero, prt_data_scadenza = new DateTime(2024, 4, 30), cnt_id = 20, prt_tipo_conto = "C", prt_importo = 10m, prt_flag_crea_salda = "C", prt_segno = "D", prt_numero_documento = numero.ToString(), pn_id = 100 + numero });
+                var filtri = new FiltersPartite();
+                filtri.ParseArgs(new[] { "--da-n-doc=9", "--a-n-doc=15" });
+                var vm = new PartiteWindowViewModel(filtri);
+                Assert.Equal(new[] { "9", "10", "15" }, vm.partite.Select(p => p.numeroDocumento));
+                // "Registrazione origine" opens the entry of the selected item
+                Assert.Equal(110, vm.partite[1].pt_pn_id);
+            }
+        }
+
+        [Fact]
+        public void Ledger_edited_then_cancelled_stays_as_it_was_and_OK_saves_the_edit()
+        {
+            using (var db = new FakeDatabase()
+                .Row("mastri", new { mas_id = 2, mas_codice = "0101", mas_descrizione = "Crediti", mas_livello = 2 })
+                .Row("tipi_mastri", new { tipmas_id = 1, tipmas_descrizione = "Patrimoniale" }))
+            {
+                var browse = new MastriBrowseWindowViewModel();
+                var entities = (WandEfEntities)typeof(MastriBrowseWindowViewModel).GetField("entities", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(browse);
+                browse.CurrentRecord = browse.mastri.Single();
+                // the dialog of "Modifica" (MastroWindow), closed with Annulla
+                var dialog = new MastroWindowViewModel(browse.CurrentRecord, entities);
+                dialog.mastro.descrizione = "Crediti verso clienti";
+                dialog.mastro.tipoMastro = dialog.tipiMastri.Single();
+                Assert.Equal("Crediti", browse.CurrentRecord.descrizione);
+                Assert.False(entities.ChangeTracker.HasChanges());
+                // closed with OK
+                dialog.Conferma();
+                using (new TransactionScope())
+                    entities.SaveChanges();
+                Assert.Contains(db.Commands, c => c.StartsWith("UPDATE [dbo].[mastri]") && c.Contains("Crediti verso clienti"));
+            }
+        }
+
+        [Fact]
         public void Open_items_Calcola_opens_the_line_amount_and_Salda_settles_the_balance_C_minus_S()
         {
             // The dialogs' view models (PartitePrimanota, ChiusuraPartitePrimanota) register weak
