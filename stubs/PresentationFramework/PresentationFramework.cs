@@ -1,8 +1,8 @@
 // Stand-in for WPF's PresentationFramework (System.Windows.MessageBox, Application,
-// System.Windows.Data.CollectionViewSource.GetDefaultView; Window and Controls.Button only as the
-// types a window class names, to load it) for programs run under Mono, which has no WPF. A message
-// box shows nothing: its text goes to MessageBox.Shown and to the console, and the user's answer
-// is the box's default button (OK, Yes).
+// System.Windows.Data.CollectionViewSource.GetDefaultView; Window, shown as a dialog that the test
+// answers, and Controls.Button as the types a window class names) for programs run under Mono,
+// which has no WPF. A message box shows nothing: its text goes to MessageBox.Shown and to the
+// console, and the user's answer is the box's default button (OK, Yes).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -47,9 +47,25 @@ namespace System.Windows
         protected virtual void OnStartup(StartupEventArgs e) { }
         public int Run() { OnStartup(new StartupEventArgs { Args = new string[0] }); return 0; }
         public void Shutdown(int exitCode) { }
+        /// <summary>A window's XAML is not loaded: its controls are not there.</summary>
+        public static void LoadComponent(object component, Uri resourceLocator) { }
     }
 
-    public class Window { }
+    public class FrameworkElement
+    {
+        public object DataContext { get; set; }
+    }
+
+    /// <summary>
+    /// A window shown as a dialog has no user here: the test answers for it (ShowingDialog, given
+    /// the window), else it is cancelled.
+    /// </summary>
+    public class Window : FrameworkElement
+    {
+        public static Func<Window, bool?> ShowingDialog;
+        public bool? DialogResult { get; set; }
+        public bool? ShowDialog() { return ShowingDialog == null ? false : ShowingDialog(this); }
+    }
 }
 
 namespace System.Windows.Controls

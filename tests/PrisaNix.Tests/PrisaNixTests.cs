@@ -201,6 +201,30 @@ namespace PrisaNix.Tests
         }
 
         [Fact]
+        public void Ledger_card_print_after_choosing_the_account_with_the_browse_gives_the_account_to_the_report()
+        {
+            using (new FakeDatabase()
+                .Row("conti", new { cnt_id = 20, cnt_descrizione = "Rossi Srl", tipcnt_id = 2, cnt_patrimoniale = true, cnt_economico = false, cnt_attivita = true, cnt_passivita = false, cnt_costo = false, cnt_ricavo = false, cnt_clienti = true, cnt_fornitori = false }))
+            {
+                var vm = new SchedeContabiliWindowViewModel(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), TypeCountTableEnum.Clienti);
+                // "...": in CountBrowseWindow the user picks the account and confirms (the WPF
+                // stand-in lets the test answer the dialog).
+                FieldInfo showingDialog = typeof(System.Windows.Window).GetField("ShowingDialog");
+                showingDialog.SetValue(null, new Func<System.Windows.Window, bool?>(w =>
+                {
+                    var scelta = (CountBrowseWindowViewModel)w.DataContext;
+                    scelta.SelectedAccount = scelta.conti.Single();
+                    return true;
+                }));
+                try { vm.SearchAccountCommand.Execute(null); }
+                finally { showingDialog.SetValue(null, null); }
+                // the filters the print gives the report viewer
+                string filtri = (string)typeof(SchedeContabiliWindowViewModel).GetMethod("CreatePrintArguments", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vm, null);
+                Assert.Equal("(DateTime, da_data_movimento, 01-01-2024), (DateTime, a_data_movimento, 31-12-2024), (numero, conto, 20)", filtri);
+            }
+        }
+
+        [Fact]
         public void Posting_calls_contabilizza_documenti_with_the_type_of_each_document_and_the_filters()
         {
             var tipi = new Dictionary<string, int> { { "F", 3 }, { "N", 4 }, { "C", 11 }, { "T", -1 } };
