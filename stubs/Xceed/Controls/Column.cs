@@ -100,6 +100,15 @@ namespace Xceed.Wpf.DataGrid
             return Presenter(Owner.CellEditor.EditTemplate, BindingMode.TwoWay);
         }
 
+        /// <summary>A cell editor's first control takes the focus.</summary>
+        protected override object PrepareCellForEdit(FrameworkElement editingElement, RoutedEventArgs editingEventArgs)
+        {
+            if (editingElement is TextBox)
+                return base.PrepareCellForEdit(editingElement, editingEventArgs);
+            editingElement.MoveFocus(new System.Windows.Input.TraversalRequest(System.Windows.Input.FocusNavigationDirection.First));
+            return null;
+        }
+
         private ContentPresenter Presenter(DataTemplate template, BindingMode mode)
         {
             ContentPresenter presenter = new ContentPresenter { ContentTemplate = template };

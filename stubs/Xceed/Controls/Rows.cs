@@ -114,7 +114,7 @@ namespace Xceed.Wpf.DataGrid
     }
 
     /// <summary>
-    /// The row where the user types a new item, placed in a view's FixedHeaders or FixedFooters;
+    /// The row where the user types a new item, placed in a view's FixedHeaders;
     /// the stand-in grid shows it as WPF's new-item row.
     /// </summary>
     public class InsertionRow : DataRow

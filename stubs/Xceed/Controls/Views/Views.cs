@@ -1,6 +1,6 @@
 // Stand-in for Xceed.Wpf.DataGrid.Views (Xceed DataGrid for WPF): the grid's views. The stand-in
 // grid always lays its rows out as WPF's DataGrid does, a table, so the views only name the layout
-// and the rows fixed above or below the items (where an InsertionRow lets the user add items).
+// and the rows fixed above the items (where an InsertionRow lets the user add items).
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
@@ -10,22 +10,16 @@ namespace Xceed.Wpf.DataGrid.Views
     public abstract class ViewBase : DependencyObject
     {
         private readonly ObservableCollection<DataTemplate> m_FixedHeaders = new ObservableCollection<DataTemplate>();
-        private readonly ObservableCollection<DataTemplate> m_FixedFooters = new ObservableCollection<DataTemplate>();
 
         public ObservableCollection<DataTemplate> FixedHeaders
         {
             get { return m_FixedHeaders; }
         }
 
-        public ObservableCollection<DataTemplate> FixedFooters
-        {
-            get { return m_FixedFooters; }
-        }
-
-        /// <summary>Whether a fixed header or footer is an InsertionRow.</summary>
+        /// <summary>Whether a fixed header is an InsertionRow.</summary>
         internal bool HasInsertionRow
         {
-            get { return m_FixedHeaders.Concat(m_FixedFooters).Any(template => template.LoadContent() is InsertionRow); }
+            get { return m_FixedHeaders.Any(template => template.LoadContent() is InsertionRow); }
         }
     }
 
