@@ -133,6 +133,8 @@ namespace WandModel
         public int? livello { get; set; }
         public int? mas_id_parent { get; set; }
         public int? tipmas_id { get; set; }
+        /// <summary>Balance-sheet section: A(ttività), P(assività), C(osti), R(icavi).</summary>
+        public string sezione { get; set; }
 
         public virtual Mastro parent { get; set; }
         public virtual TipoMastro tipoMastro { get; set; }

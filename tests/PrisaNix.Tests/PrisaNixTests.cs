@@ -136,13 +136,14 @@ namespace PrisaNix.Tests
                 var dialog = new MastroWindowViewModel(browse.CurrentRecord, entities);
                 dialog.mastro.descrizione = "Crediti verso clienti";
                 dialog.mastro.tipoMastro = dialog.tipiMastri.Single();
+                dialog.mastro.sezione = "A";
                 Assert.Equal("Crediti", browse.CurrentRecord.descrizione);
                 Assert.False(entities.ChangeTracker.HasChanges());
                 // closed with OK
                 dialog.Conferma();
                 using (new TransactionScope())
                     entities.SaveChanges();
-                Assert.Contains(db.Commands, c => c.StartsWith("UPDATE [dbo].[mastri]") && c.Contains("Crediti verso clienti"));
+                Assert.Contains(db.Commands, c => c.StartsWith("UPDATE [dbo].[mastri]") && c.Contains("Crediti verso clienti") && c.Contains("[mas_sezione]"));
             }
         }
 

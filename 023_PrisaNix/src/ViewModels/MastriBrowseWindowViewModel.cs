@@ -135,7 +135,8 @@ namespace PrisaNix.ViewModels
             this.mastro = new Mastro
             {
                 id = mastro.id, codice = mastro.codice, descrizione = mastro.descrizione, livello = mastro.livello,
-                mas_id_parent = mastro.mas_id_parent, parent = mastro.parent, tipmas_id = mastro.tipmas_id, tipoMastro = mastro.tipoMastro
+                mas_id_parent = mastro.mas_id_parent, parent = mastro.parent, tipmas_id = mastro.tipmas_id, tipoMastro = mastro.tipoMastro,
+                sezione = mastro.sezione
             };
             tipiMastri = entities.TipiMastri.ToList();
             ScegliRaggruppamentoCommand = new RelayCommand(scegliRaggruppamentoCommandMethod);
@@ -150,6 +151,7 @@ namespace PrisaNix.ViewModels
             originale.livello = mastro.livello;
             originale.parent = mastro.parent;
             originale.tipoMastro = mastro.tipoMastro;
+            originale.sezione = mastro.sezione;
         }
 
         /// <summary>
