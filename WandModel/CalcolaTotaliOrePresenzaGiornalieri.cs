@@ -16,9 +16,10 @@ namespace WandModel
     /// - Arrotondato: scheduled minutes not covered by absences, less a shortfall rounded up to
     ///   blocks of DifettoBloccoDecurtatoMinuti (a shortfall up to DifettoRitardoAbbuonoMinuti is
     ///   forgiven), plus the overtime;
-    /// - Ritardo (lateness), only on a profile that is not TotOreGiornaliereFlessibile: the day's
-    ///   first entry later than the start of the day's schedule by RitardoAPartireDaMinuti or more
-    ///   is lateness, rounded up to blocks of RitardoBloccoAggiuntivoMinuti; the ordinary part of
+    /// - Ritardo (lateness), only on a profile that is not TotOreGiornaliereFlessibile: the scheduled
+    ///   minutes (morning and afternoon, not the break between) before the day's first entry, when
+    ///   RitardoAPartireDaMinuti or more, are lateness, rounded up to blocks of
+    ///   RitardoBloccoAggiuntivoMinuti; the ordinary part of
     ///   Arrotondato is then at most the scheduled minutes not covered by absences less that
     ///   lateness, so staying longer does not make it up. A flexible profile compares only the
     ///   day's total (as above);
@@ -173,9 +174,13 @@ namespace WandModel
                 ordinario = Math.Max(dovuto - (difetto + blocco - 1) / blocco * blocco, 0);
             }
 
-            // Lateness, on a profile that is not flexible: the day's first entry against the schedule's start.
-            TimeSpan? inizio = orari.Select(x => x.Inizio()).FirstOrDefault(), entrata = timbrature.Select(x => OraPresenza.Orario(x.OraEntrata, x.MinutiEntrata)).Min();
-            int ritardo = (int)(entrata - inizio).GetValueOrDefault().TotalMinutes;
+            // Lateness, on a profile that is not flexible: the scheduled minutes (morning and afternoon, not the break) before the day's first entry.
+            TimeSpan? entrata = timbrature.Select(x => OraPresenza.Orario(x.OraEntrata, x.MinutiEntrata)).Min();
+            int ritardo = orari.SelectMany(x => x.Intervalli()).Sum(x =>
+            {
+                TimeSpan? da = OraPresenza.Orario(x.OraEntrata, x.MinutiEntrata), a = OraPresenza.Orario(x.OraUscita, x.MinutiUscita);
+                return Math.Max((int)((a < entrata ? a : entrata) - da).GetValueOrDefault().TotalMinutes, 0);
+            });
             if (profilo.TotOreGiornaliereFlessibile != true && ritardo > 0 && ritardo >= profilo.RitardoAPartireDaMinuti.GetValueOrDefault())
             {
                 if (profilo.RitardoBloccoAggiuntivoMinuti > 0)

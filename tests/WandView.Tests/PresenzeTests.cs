@@ -78,6 +78,20 @@ namespace WandView.Tests
         }
 
         [Fact]
+        public void CalcolaTotali_EntryAfterLunch_CountsOnlyTheMorningAsLate()
+        {
+            using (var db = Database().Row("ore_presenza", Timbratura(1, 2, 13, 0, 18, 0)))
+            using (new TransactionScope())
+            {
+                var ctx = new WandEfEntities();
+                Assert.True(CalcolaTotaliOrePresenzaGiornalieri.CalcolaTotali(ref ctx, new DateTime(2024, 4, 2), new DateTime(2024, 4, 2), null, false), ctx.MessaggioErrore);
+                // Late by the morning's 240 minutes, not the lunch break's 60 too; the extra hour does not make it up.
+                TotaleOreGiornaliere totale = ctx.TotaliOreGiornaliere.Local.Single();
+                Assert.Equal(new int?[] { 300, 240, 60 }, new[] { totale.MatematicoMinuti, totale.ArrotondatoMinuti, totale.ScartoMinuti });
+            }
+        }
+
+        [Fact]
         public void CalcolaAssenze_BulkAbsence_AddsTheScheduleWithItsReasonAndCountsItAsAbsence()
         {
             using (var db = Database().Row("ore_presenza", Timbratura(40, 2, 8, 0, 12, 0)))
