@@ -302,7 +302,7 @@ namespace PrisaNix
                     // An unrecognised view name falls back to "fatture" rather than failing, so a
                     // mistyped --view opens the invoice window. When several --view arguments are
                     // given, the last one wins.
-                    if (view != "primanota" && view != "partite" && view != "fatture" && view != "schede_contabili" && view != "contabilizza" && view != "mastri" && view != "incassi" && view != "importa_documenti_passivi")
+                    if (view != "primanota" && view != "partite" && view != "fatture" && view != "schede_contabili" && view != "contabilizza" && view != "mastri" && view != "incassi" && view != "pagamenti" && view != "importa_documenti_passivi")
                     {
                         view = "fatture";
                     }
@@ -434,6 +434,18 @@ namespace PrisaNix
                     catch (Xceed.Wpf.DataGrid.DataGridException ex)
                     {
                         ErrorMessage.ShowErrorMessage(ex, "App.OnStartup: eccezione. Motivo:", "Contabilità DRAROTEC - Primanota");
+                    }
+                }
+                else if (view == "pagamenti")
+                {
+                    try
+                    {
+                        PagamentiDocumentoWindow pdw = new PagamentiDocumentoWindow(new PagamentiDocumentoWindowViewModel(filtersDocumento));
+                        pdw.ShowDialog();
+                    }
+                    catch (Xceed.Wpf.DataGrid.DataGridException ex)
+                    {
+                        ErrorMessage.ShowErrorMessage(ex, "App.OnStartup: eccezione. Motivo:", "Contabilità DRAROTEC - Pagamenti");
                     }
                 }
                 else if (view == "importa_documenti_passivi")

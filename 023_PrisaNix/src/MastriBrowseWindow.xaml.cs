@@ -15,11 +15,14 @@ namespace PrisaNix
         }
 
         /// <summary>
-        /// OK (or a double click) closes with the selected ledger in the view model.
+        /// OK (or a double click) closes with the selected ledger in the view model, when the
+        /// browse chooses a parent ledger. Opened at start (--view=mastri) it is the program's
+        /// own window, and closing it would end the program.
         /// </summary>
         private void okButton_Click(object sender, RoutedEventArgs e)
         {
-            DialogResult = true;
+            if (Application.Current.MainWindow != this)
+                DialogResult = true;
         }
     }
 }

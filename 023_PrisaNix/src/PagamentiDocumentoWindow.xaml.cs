@@ -21,5 +21,15 @@ namespace PrisaNix
             DataContext = vm;
         }
 
+        /// <summary>
+        /// "Modifica" and "Elimina" act on the payments selected in the grid.
+        /// </summary>
+        private void pagamentiDataGridControl_SelectionChanged(object sender, DataGridSelectionChangedEventArgs e)
+        {
+            var vm = (PagamentiDocumentoWindowViewModel)DataContext;
+            vm.SelectedRecords.Clear();
+            foreach (WandModel.PrimaNota registrazione in pagamentiDataGridControl.SelectedItems)
+                vm.SelectedRecords.Add(registrazione);
+        }
     }
 }

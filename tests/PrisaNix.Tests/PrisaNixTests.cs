@@ -128,22 +128,94 @@ namespace PrisaNix.Tests
             using (var db = new FakeDatabase()
                 .Row("mastri", new { mas_id = 2, mas_codice = "0101", mas_descrizione = "Crediti", mas_livello = 2 })
                 .Row("tipi_mastri", new { tipmas_id = 1, tipmas_descrizione = "Patrimoniale" }))
+            using (new TransactionScope())
             {
                 var browse = new MastriBrowseWindowViewModel();
-                var entities = (WandEfEntities)typeof(MastriBrowseWindowViewModel).GetField("entities", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(browse);
                 browse.CurrentRecord = browse.mastri.Single();
-                // the dialog of "Modifica" (MastroWindow), closed with Annulla
-                var dialog = new MastroWindowViewModel(browse.CurrentRecord, entities);
-                dialog.mastro.descrizione = "Crediti verso clienti";
-                dialog.mastro.tipoMastro = dialog.tipiMastri.Single();
-                dialog.mastro.sezione = "A";
-                Assert.Equal("Crediti", browse.CurrentRecord.descrizione);
-                Assert.False(entities.ChangeTracker.HasChanges());
-                // closed with OK
-                dialog.Conferma();
-                using (new TransactionScope())
-                    entities.SaveChanges();
+                // "Modifica" opens MastroWindow, where the user edits the ledger and answers
+                // Annulla; then edits it again and answers OK.
+                bool? risposta = false;
+                Answer(w =>
+                {
+                    var dialog = (MastroWindowViewModel)w.DataContext;
+                    dialog.mastro.descrizione = "Crediti verso clienti";
+                    dialog.mastro.tipoMastro = dialog.tipiMastri.Single();
+                    dialog.mastro.sezione = "A";
+                    return risposta;
+                }, () =>
+                {
+                    browse.EditCommand.Execute(null);
+                    Assert.Equal("Crediti", browse.CurrentRecord.descrizione);
+                    Assert.DoesNotContain(db.Commands, c => c.StartsWith("UPDATE"));
+                    risposta = true;
+                    browse.EditCommand.Execute(null);
+                });
                 Assert.Contains(db.Commands, c => c.StartsWith("UPDATE [dbo].[mastri]") && c.Contains("Crediti verso clienti") && c.Contains("[mas_sezione]"));
+            }
+        }
+
+        /// <summary>
+        /// Runs the action with the WPF stand-in's dialog hook answering each dialog it shows.
+        /// </summary>
+        static void Answer(Func<System.Windows.Window, bool?> dialog, Action action)
+        {
+            FieldInfo showingDialog = typeof(System.Windows.Window).GetField("ShowingDialog");
+            showingDialog.SetValue(null, dialog);
+            try { action(); }
+            finally { showingDialog.SetValue(null, null); }
+        }
+
+        /// <summary>
+        /// The start filters of a view, as App.OnStartup's ParseArgs leaves them for the window it
+        /// opens (OnStartup itself first sets WPF metadata that the stand-in lacks).
+        /// </summary>
+        static T StartFilters<T>(params string[] args)
+        {
+            var app = new App();
+            typeof(App).GetMethod("ParseArgs", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app, new object[] { args });
+            return (T)typeof(App).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Single(f => f.FieldType == typeof(T)).GetValue(app);
+        }
+
+        [Fact]
+        public void Payments_view_lists_the_payments_of_the_document_given_at_start_and_Nuovo_opens_the_payment_dialog()
+        {
+            using (var db = new FakeDatabase()
+                .Row("parametri_contabilita", new { parcon_id = 1, parcon_cau_cod_incasso = 12 })
+                .Row("causali", new { cau_cod = 12, cau_descrizione = "Pagamento" })
+                // The fake answers every read of prima_nota with this row: the supplier's invoice
+                // found once (C1, the count), and the payment listed by the SQL filter below.
+                .Row("prima_nota", new { C1 = 1, pn_id = 7, pn_data_registrazione = new DateTime(2024, 4, 2), pn_documento_numero = "15", pn_documento_data = new DateTime(2024, 3, 10), pn_documento_totale = 122m, cau_cod = 12, tipdoc_id = 3, tipcnt_id = 3, cnt_id_cliente_fornitore = 30, pn_tipo_registro_iva = "A" })
+                .Row("conti", new { cnt_id = 30, cnt_descrizione = "Bianchi Spa", tipcnt_id = 3, cnt_patrimoniale = true, cnt_economico = false, cnt_attivita = false, cnt_passivita = true, cnt_costo = false, cnt_ricavo = false, cnt_clienti = false, cnt_fornitori = true }))
+            {
+                var filtri = StartFilters<FiltersDocument>("--view=pagamenti", "--id_tipo_doc=3", "--n-doc=15", "--dat-doc=2024-03-10", "--id_conto_cli_for=30");
+                // As OnStartup opens the view. Mono's WindowsBase has no weak event managers: the
+                // constructor stops at RegisterNotifications, after the payments are read, so it
+                // runs on an instance kept here, and "Nuovo" is its command's method.
+                var vm = (PagamentiDocumentoWindowViewModel)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(PagamentiDocumentoWindowViewModel));
+                Assert.Throws<TargetInvocationException>(() => typeof(PagamentiDocumentoWindowViewModel).GetConstructor(new[] { typeof(FiltersDocument) }).Invoke(vm, new object[] { filtri }));
+                new PagamentiDocumentoWindow(vm);
+                Assert.Equal(new object[] { "Bianchi Spa", 122m, 7 }, new object[] { vm.descrizioneContoClienteFornitore, vm.totaleDocumento, vm.registrazioniIncassi.Single().id });
+                Assert.Contains(db.Commands, c => c.Contains("[cnt_id_cliente_fornitore] = @p__linq__2) AND ([Extent1].[cau_cod] = @p__linq__3)") && c.Contains("p__linq__0=15, p__linq__1=03/10/2024 00:00:00, p__linq__2=30, p__linq__3=12"));
+
+                object shown = null;
+                Answer(w => { shown = w; return false; }, () => typeof(IncassiDocumentoWindowViewModel).GetMethod("newCommandMethod", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vm, new object[] { null }));
+                Assert.IsType<PagamentoDocumentoWindow>(shown);
+                Assert.DoesNotContain(db.Commands, c => c.StartsWith("INSERT"));
+            }
+        }
+
+        [Fact]
+        public void Ledger_card_of_the_account_given_at_start_shows_its_balances_and_its_print_carries_it()
+        {
+            using (var db = new FakeDatabase()
+                .Row("p_mastrino", new { pn_id = 3, registrazioneData = new DateTime(2024, 2, 1), descrizione = "Fattura 15", dare = 100m, avere = 0m, saldo_iniziale = 50m, dare_periodo = 100m, avere_periodo = 30m, saldo_finale = 120m })
+                .Row("conti", new { cnt_id = 20, cnt_descrizione = "Rossi Srl", tipcnt_id = 2, cnt_patrimoniale = true, cnt_economico = false, cnt_attivita = true, cnt_passivita = false, cnt_costo = false, cnt_ricavo = false, cnt_clienti = true, cnt_fornitori = false }))
+            {
+                var vm = new SchedeContabiliWindowViewModel(StartFilters<FiltersSchedeContabili>("--view=schede_contabili", "--tipo-conto=C", "--da-data-mov=2024-01-01", "--a-data-mov=2024-12-31", "--id-conto=20"));
+                Assert.Equal(new object[] { "Rossi Srl", 120m }, new object[] { vm.nomeConto, vm.saldo });
+                Assert.Contains("[dbo].[p_mastrino] -- cnt_id=20,", Commands(db));
+                string filtri = (string)typeof(SchedeContabiliWindowViewModel).GetMethod("CreatePrintArguments", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vm, null);
+                Assert.EndsWith("(numero, conto, 20)", filtri);
             }
         }
 

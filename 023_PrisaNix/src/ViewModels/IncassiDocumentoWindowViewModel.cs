@@ -290,10 +290,8 @@ namespace PrisaNix.ViewModels
         {
             try
             {
-                IncassoDocumentoWindowViewModel vm = new IncassoDocumentoWindowViewModel(idContoClienteFornitore, idTipoContoClienteFornitore.Value, idTipoDocumento, numeroDocumento, serieDocumento, dataDocumento, null, null, null, null, null);
-                IncassoDocumentoWindow window = new IncassoDocumentoWindow(vm);
-                bool? result = window.ShowDialog();
-                if (result.HasValue && result.Value)
+                IncassoDocumentoWindowViewModel vm = MostraIncasso(null);
+                if (vm != null)
                 {
                     // Only open items with a non-zero settled amount are passed, so untouched
                     // items get no rows. The rounding accounts receive any gap between the amount
@@ -325,6 +323,16 @@ namespace PrisaNix.ViewModels
         }
 
         /// <summary>
+        /// Shows the dialog of a new receipt (registrazione null) or of the given one, and returns
+        /// its view model when closed with OK, else null. The payments open the payment dialog.
+        /// </summary>
+        protected virtual IncassoDocumentoWindowViewModel MostraIncasso(PrimaNota registrazione)
+        {
+            IncassoDocumentoWindowViewModel vm = registrazione == null ? new IncassoDocumentoWindowViewModel(idContoClienteFornitore, idTipoContoClienteFornitore.Value, idTipoDocumento, numeroDocumento, serieDocumento, dataDocumento, null, null, null, null, null) : new IncassoDocumentoWindowViewModel(registrazione);
+            return new IncassoDocumentoWindow(vm).ShowDialog() == true ? vm : null;
+        }
+
+        /// <summary>
         /// Explicit loading of causale, each detail's account and each item's payment type keeps
         /// the grid columns filled after an insert or a rebuild of rows.
         /// </summary>
@@ -353,10 +361,8 @@ namespace PrisaNix.ViewModels
                 // Only one record can be selected here, because editCommandCanExecute allows the
                 // command only when exactly one record is selected.
                 PrimaNota registrazione = SelectedRecords.First();
-                IncassoDocumentoWindowViewModel vm = new IncassoDocumentoWindowViewModel(registrazione);
-                IncassoDocumentoWindow window = new IncassoDocumentoWindow(vm);
-                bool? result = window.ShowDialog();
-                if (result.HasValue && result.Value)
+                IncassoDocumentoWindowViewModel vm = MostraIncasso(registrazione);
+                if (vm != null)
                 {
                     registrazione.registrazioneData = vm.dataIncasso;
                     registrazione.note = vm.note;

@@ -189,6 +189,11 @@ namespace PrisaNix.ViewModels
     /// </summary>
     public class PagamentoDocumentoWindowViewModel : IncassoDocumentoWindowViewModel
     {
+        public PagamentoDocumentoWindowViewModel(int idConto, int idTipoConto, int idTipoDocumento, string numeroDocumento, string serieDocumento, DateTime dataDocumento)
+            : base(idConto, idTipoConto, idTipoDocumento, numeroDocumento, serieDocumento, dataDocumento, null, null, null, null, null)
+        {
+        }
+
         public PagamentoDocumentoWindowViewModel(PrimaNota registrazione) : base(registrazione)
         {
         }

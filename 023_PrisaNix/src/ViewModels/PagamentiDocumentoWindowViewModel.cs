@@ -10,5 +10,15 @@ namespace PrisaNix.ViewModels
         public PagamentiDocumentoWindowViewModel(PrimaNota fattura) : base(fattura)
         {
         }
+
+        public PagamentiDocumentoWindowViewModel(FiltersDocument filters) : base(filters)
+        {
+        }
+
+        protected override IncassoDocumentoWindowViewModel MostraIncasso(PrimaNota registrazione)
+        {
+            PagamentoDocumentoWindowViewModel vm = registrazione == null ? new PagamentoDocumentoWindowViewModel(idContoClienteFornitore, idTipoContoClienteFornitore.Value, idTipoDocumento, numeroDocumento, serieDocumento, dataDocumento) : new PagamentoDocumentoWindowViewModel(registrazione);
+            return new PagamentoDocumentoWindow(vm).ShowDialog() == true ? vm : null;
+        }
     }
 }

@@ -598,6 +598,7 @@ namespace PrisaNix.ViewModels
             {
                 this.typeAcountTableEnum = filters.typeCountTableEnum.Value;
             }
+            this.idConto = filters.idConto;
 
             CommonConstuctor();
         }
@@ -613,6 +614,7 @@ namespace PrisaNix.ViewModels
             {
                 this.typeAcountTableEnum = typeCountTableEnum.Value;
             }
+            this.idConto = accountId;
 
             CommonConstuctor();
 
@@ -640,13 +642,14 @@ namespace PrisaNix.ViewModels
                 this.totaleAvere = 0;
                 this.saldo = 0;
 
-                // No constructor sets idConto before this runs, so this always returns here and
-                // the grid starts empty until a search.
+                // With no account given (--id-conto, accountId) this returns here and the grid
+                // starts empty until a search. The account given is the one the print reads.
                 if (this.idConto != null)
                 {
                     WandModel.Conto conto = LoadConto(idConto.Value);
                     if (conto != null)
                     {
+                        this.conto = conto;
                         this.nomeConto = conto.Descrizione;
                     }
                 }
