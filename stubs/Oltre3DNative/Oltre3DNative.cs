@@ -4,7 +4,8 @@
 // fields the wrappers read and write; the engine keeps the lines of each document and its
 // vehicle-database versions, recomputes its totals by VAT rate and by category (in decimal, to the
 // cent) after every change, keeps the repair checklist and the lock flags, tells subscribed
-// wrappers which property changed, and stores a whole job file
+// wrappers which property changed (a document's wrappers: each total, after every recomputation),
+// and stores a whole job file
 // (CSuperPratica) as a JSON file in a folder (OLTRE3D_PRATICHE_DIR, else "Pratiche" next to the
 // program) where the real engine writes the shop database.
 using System;
@@ -727,6 +728,9 @@ public unsafe struct CDocumentoDoc
             d->doc.totImposta += ti->imposta;
         }
         d->doc.totGenerale = d->doc.totImponibile + d->doc.totImposta;
+        // The document's observers (its wrappers, subscribed to its CGenDoc base) hear the totals that changed.
+        foreach (string totale in new[] { "TotaliIva", "TotaliCategoria", "TotImponibile", "TotGenerale", "TotTempoManodoperaFasi", "TotTempoProcessoFasi" })
+            Oltre3DNative.ObservableSubjects.Notify((IntPtr)d, totale);
     }
 }
 

@@ -126,7 +126,7 @@ namespace WandView.Tests
                     NuovaVoce(documento).CodiceCostruttore = "51847441";
                     var vm = new RicambiWindowViewModel(documento, new Ospitante());
 
-                    // WPF can't build the view here: its code field is made as its XAML makes it.
+                    // WPF can't build the view here: its code field (a ContentControl, as in its XAML) is set by reflection.
                     var view = (RicambiView)FormatterServices.GetUninitializedObject(typeof(RicambiView));
                     var campo = new System.Windows.Controls.ContentControl();
                     typeof(RicambiView).GetField("codiceCostruttoreFilterCell", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(view, campo);

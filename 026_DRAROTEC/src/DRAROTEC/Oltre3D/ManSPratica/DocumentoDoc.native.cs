@@ -223,5 +223,18 @@ namespace DRAROTEC.Oltre3D.ManSPratica
             ObservableCollection<IVoceDoc> voci = GetVoci();
             return voci == null ? null : voci.FirstOrDefault(v => v.IsRicambioGen && v.CodiceCostruttore == CodiceCostruttore);
         }
+
+        /// <summary>
+        /// The engine recomputed the document: its subtotals are reloaded, as Calcola does, before
+        /// the change is passed on (GenDoc).
+        /// </summary>
+        public override void ObservableSubjectPropertyChanged(string PropertyName)
+        {
+            if (PropertyName == "TotaliIva")
+                LoadNativeTotaliIva();
+            else if (PropertyName == "TotaliCategoria")
+                LoadNativeTotaliCategoria();
+            base.ObservableSubjectPropertyChanged(PropertyName);
+        }
     }
 }

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using DRAROTEC.Oltre3D.ManSPratica;
+using WandModel;
+using Xunit;
+
+namespace WandView.Tests
+{
+    /// <summary>
+    /// What the user enters in 034's dialogs reaches what the windows keep: the repair checklist,
+    /// a cycle phase's resource quantities, the totals after a line edit.
+    /// </summary>
+    public class DialoghiTests
+    {
+        static DialoghiTests()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "WandView.Tests.Pratiche");
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("OLTRE3D_PRATICHE_DIR", dir);
+        }
+
+        private static IConsuntivo NuovoConsuntivo()
+        {
+            IConsuntivo consuntivo = new DRAROTEC.Oltre3D.ManSPratica.SuperPratica(Guid.NewGuid().ToString("N")).GetListSubPra()[0].CreateNewConsuntivo();
+            // As ConsuntivoWindow binds it: lines first, then the totals.
+            Assert.Empty(consuntivo.Voci);
+            return consuntivo;
+        }
+
+        [Fact]
+        public void RepairChecklist_TicksOfPointsAfterOk_ReachTheStatement()
+        {
+            IConsuntivo consuntivo = NuovoConsuntivo();
+            // ConsuntivoWindow's "Riparazione" (WPF can't build the windows here): PraticaRepair's
+            // Points is filled from the statement; its boxes 2 and 6 (Points[2], Points[6]) are ticked;
+            // after OK the ticks and the text go to the statement.
+            RepairPoints punti = new RepairPoints();
+            punti.GetData(consuntivo);
+            punti.Points[2].Checked = true;
+            punti.Points[6].Checked = true;
+            punti.SetData(consuntivo);
+            consuntivo.OwnPraRepair = punti.RepairCompiledString;
+
+            Assert.Equal("Cofano posteriore, Tetto", consuntivo.GetOwnPraRepair());
+            Assert.Equal(new[] { 3, 7 }, consuntivo.GetOwnRepairCollection().Select(r => r.RepairId).Where(id => consuntivo.GetOwnRepairChecked(id)));
+        }
+
+        [Fact]
+        public void CyclePhase_ResourceQuantities_AreTheDetailsSaveAsCycleStores()
+        {
+            // A phase as "Salva come ciclo" stores it: one detail per resource, ids 1 to 5.
+            var fase = new FaseCicloVerniciatura();
+            foreach (var risorsa in new[] { 1, 2, 3, 4, 5 })
+                fase.DettagliFaseCicloVerniciatura.Add(new DettaglioFaseCicloVerniciatura { risorsa_fase_ciclo_verniciatura_id = risorsa, dettaglio_fase_ciclo_verniciatura_valore = risorsa / 2m });
+            Assert.Equal(new[] { 0.5m, 1m, 1.5m, 2m, 2.5m }, new[] { fase.Manodopera, fase.Rfu, fase.Energia, fase.Gas, fase.ConsumiVari });
+
+            fase.Gas = 0.75m;
+            Assert.Equal(0.75m, fase.DettagliFaseCicloVerniciatura.Single(d => d.risorsa_fase_ciclo_verniciatura_id == 4).dettaglio_fase_ciclo_verniciatura_valore);
+
+            // A phase added in the window has no details: entering a quantity adds its detail.
+            var nuova = new FaseCicloVerniciatura();
+            nuova.Energia = 3m;
+            Assert.Equal("3:3", string.Join(",", nuova.DettagliFaseCicloVerniciatura.Select(d => d.risorsa_fase_ciclo_verniciatura_id + ":" + d.dettaglio_fase_ciclo_verniciatura_valore)));
+        }
+
+        [Fact]
+        public void LinePriceEdit_TotalsChange_NewVatRowShowsTheNewFigure()
+        {
+            IConsuntivo consuntivo = NuovoConsuntivo();
+            VoceDoc voce = new VoceDoc(consuntivo);
+            Assert.True(consuntivo.AddVoce(voce));
+            voce.Prezzo = 100m;
+            // The rows and boxes the window binds.
+            ITotaleIva riga = consuntivo.TotaliIva.Single();
+            var cambiati = new List<string>();
+            ((INotifyPropertyChanged)consuntivo).PropertyChanged += (s, e) => cambiati.Add(e.PropertyName);
+
+            voce.Prezzo = 200m;
+
+            Assert.Contains("TotGenerale", cambiati);
+            Assert.Equal(244m, consuntivo.TotGenerale);
+            Assert.NotSame(riga, consuntivo.TotaliIva.Single());
+            Assert.Equal("Iva 22%:200:44", consuntivo.TotaliIva.Select(t => $"{t.Descrizione}:{t.Imponibile:0.##}:{t.Imposta:0.##}").Single());
+        }
+    }
+}
