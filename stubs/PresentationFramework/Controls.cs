@@ -22,4 +22,14 @@ namespace System.Windows.Controls
     public class ComboBox { }
 
     public class DatePicker { }
+
+    // The named controls of 034's final statement window and repair checklist (ConsuntivoWindow,
+    // PraticaRepair), so that a test can run the checklist button through the dialog hook.
+    public class TextBlock { }
+
+    public class CheckBox { }
+
+    public class DataGridTextColumn { }
+
+    public class DataGridTemplateColumn { }
 }

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using DRAROTEC.Oltre3D.ManSPratica;
 using WandModel;
 using Xunit;
@@ -34,15 +36,27 @@ namespace WandView.Tests
         public void RepairChecklist_TicksOfPointsAfterOk_ReachTheStatement()
         {
             IConsuntivo consuntivo = NuovoConsuntivo();
-            // ConsuntivoWindow's "Riparazione" (WPF can't build the windows here): PraticaRepair's
-            // Points is filled from the statement; its boxes 2 and 6 (Points[2], Points[6]) are ticked;
-            // after OK the ticks and the text go to the statement.
-            RepairPoints punti = new RepairPoints();
-            punti.GetData(consuntivo);
-            punti.Points[2].Checked = true;
-            punti.Points[6].Checked = true;
-            punti.SetData(consuntivo);
-            consuntivo.OwnPraRepair = punti.RepairCompiledString;
+            // ConsuntivoWindow's "Riparazione": PraticaRepair's Points is filled from the statement, the
+            // user ticks boxes 2 and 6 (Points[2], Points[6]) and OK; the window's XAML is not loaded here.
+            var finestra = (ConsuntivoWindow)FormatterServices.GetUninitializedObject(typeof(ConsuntivoWindow));
+            finestra.consuntivo = consuntivo;
+            FieldInfo showingDialog = typeof(PraticaRepair).BaseType.GetField("ShowingDialog");
+            showingDialog.SetValue(null, new Func<object, bool?>(w =>
+            {
+                RepairPoints punti = (RepairPoints)w.GetType().GetField("Points").GetValue(w);
+                punti.Points[2].Checked = true;
+                punti.Points[6].Checked = true;
+                w.GetType().GetProperty("DialogResult").SetValue(w, true);
+                return true;
+            }));
+            try
+            {
+                typeof(ConsuntivoWindow).GetMethod("RepairButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(finestra, new object[] { null, null });
+            }
+            finally
+            {
+                showingDialog.SetValue(null, null);
+            }
 
             Assert.Equal("Cofano posteriore, Tetto", consuntivo.GetOwnPraRepair());
             Assert.Equal(new[] { 3, 7 }, consuntivo.GetOwnRepairCollection().Select(r => r.RepairId).Where(id => consuntivo.GetOwnRepairChecked(id)));
