@@ -282,15 +282,12 @@ namespace PrisaNix.Tests
                 var vm = new SchedeContabiliWindowViewModel(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), TypeCountTableEnum.Clienti);
                 // "...": in CountBrowseWindow the user picks the account and confirms (the WPF
                 // stand-in lets the test answer the dialog).
-                FieldInfo showingDialog = typeof(System.Windows.Window).GetField("ShowingDialog");
-                showingDialog.SetValue(null, new Func<System.Windows.Window, bool?>(w =>
+                Answer(w =>
                 {
                     var scelta = (CountBrowseWindowViewModel)w.DataContext;
                     scelta.SelectedAccount = scelta.conti.Single();
                     return true;
-                }));
-                try { vm.SearchAccountCommand.Execute(null); }
-                finally { showingDialog.SetValue(null, null); }
+                }, () => vm.SearchAccountCommand.Execute(null));
                 // the filters the print gives the report viewer
                 string filtri = (string)typeof(SchedeContabiliWindowViewModel).GetMethod("CreatePrintArguments", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vm, null);
                 Assert.Equal("(DateTime, da_data_movimento, 01-01-2024), (DateTime, a_data_movimento, 31-12-2024), (numero, conto, 20)", filtri);
