@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Data.Entity;
 using System.Data.Entity.Validation;
 using System.Linq;
@@ -61,8 +60,8 @@ namespace WandModel
         public IList<OrePresenzaPerGiorno> LOrePresenzaPerGiorni { get; set; }
 
         /// <summary>
-        /// Saves like DbContext.SaveChanges; a failure of the data layer (validation, update,
-        /// connection) gives -1 with its reason in MessaggioErrore instead of an exception.
+        /// Saves like DbContext.SaveChanges; an entry that fails validation gives -1 with its reason
+        /// in MessaggioErrore instead of an exception. An update or connection failure is thrown.
         /// </summary>
         public override int SaveChanges()
         {
@@ -74,14 +73,6 @@ namespace WandModel
             catch (DbEntityValidationException ex)
             {
                 MessaggioErrore = string.Join("\n", ex.EntityValidationErrors.SelectMany(v => v.ValidationErrors).Select(v => v.PropertyName + ": " + v.ErrorMessage));
-                return -1;
-            }
-            catch (DataException ex)
-            {
-                Exception inner = ex;
-                while (inner.InnerException != null)
-                    inner = inner.InnerException;
-                MessaggioErrore = inner.Message;
                 return -1;
             }
         }

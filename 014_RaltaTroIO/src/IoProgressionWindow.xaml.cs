@@ -58,7 +58,7 @@ namespace RaltaTroIO
                         this.Dispatcher.Invoke((Action)(() =>
                        {
                            // The first completion report takes the bar out of indeterminate mode.
-                           // WPF clamps Value to Minimum..Maximum, which is 0 to 100 by default.
+                           // The XAML gives the bar the range of io.completion, 0 to 1.
                            if (progressBar.IsIndeterminate)
                                progressBar.IsIndeterminate = false;
                            progressBar.Value = io.completion;

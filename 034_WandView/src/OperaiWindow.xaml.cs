@@ -116,8 +116,8 @@ namespace WandView
         private void OpeWindow(ref Operaio Ope)
         {
             // The detail window receives the shared context together with the stored window
-            // geometry for it and its profile sub-windows. Until a detail window has been closed
-            // once, all these values are 0.
+            // geometry for it and its profile sub-windows, as the settings or the last closed
+            // detail window left them.
             OperaioWindow OpeWnd = new OperaioWindow(ref oltre3DEntitiesGestionePersonale, Ope, this.Turni24Ore) { Height = this.OperaioWindowHeight, Width = this.OperaioWindowWidth, Top = this.OperaioWindowTop, Left = this.OperaioWindowLeft, ProfiloOrarioWindowHeight = this.ProfiloOrarioWindowHeight, ProfiloOrarioWindowWidth = this.ProfiloOrarioWindowWidth, ProfiloOrarioWindowTop = this.ProfiloOrarioWindowTop, ProfiloOrarioWindowLeft = this.ProfiloOrarioWindowLeft, ProfiliOrarioWindowHeight = this.ProfiliOrarioWindowHeight, ProfiliOrarioWindowWidth = this.ProfiliOrarioWindowWidth, ProfiliOrarioWindowTop = this.ProfiliOrarioWindowTop, ProfiliOrarioWindowLeft = this.ProfiliOrarioWindowLeft };
 
             OpeWnd.Closing += OperaioWindow_Closing;

@@ -99,8 +99,8 @@ namespace WandView
                 if (OpeKey == 0)
                     oltre3DEntitiesGestionePersonale.Operai.Local.Add(Operaio);
 
-                // Only this grid binds to the worker, so FotoData and PercentualeOreProduttive
-                // resolve against Operaio.
+                // Only this grid binds to the worker, so the photo, name, PIN and
+                // PercentualeOreProduttive boxes resolve against Operaio.
                 this.AnagraficaOperaio.DataContext = Operaio;
                 // The combos show only entities already loaded into the context, since Local does
                 // not query the database. With nothing loaded, the lists stay empty and no default

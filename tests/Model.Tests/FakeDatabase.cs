@@ -19,6 +19,8 @@ namespace Model.Tests
     sealed class FakeDatabase : IDbConnectionInterceptor, IDbCommandInterceptor, IDisposable
     {
         public readonly List<string> Commands = new List<string>();
+        /// <summary>Every INSERT, UPDATE and DELETE fails, as a server refuses a change that breaks a constraint.</summary>
+        public bool RifiutaModifiche;
         readonly Dictionary<string, List<Dictionary<string, object>>> tables = new Dictionary<string, List<Dictionary<string, object>>>();
         readonly HashSet<DbConnection> open = new HashSet<DbConnection>();
         int lastGenerated;
@@ -54,9 +56,17 @@ namespace Model.Tests
             Commands.Add(c.CommandText + " -- " + string.Join(", ", c.Parameters.Cast<DbParameter>().Select(p => p.ParameterName + "=" + p.Value)));
         }
 
-        public void ReaderExecuting(DbCommand c, DbCommandInterceptionContext<DbDataReader> x)
+        bool Rifiutato<T>(DbCommand c, DbCommandInterceptionContext<T> x)
         {
             Record(c);
+            if (RifiutaModifiche && Regex.IsMatch(c.CommandText, @"^(INSERT|UPDATE|DELETE)\b"))
+                x.Exception = new InvalidOperationException("Modifica rifiutata: " + c.CommandText);
+            return x.Exception != null;
+        }
+
+        public void ReaderExecuting(DbCommand c, DbCommandInterceptionContext<DbDataReader> x)
+        {
+            if (Rifiutato(c, x)) return;
             if (c.CommandText.StartsWith("INSERT", StringComparison.Ordinal))
             {
                 // An insert reading back its store-generated keys: one row, a new number per column.
@@ -93,8 +103,7 @@ namespace Model.Tests
         }
         public void NonQueryExecuting(DbCommand c, DbCommandInterceptionContext<int> x)
         {
-            Record(c);
-            x.Result = 1;
+            if (!Rifiutato(c, x)) x.Result = 1;
         }
         public void ScalarExecuting(DbCommand c, DbCommandInterceptionContext<object> x) { Record(c); x.Result = 0; }
 

@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data.Entity;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Transactions;
 using DRAROTEC.Oltre3D.ManSPratica;
+using Model.Tests;
 using WandModel;
 using Xunit;
 
@@ -60,6 +63,33 @@ namespace WandView.Tests
 
             Assert.Equal("Cofano posteriore, Tetto", consuntivo.GetOwnPraRepair());
             Assert.Equal(new[] { 3, 7 }, consuntivo.GetOwnRepairCollection().Select(r => r.RepairId).Where(id => consuntivo.GetOwnRepairChecked(id)));
+        }
+
+        [Fact]
+        public void SaveRefusedByTheDatabase_ShowsTheError_ReportsNoSuccess()
+        {
+            using (var db = new FakeDatabase { RifiutaModifiche = true }.Row("fasi_verniciatura", new { fase_verniciatura_id = 11, fase_verniciatura_descr = "Fondo" }))
+            using (new TransactionScope())
+            {
+                int prima = System.Windows.MessageBox.Shown.Count;
+                // "Salva come ciclo", answered Yes.
+                var consuntivoWindow = (ConsuntivoWindow)FormatterServices.GetUninitializedObject(typeof(ConsuntivoWindow));
+                consuntivoWindow.consuntivo = NuovoConsuntivo();
+                typeof(ConsuntivoWindow).GetMethod("SaveAsCicloButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(consuntivoWindow, new object[] { null, null });
+                List<string> mostrati = System.Windows.MessageBox.Shown.Skip(prima).ToList();
+                Assert.DoesNotContain("Salvataggio terminato", mostrati);
+                Assert.Contains(mostrati, m => m.StartsWith("An error occurred while updating the entries"));
+
+                // The painting phases' OK after deleting a phase that the database keeps.
+                var ctx = new WandModel.WandEfEntities();
+                ctx.FasiVerniciatura.Load();
+                ctx.FasiVerniciatura.Remove(ctx.FasiVerniciatura.Local.Single());
+                var fasiWindow = (FasiVerniciaturaWindow)FormatterServices.GetUninitializedObject(typeof(FasiVerniciaturaWindow));
+                typeof(FasiVerniciaturaWindow).GetField("zenbeRenEntitiesCicliVerniciatura", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(fasiWindow, ctx);
+                typeof(FasiVerniciaturaWindow).GetMethod("OkButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fasiWindow, new object[] { null, null });
+                Assert.NotEqual(true, typeof(FasiVerniciaturaWindow).GetProperty("DialogResult").GetValue(fasiWindow));
+                Assert.Contains(db.Commands, c => c.StartsWith("DELETE [dbo].[fasi_verniciatura]"));
+            }
         }
 
         [Fact]
