@@ -468,8 +468,8 @@ namespace WandView
         {
             try
             {
-                // The context's SaveChanges returns -1 on failure, with the reason in
-                // MessaggioErrore when one is set.
+                // The context's SaveChanges returns -1 for an entry that fails validation, with the
+                // reason in MessaggioErrore; other failures are thrown.
                 if (zenbeRenEntitiesGestionePersonale.SaveChanges() == -1)
                 {
                     if (!string.IsNullOrEmpty(zenbeRenEntitiesGestionePersonale.MessaggioErrore))
