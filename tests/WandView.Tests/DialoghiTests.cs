@@ -81,7 +81,7 @@ namespace WandView.Tests
                 Assert.Contains(mostrati, m => m.StartsWith("An error occurred while updating the entries"));
 
                 // The painting phases' OK after deleting a phase that the database keeps.
-                var ctx = new WandModel.WandEfEntities();
+                var ctx = new WandEfEntities();
                 ctx.FasiVerniciatura.Load();
                 ctx.FasiVerniciatura.Remove(ctx.FasiVerniciatura.Local.Single());
                 var fasiWindow = (FasiVerniciaturaWindow)FormatterServices.GetUninitializedObject(typeof(FasiVerniciaturaWindow));
