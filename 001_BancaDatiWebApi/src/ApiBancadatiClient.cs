@@ -173,7 +173,7 @@ namespace BancaDatiWebApi
                 }
                 // Url per ottenere gli articoli del listino
                 UriBuilder builder = new UriBuilder(this.baseAddress);
-                builder.Path = string.Format("SparePartsLists/list/{0}/articles", listId);
+                builder.Path = new Uri(this.baseUrl, string.Format("SparePartsLists/list/{0}/articles", listId)).AbsolutePath;
                 // The collection returned by ParseQueryString URL-encodes the values when ToString
                 // is called, so the filter text may contain spaces or symbols.
                 var queryParams = HttpUtility.ParseQueryString(builder.Query);
