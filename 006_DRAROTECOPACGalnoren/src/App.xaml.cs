@@ -720,7 +720,7 @@ namespace DRAROTEC.OPACGalnoren
             // Returns false with a message when the Oltre executable cannot be found. No process
             // is started in that case.
             string full_path_exe_callable_from_path = string.Empty;
-            if (OltreFullPath.Length > 0)
+            if (!string.IsNullOrEmpty(OltreFullPath))
             {
                 full_path_exe_callable_from_path = System.IO.Path.Combine(OltreFullPath, OPACGalnoren.Properties.Resources.APPSTR_OLTRE_EXE);
             }
