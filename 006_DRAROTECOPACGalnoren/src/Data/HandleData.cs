@@ -268,6 +268,7 @@ namespace DRAROTEC.OPACGalnoren.Data
             
             try
             {
+                bool bLoaded = true;
                 DbDataReader DBR = m_DbHandler.ReadSingleResultsetData(m_DbHandler.GetOPACGalnorenDbConn(), sbQry.ToString());
                 if (DBR.HasRows)
                 {
@@ -275,7 +276,7 @@ namespace DRAROTEC.OPACGalnoren.Data
                     DBR.Read();
                     if (TIPO == TipiBollino.OPAC)
                     {
-                        bRes = BollinoOPAC.GetData(DBR, sbResMsg);
+                        bLoaded = BollinoOPAC.GetData(DBR, sbResMsg);
 
                         BollinoOPAC.IsSelByUser = true;
                         // Set through the property so the switch, the sticker's flag and the bound
@@ -284,7 +285,7 @@ namespace DRAROTEC.OPACGalnoren.Data
                     }
                     else if (TIPO == TipiBollino.Galnoren)
                     {
-                        bRes = BollinoGalnoren.GetData(DBR, sbResMsg);
+                        bLoaded = BollinoGalnoren.GetData(DBR, sbResMsg);
 
                         BollinoGalnoren.IsSelByUser = true;
                         IsGalnorenOn = BollinoGalnoren.IsCertificazioneOn;
@@ -294,7 +295,7 @@ namespace DRAROTEC.OPACGalnoren.Data
 
                 // Also true when the job has no sticker of this type yet; the sticker is then left
                 // as it was.
-                bRes = true;
+                bRes = bLoaded;
             }
             catch (InvalidOperationException e)
             {
@@ -532,6 +533,7 @@ namespace DRAROTEC.OPACGalnoren.Data
             sbResMsg.Length = 0;
 
             StringBuilder sbQry = new StringBuilder();
+            int iCmdCount = 0;
 
             // Aggiorna quello selezionato per OPAC solo se IsOPACOn
             if (IsOPACOn)
@@ -549,6 +551,7 @@ namespace DRAROTEC.OPACGalnoren.Data
                 BollinoOPAC.PraDescrSintetica = OltreEntityData.PraDescrSintetica;
 
                 sbQry.Append(BollinoOPAC.GetUpdateRowCmd()).Append("; ");
+                iCmdCount++;
             }
 
             // Aggiorna anche quello selezionato per Galnoren solo se IsGalnorenOn oppure IsOPACOn (Galnoren è in ogni caso previsto con OPAC)
@@ -566,6 +569,7 @@ namespace DRAROTEC.OPACGalnoren.Data
                 BollinoGalnoren.PraDescrSintetica = OltreEntityData.PraDescrSintetica;
 
                 sbQry.Append(BollinoGalnoren.GetUpdateRowCmd()).Append("; ");
+                iCmdCount++;
             }
 
 
@@ -581,6 +585,7 @@ namespace DRAROTEC.OPACGalnoren.Data
                 m_BollinoGalnorenDiventatoDisponibile.ResetToDisponibile();
 
                 sbQry.Append(m_BollinoGalnorenDiventatoDisponibile.GetUpdateRowCmd()).Append("; ");
+                iCmdCount++;
             }
 
             // Se ho un bollino OPAC diventato disponibile (deselezionato), lo devo ripristinare:
@@ -592,6 +597,7 @@ namespace DRAROTEC.OPACGalnoren.Data
                 m_BollinoOPACDiventatoDisponibile.ResetToDisponibile();
 
                 sbQry.Append(m_BollinoOPACDiventatoDisponibile.GetUpdateRowCmd()).Append("; ");
+                iCmdCount++;
             }
 
             // Se non c'è nulla da aggiornare => resta invariato
@@ -603,9 +609,8 @@ namespace DRAROTEC.OPACGalnoren.Data
 
             try
             {
-                // All updates go in one batch, and success means at least one row changed in
-                // total.
-                bRes = DbHandler.UpdateOPACGalnorenDbData(sbQry.ToString(), ExecSqlCmndTypes.ExecuteNonQuery) > 0;
+                // All updates go in one batch, and success means every update changed its row.
+                bRes = DbHandler.UpdateOPACGalnorenDbData(sbQry.ToString(), ExecSqlCmndTypes.ExecuteNonQuery) == iCmdCount;
             }
             catch (InvalidOperationException e)
             {
@@ -663,9 +668,10 @@ namespace DRAROTEC.OPACGalnoren.Data
                         {
                             int iBolliniAllineati = 0;
 
-                            bRes = DbHandler.AllineaBollini(RBOLLandDOC.BollTipo, RBOLLandDOC.BollSerie, RBOLLandDOC.BollDaNumero, RBOLLandDOC.BollANumero, out iBolliniAllineati, sbTemp);
+                            bool bAllineati = DbHandler.AllineaBollini(RBOLLandDOC.BollTipo, RBOLLandDOC.BollSerie, RBOLLandDOC.BollDaNumero, RBOLLandDOC.BollANumero, out iBolliniAllineati, sbTemp);
+                            bRes = bAllineati && bRes;
 
-                            if (bRes && sbTemp.Length == 0)
+                            if (bAllineati && sbTemp.Length == 0)
                             {
                                 if (RBOLLandDOC.IsBollinoGalnoren)
                                     iBolliniGalnorenScaricati = iBolliniAllineati;
@@ -682,8 +688,9 @@ namespace DRAROTEC.OPACGalnoren.Data
                             // inserted nor marked on the remote side.
                             if (oIsRangeScaricato == false)
                             {
-                                bRes = DbHandler.InsertBollini(RBOLLandDOC.BollTipo, RBOLLandDOC.BollSerie, RBOLLandDOC.BollDaNumero, RBOLLandDOC.BollANumero, sbTemp);
-                                if (bRes)
+                                bool bInseriti = DbHandler.InsertBollini(RBOLLandDOC.BollTipo, RBOLLandDOC.BollSerie, RBOLLandDOC.BollDaNumero, RBOLLandDOC.BollANumero, sbTemp);
+                                bRes = bInseriti && bRes;
+                                if (bInseriti)
                                 {
                                     oIsRangeScaricato = true;
 
@@ -704,7 +711,7 @@ namespace DRAROTEC.OPACGalnoren.Data
                                 // already present. A run whose remote update failed is therefore
                                 // completed on the next download without inserting the range
                                 // twice.
-                                bRes = DbHandler.GetServiceProxy().UpdateStatoBolliniToScaricati(RBOLLandDOC, out sresDataOut);
+                                bRes = DbHandler.GetServiceProxy().UpdateStatoBolliniToScaricati(RBOLLandDOC, out sresDataOut) && bRes;
                                 if (sresDataOut.HasErrors)
                                 {
                                     sbTemp.Append(sresDataOut.ErrorMessage);
