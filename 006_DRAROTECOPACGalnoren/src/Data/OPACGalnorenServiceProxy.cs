@@ -14,6 +14,7 @@ namespace DRAROTEC.OPACGalnoren.Data
 	public class OPACGalnorenServiceProxy: IOPACGalnorenService
 	{
 		private IOPACGalnorenService service;
+		private ChannelFactory<IOPACGalnorenService> channelFactory;
 
 		public OPACGalnorenServiceProxy(Uri uriEndpointAddress)
 		{
@@ -44,6 +45,7 @@ namespace DRAROTEC.OPACGalnoren.Data
 			service = null;
 			if (cfOPACGalnorenService != null)
 			{
+				channelFactory = cfOPACGalnorenService;
 				service = cfOPACGalnorenService.CreateChannel();
 			}
 		}
@@ -58,6 +60,12 @@ namespace DRAROTEC.OPACGalnoren.Data
 
 			if (service != null)
 			{
+				ICommunicationObject channel = (ICommunicationObject)service;
+				if (channel.State == CommunicationState.Faulted)
+				{
+					channel.Abort();
+					service = channelFactory.CreateChannel();
+				}
 				try
 				{
 					bIsReady = service.IsReady();
