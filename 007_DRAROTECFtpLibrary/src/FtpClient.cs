@@ -79,16 +79,12 @@ namespace DRAROTEC.FtpLibrary
             FtpRequest.Credentials = new NetworkCredential(UserName, Password);
             FtpRequest.Method = "LIST";
             FtpRequest.EnableSsl = UseSSL;
-            // When the request already has a proxy, that proxy is kept and only gets the
-            // credentials. ProxyHost and ProxyPort are used only when no proxy is set.
+            // When UseProxy is on, the request uses ProxyHost and ProxyPort with the proxy
+            // credentials.
             if (UseProxy)
             {
-                var proxy = FtpRequest.Proxy;
-                if (proxy == null)
-                {
-                    proxy = new WebProxy(ProxyHost, ProxyPort);
-                    FtpRequest.Proxy = proxy;
-                }
+                IWebProxy proxy = new WebProxy(ProxyHost, ProxyPort);
+                FtpRequest.Proxy = proxy;
                 proxy.Credentials = new NetworkCredential(ProxyUserName, ProxyPassword);
             }
             
@@ -99,7 +95,7 @@ namespace DRAROTEC.FtpLibrary
             {
                 // acquisisco lo stream di risposta dal server, 
                 // passandolo al reader
-                StreamReader sr = new StreamReader(FtpResponse.GetResponseStream(), Encoding.ASCII);
+                StreamReader sr = new StreamReader(FtpResponse.GetResponseStream(), Encoding.UTF8);
 
                 // leggo completamente il contenuto ritornato 
                 // dal server (lo memorizzo nell'apposita variabile)
@@ -110,7 +106,9 @@ namespace DRAROTEC.FtpLibrary
             }
             catch (WebException ex)
             {
-                Console.WriteLine(((FtpWebResponse)ex.Response).StatusDescription);
+                Console.WriteLine(ex.Message);
+                FtpResponse.Close();
+                throw;
             }
 
             // libero la memoria
@@ -140,43 +138,46 @@ namespace DRAROTEC.FtpLibrary
             FtpRequest.EnableSsl = UseSSL;
             if (UseProxy)
             {
-                var proxy = FtpRequest.Proxy;
-                if (proxy == null)
-                {
-                    proxy = new WebProxy(ProxyHost, ProxyPort);
-                    FtpRequest.Proxy = proxy;
-                }
+                IWebProxy proxy = new WebProxy(ProxyHost, ProxyPort);
+                FtpRequest.Proxy = proxy;
                 proxy.Credentials = new NetworkCredential(ProxyUserName, ProxyPassword);
             }
 
-            // creo l'oggetto file in locale, dove copiare 
-            // il file scaricato dalla sorgente remota
-            FileStream LocalFile = new FileStream(DirInfo.FullName, FileMode.Create, FileAccess.Write);
-            
             // eseguo la chiamata per ottenere lo stream di risposta
             FtpResponse = (FtpWebResponse)FtpRequest.GetResponse();
 
             // acquisisco lo stream di risposta
             Stream fromFTPserver = FtpResponse.GetResponseStream();
 
-            // leggo un blocco di un 1 K per volta...
-            Byte[] buffer = new Byte[1024];
-
-            // ... e scrivo il buffer corrente nel file in locale
-            int readCount = fromFTPserver.Read(buffer, 0, 1024);
-            // Read returns 0 only at the end of the stream. Each pass writes only readCount bytes,
-            // because the last block can be shorter than 1024.
-            while (readCount != 0)
+            FileStream LocalFile = null;
+            try
             {
-                LocalFile.Write(buffer, 0, readCount);
-                readCount = fromFTPserver.Read(buffer, 0, 1024);
+                // creo l'oggetto file in locale, dove copiare 
+                // il file scaricato dalla sorgente remota
+                LocalFile = new FileStream(DirInfo.FullName, FileMode.Create, FileAccess.Write);
+
+                // leggo un blocco di un 1 K per volta...
+                Byte[] buffer = new Byte[1024];
+
+                // ... e scrivo il buffer corrente nel file in locale
+                int readCount = fromFTPserver.Read(buffer, 0, 1024);
+                // Read returns 0 only at the end of the stream. Each pass writes only readCount bytes,
+                // because the last block can be shorter than 1024.
+                while (readCount != 0)
+                {
+                    LocalFile.Write(buffer, 0, readCount);
+                    readCount = fromFTPserver.Read(buffer, 0, 1024);
+                }
             }
+            finally
+            {
+                // chiudo lo stream locale
+                if (LocalFile != null)
+                    LocalFile.Close();
 
-            // chiudo lo stream locale
-            LocalFile.Close();
-
-            // chiudo lo stream remoto
-            fromFTPserver.Close();
+                // chiudo lo stream remoto
+                fromFTPserver.Close();
+            }
         }
 
         /* 
@@ -211,12 +212,8 @@ namespace DRAROTEC.FtpLibrary
             // se richiesto, utilizzo il proxy
             if (UseProxy)
             {
-                var proxy = FtpRequest.Proxy;
-                if (proxy == null)
-                {
-                    proxy = new WebProxy(ProxyHost, ProxyPort);
-                    FtpRequest.Proxy = proxy;
-                }
+                IWebProxy proxy = new WebProxy(ProxyHost, ProxyPort);
+                FtpRequest.Proxy = proxy;
                 proxy.Credentials = new NetworkCredential(ProxyUserName, ProxyPassword);
             }
 
@@ -253,12 +250,8 @@ namespace DRAROTEC.FtpLibrary
             FtpRequest.EnableSsl = UseSSL;
             if (UseProxy)
             {
-                var proxy = FtpRequest.Proxy;
-                if (proxy == null)
-                {
-                    proxy = new WebProxy(ProxyHost, ProxyPort);
-                    FtpRequest.Proxy = proxy;
-                }
+                IWebProxy proxy = new WebProxy(ProxyHost, ProxyPort);
+                FtpRequest.Proxy = proxy;
                 proxy.Credentials = new NetworkCredential(ProxyUserName, ProxyPassword);
             }
 
@@ -289,12 +282,8 @@ namespace DRAROTEC.FtpLibrary
             FtpRequest.EnableSsl = UseSSL;
             if (UseProxy)
             {
-                var proxy = FtpRequest.Proxy;
-                if (proxy == null)
-                {
-                    proxy = new WebProxy(ProxyHost, ProxyPort);
-                    FtpRequest.Proxy = proxy;
-                }
+                IWebProxy proxy = new WebProxy(ProxyHost, ProxyPort);
+                FtpRequest.Proxy = proxy;
                 proxy.Credentials = new NetworkCredential(ProxyUserName, ProxyPassword);
             }
 
@@ -313,28 +302,35 @@ namespace DRAROTEC.FtpLibrary
                 LocalFile = new FileStream(DirInfo.FullName, FileMode.Create, FileAccess.Write);
             }
 
-            //get the FTP Server's response stream 
-            FtpResponse = (FtpWebResponse)FtpRequest.GetResponse();
-
-            //get the download stream from the server response. Connect the file stream 
-            //to the download stream for downloading the file.
-            Stream responseStream = FtpResponse.GetResponseStream();
-
-            //download the file in a buffer with buffersize 1KB
-            Byte[] buffer = new Byte[1024];
-
-            //start reading from the stream and write into the file till 
-            //the download is completed.
-            int readCount = responseStream.Read(buffer, 0, 1024);
-            while (readCount != 0)
+            Stream responseStream = null;
+            try
             {
-                LocalFile.Write(buffer, 0, readCount);
-                readCount = responseStream.Read(buffer, 0, 1024);
-            }
+                //get the FTP Server's response stream 
+                FtpResponse = (FtpWebResponse)FtpRequest.GetResponse();
 
-            // chiudo i due stream
-            LocalFile.Close();
-            responseStream.Close();
+                //get the download stream from the server response. Connect the file stream 
+                //to the download stream for downloading the file.
+                responseStream = FtpResponse.GetResponseStream();
+
+                //download the file in a buffer with buffersize 1KB
+                Byte[] buffer = new Byte[1024];
+
+                //start reading from the stream and write into the file till 
+                //the download is completed.
+                int readCount = responseStream.Read(buffer, 0, 1024);
+                while (readCount != 0)
+                {
+                    LocalFile.Write(buffer, 0, readCount);
+                    readCount = responseStream.Read(buffer, 0, 1024);
+                }
+            }
+            finally
+            {
+                // chiudo i due stream
+                LocalFile.Close();
+                if (responseStream != null)
+                    responseStream.Close();
+            }
         }
 
         /* 

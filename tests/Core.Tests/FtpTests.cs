@@ -70,14 +70,18 @@ namespace Core.Tests
         {
             byte[] data = Enumerable.Range(0, 5000).Select(i => (byte)(i * 7)).ToArray();
             System.IO.File.WriteAllBytes(Path.Combine(root, "srv", "in", "dati.bin"), data);
+            System.IO.File.WriteAllText(Path.Combine(root, "srv", "in", "città.txt"), "");
 
             var files = new ListLsParser().Parse(client.ListDirectory("in"));
-            Assert.Equal(new[] { "dati.bin", "sub" }, files.Select(f => f.Name).OrderBy(n => n));
+            Assert.Equal(new[] { "città.txt", "dati.bin", "sub" }, files.Select(f => f.Name).OrderBy(n => n, StringComparer.Ordinal));
             Assert.Equal(5000, files.Single(f => f.Name == "dati.bin").Size);
             Assert.True(files.Single(f => f.Name == "sub").Directory);
 
             client.DownloadFile("in", local, "dati.bin");
             Assert.Equal(data, System.IO.File.ReadAllBytes(Path.Combine(local, "dati.bin")));
+            // A file the server does not have leaves no local file.
+            Assert.Throws<WebException>(() => client.DownloadFile("in", local, "manca.bin"));
+            Assert.False(System.IO.File.Exists(Path.Combine(local, "manca.bin")));
 
             // A partial local file is completed from its length on.
             System.IO.File.WriteAllBytes(Path.Combine(local, "dati.bin"), data.Take(1234).ToArray());
