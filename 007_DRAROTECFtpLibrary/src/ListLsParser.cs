@@ -338,9 +338,9 @@ namespace DRAROTEC.FtpLibrary
                 }
                 else if (state == 19)
                 {
-                    // Only letters, digits and dots are allowed in names. A name with a space, '-'
-                    // or '_' throws.
-                    if (char.IsLetterOrDigit(c) || (c == '.'))
+                    // Letters, digits, dots, spaces, '-' and '_' are allowed in names. Other
+                    // whitespace ends the name.
+                    if (char.IsLetterOrDigit(c) || (c == '.') || (c == '_') || (c == '-') || (c == ' '))
                     {
                         token.Append(c);
                     }
@@ -459,7 +459,7 @@ namespace DRAROTEC.FtpLibrary
             StringBuilder log = new StringBuilder(listString.Length * 2);
 
             string pattern =
-                @"(([dl\-])[r\-][w\-][xSs\-][r\-][w\-][xSs\-][r\-][w\-][xTt\-])\s+((\d+)\s+)?(\S+)\s*(\S+)\s+(\d+)\s+((\w{3})\s+(\d{1,2}))\s+((\d{4})|((\d{1,2}):(\d{1,2})))\s+([^\\*?""<>|\n\r]+)( -> ([^\\*?""<>|\n\r]+))?(\n|\r\n)?";
+                @"(([dl\-])[r\-][w\-][xSs\-][r\-][w\-][xSs\-][r\-][w\-][xTt\-])\s+((\d+)\s+)?(\S+)\s*(\S+)\s+(\d+)\s+((\w{3})\s+(\d{1,2}))\s+((\d{4})|((\d{1,2}):(\d{1,2})))\s+((?:(?! -> )[^\\*?""<>|\n\r])+)( -> ([^\\*?""<>|\n\r]+))?(\n|\r\n)?";
 
             // Multiline lets one call find every entry line. Lines that don't match are skipped
             // rather than rejected.
