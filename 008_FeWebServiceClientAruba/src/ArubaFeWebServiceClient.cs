@@ -20,6 +20,8 @@ namespace FeWebServiceClientAruba
         public string token;
         public DateTime expiration;
 
+        public string username;
+
         public string refreshToken;
         public DateTime refreshTokenExpiration;
 
@@ -126,9 +128,9 @@ namespace FeWebServiceClientAruba
 
         private Token LastToken()
         {
-            // Picks the entry with the latest expiration from all stored entries, whatever user it
-            // was issued to. Returns null when the list is empty.
-            return tokens.OrderByDescending(t => t.expiration).FirstOrDefault();
+            // Picks the entry with the latest expiration from the entries issued to this client's
+            // user. Returns null when there is none.
+            return tokens.Where(t => t.username == username).OrderByDescending(t => t.expiration).FirstOrDefault();
         }
 
         private bool TokenIsValid(string token)
@@ -231,6 +233,7 @@ namespace FeWebServiceClientAruba
                 tokens.Add(new Token()
                 {
                     token = _token,
+                    username = username,
                     expiration = DateTime.Now.AddSeconds(signInResponse.expires_in),
                     refreshToken = signInResponse.refresh_token,
                     refreshTokenExpiration = DateTime.Now.AddHours(1)
@@ -294,6 +297,7 @@ namespace FeWebServiceClientAruba
                 tokens.Add(new Token()
                 {
                     token = _token,
+                    username = this.username,
                     expiration = DateTime.Now.AddSeconds(signInResponse.expires_in),
                     refreshToken = signInResponse.refresh_token,
                     refreshTokenExpiration = DateTime.Now.AddHours(1)
@@ -456,12 +460,12 @@ namespace FeWebServiceClientAruba
         {
             findByUsernameResponse result;
 
-            // Dates use the round-trip "o" format, e.g. 2020-01-31T00:00:00.0000000+01:00. Neither
-            // they nor username are URL-escaped.
+            // Dates use the round-trip "o" format, e.g. 2020-01-31T00:00:00.0000000+01:00, and are
+            // URL-escaped. username is not URL-escaped.
             string uri = @"/services/invoice/in/findByUsername" +
                 @"?username=" + username +
-                @"&startDate=" + from.ToString("o") +
-                @"&endDate=" + to.ToString("o") +
+                @"&startDate=" + Uri.EscapeDataString(from.ToString("o")) +
+                @"&endDate=" + Uri.EscapeDataString(to.ToString("o")) +
                 @"&page=" + page +
                 @"&countryReceiver=" + receiverId.countryCode +
                 @"&vatcodeReceiver=" + receiverId.vatCode;
