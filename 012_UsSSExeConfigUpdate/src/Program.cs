@@ -115,7 +115,12 @@ namespace UsSSExeConfigUpdate {
 			// With no system.serviceModel element nothing is added, yet the file is still saved
 			// and true is returned, so the version is advanced anyway.
 			if ( serviceModelNode.Count() > 0 ) {
-				serviceModelNode.First().Add( addedNode );
+				var existingServices = serviceModelNode.First().Element("services");
+				if ( existingServices != null ) {
+					existingServices.Add( addedNode.Elements() );
+				} else {
+					serviceModelNode.First().Add( addedNode );
+				}
 			}
 
 			// return

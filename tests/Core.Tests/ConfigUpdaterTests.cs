@@ -58,8 +58,8 @@ namespace Core.Tests
         public void UsSS_UpgradesVersion0ToVersion2()
         {
             AssertExitCodes("UsSSExeConfigUpdate");
-            // Another endpoint comes first and keeps its address.
-            Config("<system.serviceModel><client>" +
+            // Another endpoint comes first and keeps its address; another service is already there.
+            Config("<system.serviceModel><services><service name=\"Altro\" /></services><client>" +
                    "<endpoint name=\"BasicHttpBinding_IAltro\" address=\"http://127.0.0.1:9000/altro\" binding=\"basicHttpBinding\" contract=\"IAltro\" />" +
                    "<endpoint name=\"BasicHttpBinding_IUsSSLicenseService\" address=\"http://127.0.0.1:14072/usssls\" binding=\"basicHttpBinding\" contract=\"IUsSSLicenseService\" />" +
                    "</client></system.serviceModel>");
@@ -72,8 +72,9 @@ namespace Core.Tests
             var endpoints = doc.Descendants("endpoint").ToList();
             Assert.Equal("http://127.0.0.1:9000/altro", (string)endpoints[0].Attribute("address"));
             Assert.Equal("http://licenses.vendor.example:8000/usssls", (string)endpoints[1].Attribute("address"));
-            XElement service = doc.Descendants("system.serviceModel").Elements("services").Single().Element("service");
-            Assert.Equal("UsSentinelService", (string)service.Attribute("name"));
+            var services = doc.Descendants("system.serviceModel").Elements("services").Single().Elements("service").ToList();
+            Assert.Equal(new[] { "Altro", "UsSentinelService" }, services.Select(s => (string)s.Attribute("name")));
+            XElement service = services[1];
             Assert.Equal("http://*:8000/usss", (string)service.Descendants("add").Single().Attribute("baseAddress"));
         }
 
