@@ -549,7 +549,7 @@ namespace RaltaTroIO
                                 continue;
                             }
                         }
-                        else if (x.PropertyType.Name.ToLower() == "boolean")
+                        else if (x.PropertyType.Name.ToLower() == "boolean" || Nullable.GetUnderlyingType(x.PropertyType) == typeof(bool))
                         {
                             bool bVal;
                             try
@@ -1136,7 +1136,7 @@ namespace RaltaTroIO
             P1_NumeroPolizza = veicoloCli.PolizzaNumero;
             P1_Nome = cliente.NomeF;
             P1_Cognome = cliente.NomeL;
-            P1_RagioneSociale = cliente.Nome;
+            P1_RagioneSociale = cliente.PersonaFisica == true ? string.Empty : cliente.Nome;
             P1_CodiceFiscale = cliente.CodiceFiscale;
             P1_PartitaIva = cliente.PartitaIva;
             P1_Sesso = cliente.Sesso;
@@ -1172,7 +1172,7 @@ namespace RaltaTroIO
                 P2_Nome = clienteCp.NomeF;
                 P2_CodiceFiscale = clienteCp.CodiceFiscale;
                 P2_Cognome = clienteCp.NomeL;
-                P2_RagioneSociale = clienteCp.Nome;
+                P2_RagioneSociale = clienteCp.PersonaFisica == true ? string.Empty : clienteCp.Nome;
                 P2_Sesso = clienteCp.Sesso;
                 P2_DataNascita = clienteCp.NascitaData;
                 P2_LuogoNascita = clienteCp.NascitaComune;

@@ -150,7 +150,8 @@ namespace Pratica.Tests
 
             Assert.True(await io.LoadPraticheOxygen("GH789JK", DateTime.Now.Year.ToString()));
             PraticaOxygen inviata = io.PraticheOxygenLoaded.Single();
-            Assert.Equal(new[] { "Verdi", "Luca", "TO" }, new[] { inviata.P1_Cognome, inviata.P1_Nome, inviata.P1_ResidenzaProvincia });
+            // A private person goes without a company name.
+            Assert.Equal(new[] { "Verdi", "Luca", "TO", "" }, new[] { inviata.P1_Cognome, inviata.P1_Nome, inviata.P1_ResidenzaProvincia, inviata.P1_RagioneSociale ?? "" });
             Assert.True(await io.ReceiveImmagini(inviata.ID));
             Assert.Equal(new[] { "ant.jpg", "post.jpg" }, io.ImmaginiOxygen.Select(i => i.Filename));
             Assert.Equal(new byte[] { 4, 5 }, new WebClient().DownloadData(io.ImmaginiOxygen[1].Url));
