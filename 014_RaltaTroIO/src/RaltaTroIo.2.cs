@@ -1242,6 +1242,7 @@ namespace RaltaTroIO
                     WandModel.IOSoftwareEsterno.IOType.Export);
 
                 response = null;// hope to gc
+                this.oltre3dEntities.SaveChanges();
                 foreach (WandModel.Fotografia foto in pratica.Fotografie)
                 {
                     await SendPhoto(foto, Response.data.ID);
