@@ -20,7 +20,6 @@ namespace PelteDor.PlateFinder
 
     public static class PlateFinderManager
     {
-        private static Process proc = null;        
         private static bool PlateFinderHandled = false;
 
         public static async Task<List<VehicleInfo>> PlateFinderInvoke(string Username, string Password, string Plate, string LevelToApply)
@@ -68,7 +67,7 @@ namespace PelteDor.PlateFinder
                 // value minus one: a member worth 2 is passed as "-l 1".
                 int appFinderInfoLvl = (int)Enum.Parse(typeof(PlateFinderServiceInfoLevels), LevelToApply.ToString()) - 1;
 
-                using (proc = new Process())
+                using (Process proc = new Process())
                 {
                     proc.StartInfo.FileName = TalvazoConstants.PlateFinderExePath;
                     // Each value is quoted, so values containing spaces or quotes reach the tool
