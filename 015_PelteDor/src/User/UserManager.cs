@@ -189,7 +189,7 @@ namespace PelteDor.User
             {
                 return await CreateUser(UserCreationData).ConfigureAwait(continueOnCapturedContext: false);
             }
-            catch (AggregateException ex)
+            catch (Exception ex)
             {
                 ExceptionsLogManager.WriteLog(ex, Assembly.GetExecutingAssembly().FullName);
                 return CreateUserResult.Exception;
