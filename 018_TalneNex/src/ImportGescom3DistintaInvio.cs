@@ -116,5 +116,6 @@ public class ImportGescom3DistintaInvio {
         this.oraDistintaField = this.dataDistintaField.ToString("t");
         this.versioneField = ImportGescom3DistintaInvioVersione.Item201102;
         this.proceduraOrigineField = ImportGescom3DistintaInvioProceduraOrigine.Item5;
+        this.proceduraOrigineFieldSpecified = true;
     }
 }
