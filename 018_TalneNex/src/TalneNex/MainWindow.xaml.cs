@@ -117,11 +117,12 @@ namespace TalneNex
                 progressWindow.CauCod = CauCod;
                 progressWindow.OutputFileName = textBoxFileName.Text;
                 var progressWindowResult = progressWindow.ShowDialog();
-                // Only false is treated as a user cancel. True or null fall through to the success
-                // message.
+                // False ends here: a cancel by the user is reported, a failed export has already
+                // shown its error. True or null fall through to the success message.
                 if (progressWindowResult == false)
                 {
-                    System.Windows.MessageBox.Show("Processo interrotto dall'utente.");
+                    if (progressWindow.CanceledByUser)
+                        System.Windows.MessageBox.Show("Processo interrotto dall'utente.");
                     return;
                 }
                 System.Windows.MessageBox.Show(progressWindow.DocumentCount.ToString() + " documenti esportati con successo.");

@@ -90,6 +90,11 @@ namespace TalneNex
                 // Setting DialogResult requires the window to have been shown with ShowDialog.
                 this.DialogResult = false;
             }
+            else if (args.Error != null)
+            {
+                MessageBox.Show(args.Error.Message);
+                this.DialogResult = false;
+            }
             else
             {
                 DocumentCount = (int)args.Result;
