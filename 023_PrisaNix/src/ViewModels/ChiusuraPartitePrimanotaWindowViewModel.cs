@@ -83,6 +83,11 @@ namespace PrisaNix.ViewModels
         /// </summary>
         List<Partita> partiteAperte { get; set; }
 
+        /// <summary>
+        /// partite aperte create dalla registrazione stessa
+        /// </summary>
+        List<Partita> partiteAperteRegistrazione;
+
         private object _currentRecord;
         public object CurrentRecord
         {
@@ -269,6 +274,7 @@ namespace PrisaNix.ViewModels
             this.avereRigaPrimanota = avere.GetValueOrDefault();
             this.pn_id_registrazione = pn_id_registrazione;
             this.entities = entities;
+            this.partiteAperteRegistrazione = partiteAperteRegistrazione;
 
             // The sign and amount are set only when exactly one side is nonzero. If both or
             // neither are, importoRiga stays 0 and residuo comes out as minus the total paid.
@@ -389,6 +395,8 @@ namespace PrisaNix.ViewModels
             // Clear raises CollectionChanged, so Calcola runs here and sets totale to 0.
             partite.Clear();
             this.partiteAperte = query();
+            if (this.partiteAperteRegistrazione != null)
+                this.partiteAperte.AddRange(this.partiteAperteRegistrazione.Where(this.Predicate(this.conto.Id, this.fromDueDate, this.toDueDate, null)).ToList());
             //se è stato filtrato nell'intevallo di date allora devo fare una nuova query delle partite saldate
             var partiteSaldate = this.partiteSaldate?.Where(this.Predicate(this.conto.Id, this.fromDueDate, this.toDueDate, null)).ToList();
             StopObservePartite(partite);
