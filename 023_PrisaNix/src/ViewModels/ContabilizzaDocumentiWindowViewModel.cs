@@ -205,12 +205,13 @@ namespace PrisaNix.ViewModels
 
             try{
                 // A separate ADO.NET connection is opened from the EF connection string so the
-                // procedure can be called with output parameters. It is never closed or disposed
-                // here.
-                SqlConnection conn = new SqlConnection(entities.Database.Connection.ConnectionString);
+                // procedure can be called with output parameters. It is disposed when the call
+                // ends.
+                using (SqlConnection conn = new SqlConnection(entities.Database.Connection.ConnectionString))
+                using (var cmd = new SqlCommand("contabilizza_documenti", conn))
+                {
                 conn.Open();
 
-                var cmd = new SqlCommand("contabilizza_documenti", conn);
                 cmd.CommandType = CommandType.StoredProcedure;
                 // The enum goes to the procedure as its integer value, so renumbering
                 // TipiDocumentiEnum changes what the procedure receives.
@@ -243,6 +244,7 @@ namespace PrisaNix.ViewModels
 
               
                 MessageBox.Show(message.ToString(),"Contabilizzazione Documenti");
+                }
             }catch(Exception ex){
                 message.Append("Errori durante la contabilizzazione. Motivo:\n");
                 message.Append(ex.Message);
