@@ -195,12 +195,24 @@ namespace PrisaNix.Tests
                 Assert.Throws<TargetInvocationException>(() => typeof(PagamentiDocumentoWindowViewModel).GetConstructor(new[] { typeof(FiltersDocument) }).Invoke(vm, new object[] { filtri }));
                 new PagamentiDocumentoWindow(vm);
                 Assert.Equal(new object[] { "Bianchi Spa", 122m, 7 }, new object[] { vm.descrizioneContoClienteFornitore, vm.totaleDocumento, vm.registrazioniIncassi.Single().id });
-                Assert.Contains(db.Commands, c => c.Contains("[cnt_id_cliente_fornitore] = @p__linq__2) AND ([Extent1].[cau_cod] = @p__linq__3)") && c.Contains("p__linq__0=15, p__linq__1=03/10/2024 00:00:00, p__linq__2=30, p__linq__3=12"));
+                Assert.Contains(db.Commands, c => c.Contains("WHERE ([Extent1].[tipdoc_id] = @p__linq__0)") && c.Contains("[cnt_id_cliente_fornitore] = @p__linq__3) AND ([Extent1].[cau_cod] = @p__linq__4)") && c.Contains("p__linq__0=3, p__linq__1=15, p__linq__2=03/10/2024 00:00:00, p__linq__3=30, p__linq__4=12"));
 
                 object shown = null;
                 Answer(w => { shown = w; return false; }, () => typeof(IncassiDocumentoWindowViewModel).GetMethod("newCommandMethod", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vm, new object[] { null }));
                 Assert.IsType<PagamentoDocumentoWindow>(shown);
                 Assert.DoesNotContain(db.Commands, c => c.StartsWith("INSERT"));
+
+                // "Elimina" refused by the database: the payment stays listed, and the next save
+                // of the window's context does not delete it.
+                vm.SelectedRecords.Add(vm.registrazioniIncassi.Single());
+                db.RifiutaModifiche = true;
+                using (new TransactionScope())
+                    typeof(IncassiDocumentoWindowViewModel).GetMethod("deleteCommandMethod", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vm, new object[] { null });
+                db.RifiutaModifiche = false;
+                Assert.Equal(7, vm.registrazioniIncassi.Single().id);
+                using (new TransactionScope())
+                    ((WandEfEntities)typeof(IncassiDocumentoWindowViewModel).GetField("entities", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(vm)).SaveChanges();
+                Assert.Single(db.Commands, c => c.StartsWith("DELETE"));
             }
         }
 

@@ -181,6 +181,7 @@ namespace PrisaNix.ViewModels
         private ExpressionStarter<PrimaNota> Predicate(int documentTypeId, string documentNumber, string documentSeries, DateTime documentDate, int idContoClienteFornitore, int cauCod)
         {
             var predicate = PredicateBuilder.New<PrimaNota>();
+            predicate.And(p => p.pn_tipdoc_id == documentTypeId);
             predicate.And(p => p.documentoNumero == documentNumber);
             // A blank series matches both null and empty stored values, so documents saved either
             // way are found. A non-blank series must match exactly.
@@ -301,7 +302,15 @@ namespace PrisaNix.ViewModels
                     entities.PrimaNotas.Add(primaNota);
                     // The entity is added to the visible list only after SaveChanges succeeds, so
                     // a failed save leaves the grid unchanged.
-                    entities.SaveChanges();
+                    try
+                    {
+                        entities.SaveChanges();
+                    }
+                    catch
+                    {
+                        discardPendingChanges();
+                        throw;
+                    }
                     // A newly added entity has its references unloaded, so causale, accounts and
                     // payment types are loaded explicitly for the grid columns to show.
                     refreshNavigationProperties(primaNota, entities);
@@ -376,7 +385,15 @@ namespace PrisaNix.ViewModels
 
                     // ricreo le righe di dettaglio
                     registrazione.creaRigheDettaglioIncasso(vm.contoCassaBanca, vm.importo, vm.importoSaldato, contoAbbuoniAttivi, contoAbbuoniPassivi, vm.partite.Where(x => x.saldato != 0), vm.tipoPagamento);
-                    entities.SaveChanges();
+                    try
+                    {
+                        entities.SaveChanges();
+                    }
+                    catch
+                    {
+                        discardPendingChanges();
+                        throw;
+                    }
                     refreshNavigationProperties(registrazione, entities);
                     // The rows were replaced in place rather than the entry swapped, so the grid
                     // needs these explicit notifications to refresh the derived amount, cash/bank
@@ -395,6 +412,26 @@ namespace PrisaNix.ViewModels
             catch (Exception ex)
             {
                 ErrorMessage.ShowErrorMessage(ex, "IncassiDocumentoWindowViewModel.editCommandMethod: impossibile salvare la registrazione. Motivo:", "Contabilità DRAROTEC - salvataggio registrazione incasso");
+            }
+        }
+
+        private void discardPendingChanges()
+        {
+            foreach (var entry in entities.ChangeTracker.Entries().ToList())
+            {
+                if (entry.State == EntityState.Added)
+                {
+                    entry.State = EntityState.Detached;
+                }
+                else if (entry.State == EntityState.Modified)
+                {
+                    entry.CurrentValues.SetValues(entry.OriginalValues);
+                    entry.State = EntityState.Unchanged;
+                }
+                else if (entry.State == EntityState.Deleted)
+                {
+                    entry.State = EntityState.Unchanged;
+                }
             }
         }
 
@@ -442,14 +479,27 @@ namespace PrisaNix.ViewModels
                 }
                 // The selection is copied first, because removing an item from the bound list can
                 // change SelectedRecords while it is being enumerated.
-                foreach (var item in new List<PrimaNota>(SelectedRecords))
+                List<PrimaNota> daCancellare = new List<PrimaNota>(SelectedRecords);
+                foreach (var item in daCancellare)
                 {
                     registrazioniIncassi.Remove(item);
                     entities.PrimaNotas.Remove(item);
                 }
-                // Every removal is written by one SaveChanges. If it fails, the items have already
-                // left the visible list while the context still holds the pending deletes.
-                entities.SaveChanges();
+                // Every removal is written by one SaveChanges. If it fails, the pending deletes are
+                // discarded and the items return to the visible list.
+                try
+                {
+                    entities.SaveChanges();
+                }
+                catch
+                {
+                    discardPendingChanges();
+                    foreach (var item in daCancellare)
+                    {
+                        registrazioniIncassi.Add(item);
+                    }
+                    throw;
+                }
                 MessageBox.Show("Cancellazione terminata con successo", "Cancellazione");
             }
             catch (DbEntityValidationException ex)
@@ -584,7 +634,15 @@ namespace PrisaNix.ViewModels
             var predicate = PredicateBuilder.New<PrimaNota>();
             // tipoRegistroIva != null limits the match to the booking recorded in a VAT register,
             // which is the invoice entry itself rather than the receipts against it.
-            predicate.Start(p => p.pn_tipdoc_id == tipoDocumento && p.documentoNumero == numeroDocumento && p.documentoSerie == serieDocumento && p.documentoData == dataDocumento && p.pn_cnt_id_cliente_fornitore == idContoClienteFornitore && p.tipoRegistroIva != null);
+            predicate.Start(p => p.pn_tipdoc_id == tipoDocumento && p.documentoNumero == numeroDocumento && p.documentoData == dataDocumento && p.pn_cnt_id_cliente_fornitore == idContoClienteFornitore && p.tipoRegistroIva != null);
+            if (String.IsNullOrWhiteSpace(serieDocumento))
+            {
+                predicate.And(p => p.documentoSerie == null || p.documentoSerie == "");
+            }
+            else
+            {
+                predicate.And(p => p.documentoSerie == serieDocumento);
+            }
             // The account-type condition is added only when a type is known, so a call without it
             // can still find the invoice.
             if (idTipoContoClienteFornitore != null)
