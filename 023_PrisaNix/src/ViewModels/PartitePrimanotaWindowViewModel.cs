@@ -422,7 +422,7 @@ namespace PrisaNix.ViewModels
             newNota.flagCreaSalda = PartiteFlagEnum.C.charEnumToString();
             newNota.tipoDocumentoFiscale = (short?)documentoTipo;
             newNota.numeroDocumento = documentoNumero;
-            newNota.serieDocumento = String.Copy(documentoSerie);
+            newNota.serieDocumento = documentoSerie == null ? null : String.Copy(documentoSerie);
             newNota.dataDocumento = documentoData;
             newNota.totaleDocumento = documentoTotale;
 
