@@ -812,6 +812,10 @@ namespace PrisaNix.ViewModels
             }
             catch (Exception ex)
             {
+                foreach (var entry in entities.ChangeTracker.Entries().Where(x => x.State == EntityState.Deleted).ToList())
+                {
+                    entry.State = EntityState.Unchanged;
+                }
                 ErrorMessage.ShowErrorMessage(ex, "MainWindowViewModel.deleteCommandMethod: impossibile cancellare le registrazioni selezionate. Motivo:", "Contabilità DRAROTEC - cancellazione registrazioni documenti");
             }
         }
@@ -836,7 +840,18 @@ namespace PrisaNix.ViewModels
                     entities.PrimaNotas.Add(newRecord);
                     // Saved first, then numbered and saved again. The protocol number is therefore
                     // assigned only once the entry itself has been stored.
-                    entities.SaveChanges();
+                    try
+                    {
+                        entities.SaveChanges();
+                    }
+                    catch
+                    {
+                        foreach (var entry in entities.ChangeTracker.Entries().Where(x => x.State == EntityState.Added).ToList())
+                        {
+                            entry.State = EntityState.Detached;
+                        }
+                        throw;
+                    }
 
                     // aggiorna il protocollo se è una fattura passiva
                     if (newRecord.IsDocumentoPassivo)
@@ -984,7 +999,7 @@ namespace PrisaNix.ViewModels
 
                     // A payment chosen in the dialog is stored on the row only when the row has
                     // none and the choice differs from the header payment.
-                    if (dettaglio.pagamento == null && editingRecord.pagamento.PagCod != partitePrimanotaWindow.pagamento.PagCod)
+                    if (dettaglio.pagamento == null && editingRecord.pagamento?.PagCod != partitePrimanotaWindow.pagamento?.PagCod)
                     {
                         dettaglio.pagamento = partitePrimanotaWindow.pagamento;
                     }
