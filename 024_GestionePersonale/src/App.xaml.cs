@@ -486,6 +486,10 @@ namespace GestionePersonale
             {
                 errOperation(odex);
             }
+            catch (SqlException sqlex)
+            {
+                errOperation(sqlex);
+            }
 
             if (TouchConnection != null && TouchConnection.State == ConnectionState.Open)
             {
