@@ -157,9 +157,9 @@ namespace DRAROTEC.ImportaAnagExcel
             QueryOnExcelClienti = ConfigurationManager.AppSettings[global::ImportaAnagExcel.Properties.Resources.APPSTR_SETNGS_KEY_QUERYCLI];
             QueryOnExcelVeicoli = ConfigurationManager.AppSettings[global::ImportaAnagExcel.Properties.Resources.APPSTR_SETNGS_KEY_QUERYVEI];
 
-            FilesExcelPathName = ConfigurationManager.AppSettings[global::ImportaAnagExcel.Properties.Resources.APPSTR_SETNGS_KEY_FILESEXCELPATHNAME];
-            FileExcelNameClienti = ConfigurationManager.AppSettings[global::ImportaAnagExcel.Properties.Resources.APPSTR_SETNGS_KEY_FILEEXCELNAME_CLI];
-            FileExcelNameVeicoli = ConfigurationManager.AppSettings[global::ImportaAnagExcel.Properties.Resources.APPSTR_SETNGS_KEY_FILEEXCELNAME_VEI];
+            FilesExcelPathName = ConfigurationManager.AppSettings[global::ImportaAnagExcel.Properties.Resources.APPSTR_SETNGS_KEY_FILESEXCELPATHNAME] ?? FilesExcelPathName;
+            FileExcelNameClienti = ConfigurationManager.AppSettings[global::ImportaAnagExcel.Properties.Resources.APPSTR_SETNGS_KEY_FILEEXCELNAME_CLI] ?? FileExcelNameClienti;
+            FileExcelNameVeicoli = ConfigurationManager.AppSettings[global::ImportaAnagExcel.Properties.Resources.APPSTR_SETNGS_KEY_FILEEXCELNAME_VEI] ?? FileExcelNameVeicoli;
 
             m_strProviderStringIni = ConfigurationManager.AppSettings[global::ImportaAnagExcel.Properties.Resources.APPSTR_SETNGS_KEY_PROVIDERSTRINGINI];
             if (m_strProviderStringIni == null)
