@@ -99,7 +99,7 @@ namespace DRAROTEC.ImportaAnagExcel.Data
                 //run command
                 myCmd.ExecuteNonQuery();
                 // bRes stays false unless the procedure returned a value for @bOk.
-                if (myCmd.Parameters["@bOk"].Value != null)
+                if (myCmd.Parameters["@bOk"].Value != null && myCmd.Parameters["@bOk"].Value != DBNull.Value)
                 {
                     bRes = (bool)myCmd.Parameters["@bOk"].Value;
                 }
