@@ -223,6 +223,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
             {
                 try
                 {
+                    GetVoci();
                     ((VoceDoc)voce).AddNativeVoce(m_pNativeDocument, CalcolaDocumento);
                     // The native item is created first, so when the managed list raises its change
                     // event, the native side already exists.
@@ -715,7 +716,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         /// Grouped variant: items from the first phase N-1 item onward are rebuilt as the phase-N
         /// items, renumbered N-1, then the phase-(N-1) items, renumbered N, together with later
         /// phases and non-phase items in their order. Painting items below N-1, or with no phase
-        /// number, that come after that point are dropped from the list.
+        /// number, that come after that point keep their order in the rebuilt tail.
         /// </summary>
         public virtual int MoveItemUpGrouped(int oldIndex)
         {
@@ -777,7 +778,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
                                 voce.FaseCicloVerniciaturaN = sourceFasceCicloVerniciaturaN;
                                 newList.Add(voce);
                             }
-                            else if (voce.FaseCicloVerniciaturaN > sourceFasceCicloVerniciaturaN)
+                            else
                             {
                                 newList.Add(voce);
                             }
@@ -881,8 +882,8 @@ namespace DRAROTEC.Oltre3D.ManSPratica
                         else if (voceTarget.FaseCicloVerniciaturaN == targetPhaseCicloVerniciaturaN)
                         {
                             // Each match overwrites minTargetIx, so it ends at the last target
-                            // item; the inserted items go before that item, unlike in MoveItemUp.
-                            minTargetIx = ix2;
+                            // item; the inserted items go after that item, unlike in MoveItemUp.
+                            minTargetIx = ix2 + 1;
                             chg2.Add(voceTarget);
                         }
                     }
@@ -1076,8 +1077,9 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsDocFiscLocked()
         {
-            bool retVal;
-            retVal = Module1.fad(m_pNativeDocument->GetCDocumentoPtr());
+            bool retVal = false;
+            if (m_pNativeDocument != null)
+                retVal = Module1.fad(m_pNativeDocument->GetCDocumentoPtr());
             GC.KeepAlive(this);
             return retVal;
         }
@@ -1085,8 +1087,9 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsOPACLocked()
         {
-            bool retVal;
-            retVal = Module1.fad(m_pNativeDocument->GetCDocumentoPtr());
+            bool retVal = false;
+            if (m_pNativeDocument != null)
+                retVal = Module1.fad(m_pNativeDocument->GetCDocumentoPtr());
             GC.KeepAlive(this);
             return retVal;
         }
