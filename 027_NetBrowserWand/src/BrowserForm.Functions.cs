@@ -502,7 +502,7 @@ internal static String OltreInstallDir() {
     String sDefault = "";
     // The default value of the App Paths key is read. The value is returned unchanged unless its
     // file name is oltre.exe.
-    String sPath = (String)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths\\oltre.exe", sDefault, sDefault);
+    String sPath = (String)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths\\oltre.exe", sDefault, sDefault) ?? sDefault;
     String sExeName = "oltre.exe";
     // The comparison ignores case, so "OLTRE.EXE" also has its file name stripped and only the
     // directory is returned.
@@ -608,7 +608,7 @@ internal static String ColumnExp(String sSqlQuerySelectList, String sColumnName)
     sPattern = String.Concat(sPattern, ")\\s*(,|$)");
     Match match = new Regex(sPattern).Match(sSqlQuerySelectList);
     String sExp;
-    if (match.Groups.Count == 4) {
+    if (match.Success && match.Groups.Count == 4) {
         sExp = match.Groups[2].ToString();
     } else {
         sExp = sColumnName;
