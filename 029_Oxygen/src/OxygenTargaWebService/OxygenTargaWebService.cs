@@ -445,7 +445,7 @@ namespace OxygenTargaWebService
                         info.marca, 
                         info.modello,
                         firstReg, cc, info.alimentazione, info.telaio,
-                        1,
+                        info.valnovikzione.is_valnovikto ? 1 : 0,
                         info.valnovikzione.compagnia, 
                         insExpire, "https://app.platedata.example/WebServices/TargaGetV3");
                 }
