@@ -91,6 +91,7 @@ namespace WandView
             {
                 MessageBox.Show(ex.Message, Properties.Resources.WndTitle, MessageBoxButton.OK, MessageBoxImage.Warning);
                 MessageBox.Show(Properties.Resources.ErrSaveCicli, Properties.Resources.WndTitle, MessageBoxButton.OK, MessageBoxImage.Information);
+                return;
             }
             catch (Exception ex)
             {
@@ -98,10 +99,11 @@ namespace WandView
                 if (ex.InnerException != null)
                     MessageBox.Show(ex.InnerException.ToString(), Properties.Resources.WndTitle, MessageBoxButton.OK, MessageBoxImage.Warning);
                 MessageBox.Show(Properties.Resources.ErrSaveCicli, Properties.Resources.WndTitle, MessageBoxButton.OK, MessageBoxImage.Information);
+                return;
             }
 
-            // Also runs after a failed save, so the dialog closes with DialogResult unset and the
-            // pending changes not saved.
+            // Runs only after a successful save; on failure the window stays open with the
+            // pending changes kept.
             Close();
         }
 
