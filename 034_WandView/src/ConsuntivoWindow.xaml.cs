@@ -410,6 +410,7 @@ namespace WandView
                         faseCiclo.fase_ciclo_verniciatura_n = voce.FaseCicloVerniciaturaN;
                         faseCiclo.fase_ciclo_verniciatura_note = voce.Note;
                         ciclo.FasiCicloVerniciatura.Add(faseCiclo);
+                        currentFaseVerniciaturaId = -1;
 
                         {
                             //manodopera
@@ -540,15 +541,19 @@ namespace WandView
                         }
                     }
                 }
-                // When no open window matched, a new quote is created on the first sub-job and
-                // then looked up again by the same exact type. Find returns the first match, so
-                // with several quotes of that type the earlier one is shown.
+                // When no open window matched, the job's quote is opened. Only a job with no quote
+                // gets a new one on the first sub-job, then looked up again by the same exact
+                // type. Find returns the first match, so with several quotes of that type the
+                // earlier one is shown.
                 finestra = new PreventivoWindow();
                 finestra.superPratica = superPratica;
 
-                superPratica.GetListSubPra().ElementAt(0).CreateNewPreventivo();
+                if (!prevTrovato)
+                {
+                    superPratica.GetListSubPra().ElementAt(0).CreateNewPreventivo();
 
-                prev = (IPreventivo)superPratica.GetListSubPra().ElementAt(0).CustomerDocuments.Find(x => x.GetType() == prev.GetType());
+                    prev = (IPreventivo)superPratica.GetListSubPra().ElementAt(0).CustomerDocuments.Find(x => x.GetType() == prev.GetType());
+                }
 
                 finestra.preventivo = prev;
 
@@ -576,7 +581,8 @@ namespace WandView
             superPratica = null;
             // The view model is told about the close before the reference is dropped, so it can
             // release this window.
-            ViewModel.Closed(this);
+            if (ViewModel != null)
+                ViewModel.Closed(this);
             ViewModel = null;
 
             GC.Collect();
@@ -589,7 +595,7 @@ namespace WandView
         private void Window_Closing(object sender, CancelEventArgs e)
         {
             vociDataGrid.CancelEdit();
-            e.Cancel = ViewModel.Closing(this);
+            e.Cancel = ViewModel != null && ViewModel.Closing(this);
         }
     }
 }
