@@ -143,9 +143,9 @@ namespace WandView.Converters
                     // Hours are taken as a decimal fraction: 1.5 becomes 01:30 and 0.25 becomes
                     // 00:15.
                     TimeSpan t = TimeSpan.FromHours(h);
-                    // The culture's time separator is escaped with a backslash so the format
-                    // string treats it as literal text.
-                    return t.ToString("hh\\" + System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.TimeSeparator + "mm");
+                    // Whole hours come from TotalHours, so 25 hours show as 25:00; the culture's
+                    // time separator goes between hours and minutes.
+                    return ((int)t.TotalHours).ToString("00") + System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.TimeSeparator + t.ToString("mm");
                 }
             }
             catch (Exception)
@@ -162,7 +162,10 @@ namespace WandView.Converters
                 TimeSpan t;
                 // A dot is accepted as the separator, so "1.30" parses as 1:30 and returns 1.5
                 // hours.
-                if (TimeSpan.TryParse(value.ToString().Replace('.', ':'), null, out t))
+                string s = value.ToString().Trim().Replace('.', ':');
+                if (s.IndexOf(':') < 0)
+                    s += ":00";
+                if (TimeSpan.TryParse(s, null, out t))
                 {
                     if (decimal.TryParse(t.TotalHours.ToString(), out h))
                     {
