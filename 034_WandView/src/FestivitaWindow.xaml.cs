@@ -44,7 +44,7 @@ namespace WandView {
             try
             {
                 // A result of -1 keeps the window open. When SaveChanges throws, both messages are
-                // shown and the window still closes, losing the unsaved edits.
+                // shown and the window stays open, keeping the unsaved edits.
                 if (this.zenbeRenEntitiesGestionePersonale.SaveChanges() == -1)
                 {
                     MessageBox.Show(Properties.Resources.ErrSavingData, Properties.Resources.GestionePersonaleWndTitle, MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -55,6 +55,7 @@ namespace WandView {
             {
                 MessageBox.Show(ex.Message, Properties.Resources.GestionePersonaleWndTitle, MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 MessageBox.Show(Properties.Resources.ErrSavingData, Properties.Resources.GestionePersonaleWndTitle, MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                return;
             }
 
             Close();
