@@ -98,9 +98,17 @@ namespace WandView
 			{
 				InitCtrls();
 
-				// Unlike Window_Loaded this call is not wrapped in try/catch, so a database error
-				// here escapes the handler.
-				LoadLavorazioniOperai();
+				// As in Window_Loaded a database error here is reported to the user and the
+				// grid is left as it is.
+				try
+				{
+					LoadLavorazioniOperai();
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(string.Format("Si sono verificati degli errori durante il caricamento dei dati: {0}", ex.Message));
+					return;
+				}
 				// ItemsSource is cleared first because Items.Clear throws while an ItemsSource is
 				// set.
 				this.lavorazioniOperai.ItemsSource = null;
@@ -537,6 +545,7 @@ namespace WandView
 				// internal activity.
 				if (ExistsSoloInizioLavoro(opeCod) || ExistsOreAziendaInLav(opeCod))
 				{
+					statoOperaio = InfoDataTableLavorazioniOperaio.statoOccupatoDescr;
 					infoLavorazioni = GetInformationSoloInizioLavoro(opeCod);
 
 					infoDataTableLavorazioniOperaio = GetInformationOreAziendaInLav(opeCod);
