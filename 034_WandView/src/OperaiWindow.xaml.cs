@@ -85,8 +85,7 @@ namespace WandView
             try
             {
                 // A result of -1 is treated as a failed save and keeps the window open. If an
-                // exception is thrown instead, the errors are shown and the window still closes,
-                // dropping unsaved changes.
+                // exception is thrown instead, the errors are shown and the window also stays open.
                 if (oltre3DEntitiesGestionePersonale.SaveChanges() == -1)
                 {
                     MessageBox.Show(WandView.Properties.Resources.ErrSavingData, WandView.Properties.Resources.GestionePersonaleWndTitle, MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -97,6 +96,7 @@ namespace WandView
             {
                 MessageBox.Show(ex.Message, WandView.Properties.Resources.GestionePersonaleWndTitle, MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 MessageBox.Show(WandView.Properties.Resources.ErrSavingData, WandView.Properties.Resources.GestionePersonaleWndTitle, MessageBoxButton.OK, MessageBoxImage.Asterisk);                
+                return;
             }
 
             this.Close();
@@ -147,10 +147,8 @@ namespace WandView
             }
             // Rebuilds the grid source after the dialog closes so edits, additions and flag
             // changes show up. With the box checked (true), only rows whose FlagCancellato is not
-            // true are kept; unchecked (false), only removed rows are kept; a null IsChecked
-            // matches rows with FlagCancellato false. The unchecked result here differs from the
-            // checkbox handler, which shows every row when unchecked.
-            operaiViewSource.Source = oltre3DEntitiesGestionePersonale.Operai.Local.Where(x => x.FlagCancellato != FiltroOperaiInOrganicoCheckBox.IsChecked).OrderBy(x => x.Nome).ToList();
+            // true are kept; otherwise every row is kept, as in the checkbox handler.
+            operaiViewSource.Source = oltre3DEntitiesGestionePersonale.Operai.Local.Where(x => FiltroOperaiInOrganicoCheckBox.IsChecked != true || x.FlagCancellato != true).OrderBy(x => x.Nome).ToList();
         }
 
         private void OpenOperaioWindow(object sender)
