@@ -89,7 +89,11 @@ namespace WandView
             try
             {
                 if (oltre3DEntitiesGestionePersonale == null)
+                {
                     oltre3DEntitiesGestionePersonale = new WandEfEntities();
+                    oltre3DEntitiesGestionePersonale.AttivitaOperai.Load();
+                    oltre3DEntitiesGestionePersonale.ProfiliOrario.Load();
+                }
                 ;
                 attivitaOperaiViewSource = ((System.Windows.Data.CollectionViewSource)(this.FindResource("attivitaOperaiViewSource")));
                 profiliOrarioViewSource = ((System.Windows.Data.CollectionViewSource)(this.FindResource("profiliOrarioViewSource")));
