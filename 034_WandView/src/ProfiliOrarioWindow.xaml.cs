@@ -50,7 +50,7 @@ namespace WandView
     {
       try
       {
-        // The window closes even when saving throws; unsaved changes are then lost with the
+        // When saving throws the window stays open, so the pending changes are kept in the
         // context.
         if (oltre3DEntitiesGestionePersonale.SaveChanges() == -1)
         {
@@ -62,6 +62,7 @@ namespace WandView
       {
         MessageBox.Show(_exc.Message, Properties.Resources.GestionePersonaleWndTitle, MessageBoxButton.OK, MessageBoxImage.Information);
         MessageBox.Show(Properties.Resources.ErrSavingData, Properties.Resources.GestionePersonaleWndTitle, MessageBoxButton.OK, MessageBoxImage.Information);
+        return;
       }
       this.Close();
     }
@@ -196,11 +197,12 @@ namespace WandView
 
     private void profiliDataGrid_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
     {
-      // Both Cancel and Delete keys remove the selected profile; the grid's own deletion is not
-      // relied on.
-      if ((e.Key == System.Windows.Input.Key.Cancel) | (e.Key == System.Windows.Input.Key.Delete))
+      // Both Cancel and Delete keys remove the selected profile unless cell text is being edited;
+      // the grid's own deletion is not relied on.
+      if (((e.Key == System.Windows.Input.Key.Cancel) | (e.Key == System.Windows.Input.Key.Delete)) && !(e.OriginalSource is TextBox))
       {
         RemoveSelectedItem();
+        e.Handled = true;
       }
     }
 
