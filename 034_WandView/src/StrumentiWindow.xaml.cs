@@ -115,16 +115,15 @@ namespace WandView
                 foreach (Operaio Ope in operaiDataGrid.SelectedItems)
                 {
                     // Load adds this worker's rows to Local, which also holds rows loaded earlier,
-                    // so RemoveRange on the whole Local marks everything tracked for deletion, not
-                    // only this worker's range.
+                    // so Local is filtered again to remove only this worker's range.
                     zenbeRenEntitiesGestionePersonale.TotaliOreGiornaliere.Where((TotaleOreGiornaliere x) => x.Data >= DaData && x.Data <= AData && x.OpeKey == Ope.Key).Load();
-                    zenbeRenEntitiesGestionePersonale.TotaliOreGiornaliere.RemoveRange(zenbeRenEntitiesGestionePersonale.TotaliOreGiornaliere.Local);
+                    zenbeRenEntitiesGestionePersonale.TotaliOreGiornaliere.RemoveRange(zenbeRenEntitiesGestionePersonale.TotaliOreGiornaliere.Local.Where((TotaleOreGiornaliere x) => x.Data >= DaData && x.Data <= AData && x.OpeKey == Ope.Key).ToList());
                     // Badge records match by worker code rather than key, and only those both
                     // starting and ending inside the range qualify.
                     zenbeRenEntitiesGestionePersonale.OreBadge.Where((OreBadge x) => x.OpeCod == Ope.Cod && x.Inizio >= DaData && x.Fine <= AData).Load();
-                    zenbeRenEntitiesGestionePersonale.OreBadge.RemoveRange(zenbeRenEntitiesGestionePersonale.OreBadge.Local);
+                    zenbeRenEntitiesGestionePersonale.OreBadge.RemoveRange(zenbeRenEntitiesGestionePersonale.OreBadge.Local.Where((OreBadge x) => x.OpeCod == Ope.Cod && x.Inizio >= DaData && x.Fine <= AData).ToList());
                     zenbeRenEntitiesGestionePersonale.OrePresenza.Where((OraPresenza x) => x.Data >= DaData && x.Data <= AData && x.OpeKey == Ope.Key).Load();
-                    // Unlike the two sets above, this one filters Local again so that only this
+                    // As with the two sets above, Local is filtered again so that only this
                     // worker's rows in the range are removed.
                     zenbeRenEntitiesGestionePersonale.OrePresenza.RemoveRange(zenbeRenEntitiesGestionePersonale.OrePresenza.Local.Where((OraPresenza x) => x.Data >= DaData && x.Data <= AData && x.OpeKey == Ope.Key).ToList());
                 }
