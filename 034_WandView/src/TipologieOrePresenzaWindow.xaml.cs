@@ -61,9 +61,10 @@ namespace WandView
 			{
 				MessageBox.Show(exc.Message, Properties.Resources.GestionePersonaleWndTitle, MessageBoxButton.OK, MessageBoxImage.Information);
 				MessageBox.Show(Properties.Resources.ErrSavingData, Properties.Resources.GestionePersonaleWndTitle, MessageBoxButton.OK, MessageBoxImage.Information);
+				return;
 			}
-			// The window closes even when saving throws, so unsaved changes are lost after the
-			// error messages.
+			// The window stays open when saving throws, so pending changes can be corrected and
+			// saved again.
 			this.Close();
 		}
 
@@ -158,8 +159,13 @@ namespace WandView
 		private void tipologieOrePresenzaDataGrid_PreviewKeyDown(object sender, KeyEventArgs e)
 		{
 			// Delete key removes the selected type through the same checks as the Elimina button.
+			if (e.OriginalSource is TextBox)
+				return;
 			if (e.Key == Key.Cancel || e.Key == Key.Delete)
+			{
 				RemoveSelectedItem();
+				e.Handled = true;
+			}
 		}
 
 		private void Elimina_Click(object sender, RoutedEventArgs e)
