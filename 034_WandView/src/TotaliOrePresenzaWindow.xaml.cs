@@ -244,9 +244,9 @@ namespace WandView
             try
             {
 
-                // Waits for a four-digit year and a chosen worker. Shorter text is treated as
-                // still being typed.
-                if (((TextBox)sender).Text.Length >= 4 && this.OpeSelected != null)
+                // Waits for a four-digit year. Shorter text is treated as still being typed. The
+                // grids are filled only once a worker is chosen.
+                if (((TextBox)sender).Text.Length >= 4)
                 {
                     this.SelectedYear = Convert.ToInt32(((TextBox)sender).Text);
 
@@ -269,7 +269,8 @@ namespace WandView
                     }
                     else if (this.LAnnoMeseGiaCalcolatoTimbratureETotaliCaricati.Where(x => x.Key == SelectedYear && x.Value.Key == SelectedMonth).ElementAt(0).Value.Value == true)
                     {
-                        LoadTotaliGiornalieri();
+                        if (this.OpeSelected != null)
+                            LoadTotaliGiornalieri();
                         GiaCalcolatoTotaliMeseAnnoCorrenti = true;
                         this.CalcolaTuttiOperaiPerMeseAnno.IsEnabled = false;
                         MessaggioFineCalcoli.Text = "Elaborazione terminata con successo.";
@@ -282,12 +283,15 @@ namespace WandView
                         MessaggioFineCalcoli.Text = "";
                         MessaggioFineCalcoli.Visibility = System.Windows.Visibility.Hidden;
                     }
-                    LoadTimbrature();
-                    // Month not calculated: clear the totals grid so stale figures are not shown.
-                    if (this.LAnnoMeseGiaCalcolatoTimbratureETotaliCaricati.Where(x => x.Key == SelectedYear && x.Value.Key == SelectedMonth).ElementAt(0).Value.Value == false)
-                        AzzeraTotaliGrid();
-                    else
-                        LoadTotaliGiornalieri();
+                    if (this.OpeSelected != null)
+                    {
+                        LoadTimbrature();
+                        // Month not calculated: clear the totals grid so stale figures are not shown.
+                        if (this.LAnnoMeseGiaCalcolatoTimbratureETotaliCaricati.Where(x => x.Key == SelectedYear && x.Value.Key == SelectedMonth).ElementAt(0).Value.Value == false)
+                            AzzeraTotaliGrid();
+                        else
+                            LoadTotaliGiornalieri();
+                    }
                 }
             }
             catch (Exception ex)
@@ -848,6 +852,7 @@ namespace WandView
             {
                 MessageBox.Show(ex.Message, Properties.Resources.GestionePersonaleWndTitle, 
                     MessageBoxButton.OK, MessageBoxImage.Information);
+                e.Result = (object)false;
             }
         }
 
@@ -867,6 +872,12 @@ namespace WandView
                     MessaggioFineCalcoli.Text = "L' elaborazione è stata annullata.";
                     MessaggioFineCalcoli.Foreground = new SolidColorBrush(System.Windows.Media.Colors.Red);
                 }
+                else if (e.Result is bool && (bool)e.Result == false)
+                {
+                    GiaCalcolatoTotaliMeseAnnoCorrenti = false;
+                    MessaggioFineCalcoli.Text = Properties.Resources.ErrCalcoloTotaliGiornalieri;
+                    MessaggioFineCalcoli.Foreground = new SolidColorBrush(System.Windows.Media.Colors.Red);
+                }
                 else
                 {
                     MessaggioFineCalcoli.Text = "Elaborazione terminata con successo.";
@@ -874,14 +885,14 @@ namespace WandView
 
                     // Takes the entry for the month just calculated and replaces it, since a
                     // KeyValuePair cannot be changed in place.
-                    KeyValuePair<int, KeyValuePair<int, bool>> kvpAnnoMeseCorrente = this.LAnnoMeseGiaCalcolatoTimbratureETotaliCaricati.Where(x => x.Key == SelectedYear && x.Value.Key == SelectedMonth).ElementAt(0);
+                    KeyValuePair<int, KeyValuePair<int, bool>> kvpAnnoMeseCorrente = this.LAnnoMeseGiaCalcolatoTimbratureETotaliCaricati.Where(x => x.Key == SelectedYear && x.Value.Key == SelectedMonth).FirstOrDefault();
                     var kvpMeseCalcolato = new KeyValuePair<int, bool>(SelectedMonth, true);
                     var kvpAnnoMeseCalcolato = new KeyValuePair<int, KeyValuePair<int, bool>>(SelectedYear, kvpMeseCalcolato);
                     LAnnoMeseGiaCalcolatoTimbratureETotaliCaricati.Remove(kvpAnnoMeseCorrente);
                     LAnnoMeseGiaCalcolatoTimbratureETotaliCaricati.Add(kvpAnnoMeseCalcolato);
                 }
                 MessaggioFineCalcoli.Visibility = Visibility.Visible;
-                CalcolaTuttiOperaiPerMeseAnno.IsEnabled = false;
+                CalcolaTuttiOperaiPerMeseAnno.IsEnabled = !GiaCalcolatoTotaliMeseAnnoCorrenti;
                 CalcolaCartellinoOperaiProgressBar.Visibility = System.Windows.Visibility.Hidden;
                 RicercaGroupBox.IsEnabled = true;
                 TimbratureGrid.IsEnabled = true;
