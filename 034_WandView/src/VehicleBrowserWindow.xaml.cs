@@ -420,6 +420,11 @@ namespace WandView
 		/// </summary>
 		private void LoadSearchParameterLists()
 		{
+			tipoVeicoloChecked = null;
+			marcaChecked = null;
+			genereVeicoloChecked = null;
+			tipoAlimentazioneChecked = null;
+
 			tipiVeicoli.Clear();
 			
 			var tipiVeicoliQuery = from t in bancadati.TipiVeicoli
@@ -1052,10 +1057,7 @@ SELECT versioni.ver_cod, ver_codice, ver_descr, ver_data_vendita_da, ver_data_ve
 				generiVeicoliCheck.Add(genereVeicoloCheck);
 			}
 
-			if (generiVeicoliCheck.Count == 0)
-			{
-				genereVeicoloChecked = null;
-			}
+			genereVeicoloChecked = null;
 
             this.generiVeicoli = generiVeicoliCheck;
 			
@@ -1762,6 +1764,11 @@ SELECT versioni.ver_cod, ver_codice, ver_descr, ver_data_vendita_da, ver_data_ve
 						m_SearchParams.m_bDoBestSearch = false;
 					}
 				}
+				else
+				{
+					m_SearchParams.m_bExitAutoAdjustmentSearch = true;
+					m_SearchParams.m_bDoBestSearch = false;
+				}
             }
             else if (_modelli.Rows.Count > 1)
             {
@@ -2390,6 +2397,7 @@ SELECT versioni.ver_cod, ver_codice, ver_descr, ver_data_vendita_da, ver_data_ve
 			if (jsonRes == null)
 			{
 				MessageBox.Show(Properties.Resources.TARGA_WEBSERVICE_CONN_FAIL);
+				this.FiltriRicercaBancaDati.IsRicercaPerTargaInCorso = false;
 				return;
 			}
 
@@ -2403,6 +2411,7 @@ SELECT versioni.ver_cod, ver_codice, ver_descr, ver_data_vendita_da, ver_data_ve
 				{
 					MessageBox.Show(Properties.Resources.TARGA_WEBSERVICE_RESULT_NOT_FOUND);
 				}
+				this.FiltriRicercaBancaDati.IsRicercaPerTargaInCorso = false;
 				return;
 			}
 
@@ -2449,7 +2458,8 @@ SELECT versioni.ver_cod, ver_codice, ver_descr, ver_data_vendita_da, ver_data_ve
 					m_SearchParams.m_sOriginalDescrModelloFoundByTarga = jsonRes.info.modello.Trim(' ');
 					if (bIsMarcaNotEmpty && jsonRes.info.modello.Contains(sMarcaTmp))
 					{
-						m_SearchParams.m_sOriginalDescrModelloFoundByTarga = m_SearchParams.m_sOriginalDescrModelloFoundByTarga.TrimStart(sMarcaTmp.ToCharArray()).TrimStart(" ".ToCharArray());
+						if (m_SearchParams.m_sOriginalDescrModelloFoundByTarga.StartsWith(sMarcaTmp, StringComparison.Ordinal))
+							m_SearchParams.m_sOriginalDescrModelloFoundByTarga = m_SearchParams.m_sOriginalDescrModelloFoundByTarga.Substring(sMarcaTmp.Length).TrimStart(" ".ToCharArray());
 					}
 					sbResText.Append(m_SearchParams.m_sOriginalDescrModelloFoundByTarga);
 					// The description starts from the make plus only the first word of the model.
