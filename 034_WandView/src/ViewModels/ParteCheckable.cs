@@ -163,6 +163,10 @@ namespace WandView.ViewModels
                     {
                         _checked = value;
                     }
+                    else
+                    {
+                        NotifyPropertyChanged("checkUi");
+                    }
                 }
             }
         }
