@@ -77,7 +77,10 @@ namespace WandView.ViewModels
 
             // This needs parti to exist already, and it throws if the version's parts are not
             // grouped as an original followed by its aftermarkets.
-            this.LoadPartsFromVersione();
+            if (this._versione != null)
+            {
+                this.LoadPartsFromVersione();
+            }
             this.searchOnlineCommand = new RelayCommand(this.SearchOnlineCommandMethod);
 
 
@@ -1007,8 +1010,8 @@ namespace WandView.ViewModels
 
                     this._diffLA = value;
                     this.NotifyPropertyChanged("diffLA");
-                    this.LA = this.GetTempo(2, StringDiff2IntDiff(value));
                     this.SetSelectionMatrix("LA", value, this.timeLevel);
+                    this.LA = this.GetTempoLA(StringDiff2IntDiff(value));
 
                     if (isSChanged)
                     {
