@@ -67,7 +67,7 @@ namespace WandView.Views
         // get
         public static bool GetSelected(DependencyObject obj)
         {
-            return (bool)obj.GetValue(SelectedProperty);
+            return ((bool?)obj.GetValue(SelectedProperty)) ?? false;
         }
         //Set
         public static void SetSelected(DependencyObject obj, bool value)
