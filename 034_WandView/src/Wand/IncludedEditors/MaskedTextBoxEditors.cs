@@ -77,6 +77,8 @@ namespace Wand.IncludedEditors
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             e.AutoCompleteStartPosition = e.MaskedTextProvider.FindNonEditPositionFrom(e.StartPosition, false) + 1;
             int finalPosition = e.MaskedTextProvider.FindNonEditPositionFrom(e.StartPosition, true);
+            if (finalPosition < 0)
+                finalPosition = e.MaskedTextProvider.Length;
 
             for (int position = e.AutoCompleteStartPosition; position < finalPosition; position++)
             {
