@@ -54,6 +54,7 @@ namespace WandView
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Properties.Resources.GestionePersonaleWndTitle, MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                return;
             }
             this.Close();
         }
