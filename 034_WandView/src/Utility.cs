@@ -59,7 +59,7 @@ namespace WandView
       ProcessCmdLine += "\"";
       ProcessCmdLine += ConnParameters[4];
       ProcessCmdLine += "\" ";
-      ProcessCmdLine += ((int)0).ToString();
+      ProcessCmdLine += 0.ToString();
       ProcessCmdLine += " \"";
       ProcessCmdLine += " (string, pra_cod, \\\"";
       // Double quotes are stripped from PraCod so it cannot close the escaped quotes around it;
@@ -67,7 +67,7 @@ namespace WandView
       ProcessCmdLine += (PraCod ?? string.Empty).Replace("\"", string.Empty);
       ProcessCmdLine += "\\\" ) ";
       ProcessCmdLine += "\"";
-      ProcessCmdLine += ((int)0).ToString();
+      ProcessCmdLine += 0.ToString();
 
       System.Diagnostics.Process ExtReportProc = new System.Diagnostics.Process();
       System.Diagnostics.ProcessStartInfo ExtReportInfo = new System.Diagnostics.ProcessStartInfo(ProcessIn, ProcessCmdLine);
