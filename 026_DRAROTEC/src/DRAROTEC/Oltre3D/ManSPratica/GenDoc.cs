@@ -28,7 +28,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
     {
       CGenDoc* pNativeGenDoc = this.m_pNativeGenDoc;
       string value = pNativeGenDoc == null ? "" : Oltre3DNative.NativeString.Get((&CGenDoc.Data(pNativeGenDoc, bOwn)->cliNomeF)[(int) field]);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return value;
     }
 
@@ -37,7 +37,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
       CGenDoc* pNativeGenDoc = this.m_pNativeGenDoc;
       if (pNativeGenDoc != null)
         Oltre3DNative.NativeString.Set(ref (&CGenDoc.Data(pNativeGenDoc, bOwn)->cliNomeF)[(int) field], value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     /// <summary>The customer's full name: first name (F) and last name (L).</summary>
@@ -121,7 +121,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
     {
       CGenDoc* pNativeGenDoc = this.m_pNativeGenDoc;
       DateTime value = pNativeGenDoc == null ? DateTime.MinValue : new DateTime(CGenDoc.Data(pNativeGenDoc, bOwn)->praDataEntr);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return value;
     }
 
@@ -132,7 +132,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
       CGenDoc* pNativeGenDoc = this.m_pNativeGenDoc;
       if (pNativeGenDoc != null)
         CGenDoc.Data(pNativeGenDoc, bOwn)->praDataEntr = PraDataEntr.Ticks;
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     public virtual void SetOwnPraDataEntr(DateTime PraDataEntr) => this.SetOwnPraDataEntr(PraDataEntr, 1);
@@ -153,7 +153,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         for (int i = 0; i < h->nRepairs; i++)
           this._RepairCollection.Add(new RepairXPraticaExt(&h->repairs[i]));
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return this._RepairCollection;
     }
   }

@@ -79,7 +79,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
       CGenDoc* pNativeGenDoc = this.m_pNativeGenDoc;
       if (pNativeGenDoc != null)
         Module1.fbn(pNativeGenDoc, lRepairId, bChecked, bOwn);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     /// <summary>
@@ -94,11 +94,11 @@ namespace DRAROTEC.Oltre3D.ManSPratica
       // A document with no native object reports every repair as unchecked.
       if (pNativeGenDoc == null)
       {
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         return false;
       }
       bool ownRepairChecked = Module1.fbo(pNativeGenDoc, lRepairId, bOwn);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return ownRepairChecked;
     }
 
@@ -278,7 +278,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
       set => this.SetOwnPraRepair(value, 0);
     }
 
-    public void NotifyPropertyChanged(string propertyName) => this.raise_PropertyChanged((object) this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+    public void NotifyPropertyChanged(string propertyName) => this.raise_PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
 
     /// <summary>
     /// Changes reported by the observed native document are passed on to bound views under the same

@@ -25,12 +25,12 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         // With no native object, the code reads as 0.
         if (pNativeIva == null)
         {
-          GC.KeepAlive((object) this);
+          GC.KeepAlive(this);
           return 0;
         }
         int num = Module1.fbp(pNativeIva);
         // KeepAlive keeps this wrapper from being collected while the native call runs.
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         return num;
       }
     }

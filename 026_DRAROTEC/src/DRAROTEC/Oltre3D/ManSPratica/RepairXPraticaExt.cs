@@ -10,13 +10,13 @@ namespace DRAROTEC.Oltre3D.ManSPratica
     {
       if (this.m_pNativeRepairXPraticaExt != null)
         this.m_pNativeRepairXPraticaExt->repair.repairId = RepairId;
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     public virtual unsafe string GetRepairDescr()
     {
       string value = this.m_pNativeRepairXPraticaExt == null ? "" : NativeString.Get(this.m_pNativeRepairXPraticaExt->repair.descr);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return value;
     }
 
@@ -24,7 +24,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
     {
       if (this.m_pNativeRepairXPraticaExt != null)
         NativeString.Set(ref this.m_pNativeRepairXPraticaExt->repair.descr, RepairDescr);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 }

@@ -24,12 +24,12 @@ namespace DRAROTEC.Oltre3D.ManSPratica
       // A wrapper with no native object gives 0 for the repair id.
       if (pNativeRepairXPraticaExt == null)
       {
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         return 0;
       }
       // Reads the id through the base CRepairXPratica view of the same pointer.
       int num = Module1.fik((CRepairXPratica*) pNativeRepairXPraticaExt);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return num;
     }
 
@@ -39,7 +39,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
       // When there is no native object, setting the flag does nothing.
       if (pNativeRepairXPraticaExt != null)
         Module1.fii(pNativeRepairXPraticaExt, Checked);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -48,11 +48,11 @@ namespace DRAROTEC.Oltre3D.ManSPratica
       CRepairXPraticaExt* pNativeRepairXPraticaExt = this.m_pNativeRepairXPraticaExt;
       if (pNativeRepairXPraticaExt == null)
       {
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         return false;
       }
       bool isChecked = Module1.fij(pNativeRepairXPraticaExt);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return isChecked;
     }
 

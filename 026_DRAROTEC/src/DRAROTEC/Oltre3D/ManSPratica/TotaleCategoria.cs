@@ -9,28 +9,28 @@ namespace DRAROTEC.Oltre3D.ManSPratica
     public virtual unsafe string GetCatDescr()
     {
       string value = this.m_pNativeTotaleCategoria == null ? "" : NativeString.Get(this.m_pNativeTotaleCategoria->descr);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return value;
     }
 
     public virtual unsafe Decimal GetTotcatImponibile()
     {
       Decimal value = this.m_pNativeTotaleCategoria == null ? 0M : (Decimal) this.m_pNativeTotaleCategoria->imponibile;
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return value;
     }
 
     public virtual unsafe Decimal GetTotcatIva()
     {
       Decimal value = this.m_pNativeTotaleCategoria == null ? 0M : (Decimal) this.m_pNativeTotaleCategoria->imposta;
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return value;
     }
 
     public virtual unsafe Decimal GetTotcatTotale()
     {
       Decimal value = this.m_pNativeTotaleCategoria == null ? 0M : (Decimal) this.m_pNativeTotaleCategoria->totale;
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return value;
     }
   }

@@ -64,6 +64,6 @@ namespace DRAROTEC.Oltre3D.ManSPratica
       get => this.GetTotcatTotale();
     }
 
-    public void NotifyPropertyChanged(string propertyName) => this.raise_PropertyChanged((object) this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+    public void NotifyPropertyChanged(string propertyName) => this.raise_PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
   }
 }

@@ -9,28 +9,28 @@ namespace DRAROTEC.Oltre3D.ManSPratica
     public virtual unsafe string GetIvaDescr()
     {
       string value = this.m_pNativeTotaleIva == null ? "" : NativeString.Get(this.m_pNativeTotaleIva->iva->descr);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return value;
     }
 
     public virtual unsafe Decimal GetTotivaImponibile()
     {
       Decimal value = this.m_pNativeTotaleIva == null ? 0M : (Decimal) this.m_pNativeTotaleIva->imponibile;
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return value;
     }
 
     public virtual unsafe Decimal GetTotivaImposta()
     {
       Decimal value = this.m_pNativeTotaleIva == null ? 0M : (Decimal) this.m_pNativeTotaleIva->imposta;
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return value;
     }
 
     public virtual unsafe Decimal GetTotivaTotale()
     {
       Decimal value = this.m_pNativeTotaleIva == null ? 0M : (Decimal) this.m_pNativeTotaleIva->totale;
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return value;
     }
   }

@@ -730,23 +730,23 @@ namespace DRAROTEC.Oltre3D.ManSPratica
           // children before it stay added. Each child is told not to recalculate, so the document
           // is calculated at most once, at the end.
           bool temp0 = true;
-          if((object)Manodopera != null)
+          if(Manodopera != null)
           {
             temp0 = Manodopera.AddNativeVoce(pNativeDocument,false);
           }
-          if((object)RFU != null && temp0)
+          if(RFU != null && temp0)
           {
             temp0 = RFU.AddNativeVoce(pNativeDocument,false);
           }
-          if((object)Energia != null && temp0)
+          if(Energia != null && temp0)
           {
             temp0 = Energia.AddNativeVoce(pNativeDocument,false);
           }
-          if((object)Gas != null && temp0)
+          if(Gas != null && temp0)
           {
             temp0 = Gas.AddNativeVoce(pNativeDocument,false);
           }
-          if((object)ConsumiVari != null && temp0)
+          if(ConsumiVari != null && temp0)
           {
             temp0 = ConsumiVari.AddNativeVoce(pNativeDocument,false);
           }
@@ -764,23 +764,23 @@ namespace DRAROTEC.Oltre3D.ManSPratica
           // Same order and stop-at-first-failure rule as adding. A partial failure leaves the
           // later children in the document.
           bool temp0 = true;
-          if((object)Manodopera != null)
+          if(Manodopera != null)
           {
             temp0 = Manodopera.DeleteNativeVoce(pNativeDocument,false);
           }
-          if((object)RFU != null && temp0)
+          if(RFU != null && temp0)
           {
             temp0 = RFU.DeleteNativeVoce(pNativeDocument,false);
           }
-          if((object)Energia != null && temp0)
+          if(Energia != null && temp0)
           {
             temp0 = Energia.DeleteNativeVoce(pNativeDocument,false);
           }
-          if((object)Gas != null && temp0)
+          if(Gas != null && temp0)
           {
             temp0 = Gas.DeleteNativeVoce(pNativeDocument,false);
           }
-          if((object)ConsumiVari != null && temp0)
+          if(ConsumiVari != null && temp0)
           {
             temp0 = ConsumiVari.DeleteNativeVoce(pNativeDocument,false);
           }
