@@ -119,10 +119,10 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           // Copying the delegate to a local first means a handler removed on another thread
           // between the null check and the call cannot turn into a null invocation.
-          var temp0 = __PropertyChanged;
-          if(temp0 == null)
+          var handler = __PropertyChanged;
+          if(handler == null)
             return;
-          temp0.Invoke(value0, value1);
+          handler.Invoke(value0, value1);
         }
 
 #endregion
@@ -138,17 +138,16 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           // The pointer is read once into a local, so the null check and the native call work on
           // the same value even if NativeVoceDoc is reassigned in between.
-          CVoceDoc* temp1 = m_pNativeVoceDoc;
-          if(temp1 != null)
+          CVoceDoc* pNativeVoceDoc = m_pNativeVoceDoc;
+          if(pNativeVoceDoc != null)
           {
             // The native value is converted to decimal here. With no native record the method
             // returns 0 instead of failing.
-            decimal temp0 = new decimal(Module1.fcb((CVoce*)temp1));
-            decimal temp2 = temp0;
+            decimal retValue = new decimal(Module1.fcb((CVoce*)pNativeVoceDoc));
             // KeepAlive holds this object reachable until the native call has returned, so a
             // finalizer cannot run Dispose while the raw pointer is still in use.
             GC.KeepAlive(this);
-            return temp2;
+            return retValue;
           }
           GC.KeepAlive(this);
           return new decimal(0.0);
@@ -159,12 +158,12 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           // Same pattern as GetVocQta: with no native record it returns 0, so a 0 phase number
           // also means there is no record behind it.
-          CVoceDoc* temp1 = m_pNativeVoceDoc;
-          if(temp1 != null)
+          CVoceDoc* pNativeVoceDoc = m_pNativeVoceDoc;
+          if(pNativeVoceDoc != null)
           {
-            int temp0 = Module1.fdq((CVoce*)temp1);
+            int retValue = Module1.fdq((CVoce*)pNativeVoceDoc);
             GC.KeepAlive(this);
-            return temp0;
+            return retValue;
           }
           GC.KeepAlive(this);
           return 0;
@@ -175,12 +174,12 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           // Returns 0 when there is no native record. Callers cannot tell this apart from a stored
           // id of 0.
-          CVoceDoc* temp1 = m_pNativeVoceDoc;
-          if(temp1 != null)
+          CVoceDoc* pNativeVoceDoc = m_pNativeVoceDoc;
+          if(pNativeVoceDoc != null)
           {
-            int temp0 = Module1.fdr((CVoce*)temp1);
+            int retValue = Module1.fdr((CVoce*)pNativeVoceDoc);
             GC.KeepAlive(this);
-            return temp0;
+            return retValue;
           }
           GC.KeepAlive(this);
           return 0;
@@ -191,12 +190,12 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           // This id is cast to RisorseVerniciatura by RisorsaFaseCicloVerniciaturaDescr and by the
           // group item to pick a slot. Without a native record it is 0.
-          CVoceDoc* temp1 = m_pNativeVoceDoc;
-          if(temp1 != null)
+          CVoceDoc* pNativeVoceDoc = m_pNativeVoceDoc;
+          if(pNativeVoceDoc != null)
           {
-            int temp0 = Module1.fds((CVoce*)temp1);
+            int retValue = Module1.fds((CVoce*)pNativeVoceDoc);
             GC.KeepAlive(this);
-            return temp0;
+            return retValue;
           }
           GC.KeepAlive(this);
           return 0;
@@ -206,12 +205,12 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         public unsafe int GetCatCod()
         {
           // Returns 0 when there is no native record.
-          CVoceDoc* temp1 = m_pNativeVoceDoc;
-          if(temp1 != null)
+          CVoceDoc* pNativeVoceDoc = m_pNativeVoceDoc;
+          if(pNativeVoceDoc != null)
           {
-            int temp0 = Module1.fdp((CVoce*)temp1);
+            int retValue = Module1.fdp((CVoce*)pNativeVoceDoc);
             GC.KeepAlive(this);
-            return temp0;
+            return retValue;
           }
           GC.KeepAlive(this);
           return 0;
@@ -344,9 +343,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
             // VoceGroupFaseVerniciatura maps them onto its child items.
             get
             {
-                decimal temp0;
-                temp0 = default(decimal);
-                return temp0;
+                return default(decimal);
             }
             set
             {
@@ -358,9 +355,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
             get
             {
-                decimal temp0;
-                temp0 = default(decimal);
-                return temp0;
+                return default(decimal);
             }
             set
             {
@@ -372,9 +367,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
             get
             {
-                decimal temp0;
-                temp0 = default(decimal);
-                return temp0;
+                return default(decimal);
             }
             set
             {
@@ -386,9 +379,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
             get
             {
-                decimal temp0;
-                temp0 = default(decimal);
-                return temp0;
+                return default(decimal);
             }
             set
             {
@@ -400,9 +391,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
             get
             {
-                decimal temp0;
-                temp0 = default(decimal);
-                return temp0;
+                return default(decimal);
             }
             set
             {
@@ -414,9 +403,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
             get
             {
-                decimal temp0;
-                temp0 = default(decimal);
-                return temp0;
+                return default(decimal);
             }
             set
             {
@@ -428,9 +415,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
             get
             {
-                decimal temp0;
-                temp0 = default(decimal);
-                return temp0;
+                return default(decimal);
             }
             set
             {
@@ -442,9 +427,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
             get
             {
-                decimal temp0;
-                temp0 = default(decimal);
-                return temp0;
+                return default(decimal);
             }
             set
             {
@@ -456,9 +439,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
             get
             {
-                decimal temp0;
-                temp0 = default(decimal);
-                return temp0;
+                return default(decimal);
             }
             set
             {
@@ -470,9 +451,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
             get
             {
-                decimal temp0;
-                temp0 = default(decimal);
-                return temp0;
+                return default(decimal);
             }
             set
             {
@@ -537,12 +516,12 @@ namespace DRAROTEC.Oltre3D.ManSPratica
             // Reads the tax code from the native record, or 0 when there is none.
             get
             {
-                CVoceDoc* temp1 = m_pNativeVoceDoc;
-                if(temp1 != null)
+                CVoceDoc* pNativeVoceDoc = m_pNativeVoceDoc;
+                if(pNativeVoceDoc != null)
                 {
-                    int temp0 = Module1.fdo((CVoce*)temp1);
+                    int retValue = Module1.fdo((CVoce*)pNativeVoceDoc);
                     GC.KeepAlive(this);
-                    return temp0;
+                    return retValue;
                 }
                 GC.KeepAlive(this);
                 return 0;
@@ -551,10 +530,10 @@ namespace DRAROTEC.Oltre3D.ManSPratica
             {
                 // When there is no native record the value is silently dropped, and no change
                 // notification is raised from here.
-                CVoceDoc* temp3 = m_pNativeVoceDoc;
-                if(temp3 != null)
+                CVoceDoc* pNativeVoceDoc = m_pNativeVoceDoc;
+                if(pNativeVoceDoc != null)
                 {
-                    Module1.fjo((CVoce*)temp3, value);
+                    Module1.fjo((CVoce*)pNativeVoceDoc, value);
                 }
                 GC.KeepAlive(this);
             }
@@ -567,8 +546,8 @@ namespace DRAROTEC.Oltre3D.ManSPratica
             {
                 // If the id has no named member in RisorseVerniciatura, the "F" format gives the
                 // number as text rather than a name.
-                var temp0 = (RisorseVerniciatura)RisorsaFaseCicloVerniciaturaId;
-                return temp0.ToString("F");
+                var risorsa = (RisorseVerniciatura)RisorsaFaseCicloVerniciaturaId;
+                return risorsa.ToString("F");
             }
         }
 
