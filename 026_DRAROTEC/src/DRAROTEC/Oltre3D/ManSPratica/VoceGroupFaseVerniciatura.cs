@@ -203,59 +203,59 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           get
           {
-            var temp0=_Manodopera;
-            if(temp0 != null)
+            var manodopera=_Manodopera;
+            if(manodopera != null)
             {
-              return temp0.Descrizione;
+              return manodopera.Descrizione;
             }
-            var temp1=_RFU;
-            if(temp1 != null)
+            var rfu=_RFU;
+            if(rfu != null)
             {
-              return temp1.Descrizione;
+              return rfu.Descrizione;
             }
-            var temp2=_Energia;
-            if(temp2 != null)
+            var energia=_Energia;
+            if(energia != null)
             {
-              return temp2.Descrizione;
+              return energia.Descrizione;
             }
-            var temp3=_Gas;
-            if(temp3 != null)
+            var gas=_Gas;
+            if(gas != null)
             {
-              return temp3.Descrizione;
+              return gas.Descrizione;
             }
-            var temp4=_ConsumiVari;
-            if(temp4 != null)
+            var consumiVari=_ConsumiVari;
+            if(consumiVari != null)
             {
-              return temp4.Descrizione;
+              return consumiVari.Descrizione;
             }
             return "";
           }
           set
           {
-            var temp5=_Manodopera;
-            if(temp5 != null)
+            var manodopera=_Manodopera;
+            if(manodopera != null)
             {
-              temp5.Descrizione = value;
+              manodopera.Descrizione = value;
             }
-            var temp6=_RFU;
-            if(temp6 != null)
+            var rfu=_RFU;
+            if(rfu != null)
             {
-              temp6.Descrizione = value;
+              rfu.Descrizione = value;
             }
-            var temp7=_Energia;
-            if(temp7 != null)
+            var energia=_Energia;
+            if(energia != null)
             {
-              temp7.Descrizione = value;
+              energia.Descrizione = value;
             }
-            var temp8=_Gas;
-            if(temp8 != null)
+            var gas=_Gas;
+            if(gas != null)
             {
-              temp8.Descrizione = value;
+              gas.Descrizione = value;
             }
-            var temp9=_ConsumiVari;
-            if(temp9 != null)
+            var consumiVari=_ConsumiVari;
+            if(consumiVari != null)
             {
-              temp9.Descrizione = value;
+              consumiVari.Descrizione = value;
             }
           }
         }
@@ -264,59 +264,59 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           get
           {
-            var temp0=_Manodopera;
-            if(temp0 != null)
+            var manodopera=_Manodopera;
+            if(manodopera != null)
             {
-              return temp0.Note;
+              return manodopera.Note;
             }
-            var temp1=_RFU;
-            if(temp1 != null)
+            var rfu=_RFU;
+            if(rfu != null)
             {
-              return temp1.Note;
+              return rfu.Note;
             }
-            var temp2=_Energia;
-            if(temp2 != null)
+            var energia=_Energia;
+            if(energia != null)
             {
-              return temp2.Note;
+              return energia.Note;
             }
-            var temp3=_Gas;
-            if(temp3 != null)
+            var gas=_Gas;
+            if(gas != null)
             {
-              return temp3.Note;
+              return gas.Note;
             }
-            var temp4=_ConsumiVari;
-            if(temp4 != null)
+            var consumiVari=_ConsumiVari;
+            if(consumiVari != null)
             {
-              return temp4.Note;
+              return consumiVari.Note;
             }
             return "";
           }
           set
           {
-            var temp5=_Manodopera;
-            if(temp5 != null)
+            var manodopera=_Manodopera;
+            if(manodopera != null)
             {
-              temp5.Note = value;
+              manodopera.Note = value;
             }
-            var temp6=_RFU;
-            if(temp6 != null)
+            var rfu=_RFU;
+            if(rfu != null)
             {
-              temp6.Note = value;
+              rfu.Note = value;
             }
-            var temp7=_Energia;
-            if(temp7 != null)
+            var energia=_Energia;
+            if(energia != null)
             {
-              temp7.Note = value;
+              energia.Note = value;
             }
-            var temp8=_Gas;
-            if(temp8 != null)
+            var gas=_Gas;
+            if(gas != null)
             {
-              temp8.Note = value;
+              gas.Note = value;
             }
-            var temp9=_ConsumiVari;
-            if(temp9 != null)
+            var consumiVari=_ConsumiVari;
+            if(consumiVari != null)
             {
-              temp9.Note = value;
+              consumiVari.Note = value;
             }
           }
         }
@@ -330,21 +330,19 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           get
           {
-            var temp0 = _Manodopera;
-            if(temp0 != null)
+            var manodopera = _Manodopera;
+            if(manodopera != null)
             {
-              return temp0.Prezzo;
+              return manodopera.Prezzo;
             }
-            decimal temp1;
-            temp1 = default(decimal);
-            return temp1;
+            return default(decimal);
           }
           set
           {
-            var temp2 = _Manodopera;
-            if(temp2 != null)
+            var manodopera = _Manodopera;
+            if(manodopera != null)
             {
-              temp2.Prezzo = value;
+              manodopera.Prezzo = value;
             }
           }
         }
@@ -353,21 +351,19 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           get
           {
-            var temp0 = _Manodopera;
-            if(temp0 != null)
+            var manodopera = _Manodopera;
+            if(manodopera != null)
             {
-              return temp0.Quantita;
+              return manodopera.Quantita;
             }
-            decimal temp1;
-            temp1 = default(decimal);
-            return temp1;
+            return default(decimal);
           }
           set
           {
-            var temp2 = _Manodopera;
-            if(temp2 != null)
+            var manodopera = _Manodopera;
+            if(manodopera != null)
             {
-              temp2.Quantita = value;
+              manodopera.Quantita = value;
             }
           }
         }
@@ -381,21 +377,19 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           get
           {
-            var temp0 = _RFU;
-            if(temp0 != null)
+            var rfu = _RFU;
+            if(rfu != null)
             {
-              return temp0.Imponibile;
+              return rfu.Imponibile;
             }
-            decimal temp1;
-            temp1 = default(decimal);
-            return temp1;
+            return default(decimal);
           }
           set
           {
-            var temp2 = _RFU;
-            if(temp2 != null)
+            var rfu = _RFU;
+            if(rfu != null)
             {
-              temp2.Imponibile = value;
+              rfu.Imponibile = value;
             }
           }
         }
@@ -404,21 +398,19 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           get
           {
-            var temp0 = _RFU;
-            if(temp0 != null)
+            var rfu = _RFU;
+            if(rfu != null)
             {
-              return temp0.Quantita;
+              return rfu.Quantita;
             }
-            decimal temp1;
-            temp1 = default(decimal);
-            return temp1;
+            return default(decimal);
           }
           set
           {
-            var temp2 = _RFU;
-            if(temp2 != null)
+            var rfu = _RFU;
+            if(rfu != null)
             {
-              temp2.Quantita = value;
+              rfu.Quantita = value;
             }
           }
         }
@@ -427,21 +419,19 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           get
           {
-            var temp0 = _Energia;
-            if(temp0 != null)
+            var energia = _Energia;
+            if(energia != null)
             {
-              return temp0.Prezzo;
+              return energia.Prezzo;
             }
-            decimal temp1;
-            temp1 = default(decimal);
-            return temp1;
+            return default(decimal);
           }
           set
           {
-            var temp2 = _Energia;
-            if(temp2 != null)
+            var energia = _Energia;
+            if(energia != null)
             {
-              temp2.Prezzo = value;
+              energia.Prezzo = value;
             }
           }
         }
@@ -450,21 +440,19 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           get
           {
-            var temp0 = _Energia;
-            if(temp0 != null)
+            var energia = _Energia;
+            if(energia != null)
             {
-              return temp0.Quantita;
+              return energia.Quantita;
             }
-            decimal temp1;
-            temp1 = default(decimal);
-            return temp1;
+            return default(decimal);
           }
           set
           {
-            var temp2 = _Energia;
-            if(temp2 != null)
+            var energia = _Energia;
+            if(energia != null)
             {
-              temp2.Quantita = value;
+              energia.Quantita = value;
             }
           }
         }
@@ -473,21 +461,19 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           get
           {
-            var temp0 = _Gas;
-            if(temp0 != null)
+            var gas = _Gas;
+            if(gas != null)
             {
-              return temp0.Prezzo;
+              return gas.Prezzo;
             }
-            decimal temp1;
-            temp1 = default(decimal);
-            return temp1;
+            return default(decimal);
           }
           set
           {
-            var temp2 = _Gas;
-            if(temp2 != null)
+            var gas = _Gas;
+            if(gas != null)
             {
-              temp2.Prezzo = value;
+              gas.Prezzo = value;
             }
           }
         }
@@ -496,21 +482,19 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           get
           {
-            var temp0 = _Gas;
-            if(temp0 != null)
+            var gas = _Gas;
+            if(gas != null)
             {
-              return temp0.Quantita;
+              return gas.Quantita;
             }
-            decimal temp1;
-            temp1 = default(decimal);
-            return temp1;
+            return default(decimal);
           }
           set
           {
-            var temp2 = _Gas;
-            if(temp2 != null)
+            var gas = _Gas;
+            if(gas != null)
             {
-              temp2.Quantita = value;
+              gas.Quantita = value;
             }
           }
         }
@@ -519,21 +503,19 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           get
           {
-            var temp0 = _ConsumiVari;
-            if(temp0 != null)
+            var consumiVari = _ConsumiVari;
+            if(consumiVari != null)
             {
-              return temp0.Imponibile;
+              return consumiVari.Imponibile;
             }
-            decimal temp1;
-            temp1 = default(decimal);
-            return temp1;
+            return default(decimal);
           }
           set
           {
-            var temp2 = _ConsumiVari;
-            if(temp2 != null)
+            var consumiVari = _ConsumiVari;
+            if(consumiVari != null)
             {
-              temp2.Imponibile = value;
+              consumiVari.Imponibile = value;
             }
           }
         }
@@ -542,21 +524,19 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           get
           {
-            var temp0 = _ConsumiVari;
-            if(temp0 != null)
+            var consumiVari = _ConsumiVari;
+            if(consumiVari != null)
             {
-              return temp0.Quantita;
+              return consumiVari.Quantita;
             }
-            decimal temp1;
-            temp1 = default(decimal);
-            return temp1;
+            return default(decimal);
           }
           set
           {
-            var temp2 = _ConsumiVari;
-            if(temp2 != null)
+            var consumiVari = _ConsumiVari;
+            if(consumiVari != null)
             {
-              temp2.Quantita = value;
+              consumiVari.Quantita = value;
             }
           }
         }
@@ -570,59 +550,59 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           get
           {
-            var temp0=_Manodopera;
-            if(temp0 != null)
+            var manodopera=_Manodopera;
+            if(manodopera != null)
             {
-              return temp0.FaseCicloVerniciaturaN;
+              return manodopera.FaseCicloVerniciaturaN;
             }
-            var temp1=_RFU;
-            if(temp1 != null)
+            var rfu=_RFU;
+            if(rfu != null)
             {
-              return temp1.FaseCicloVerniciaturaN;
+              return rfu.FaseCicloVerniciaturaN;
             }
-            var temp2=_Energia;
-            if(temp2 != null)
+            var energia=_Energia;
+            if(energia != null)
             {
-              return temp2.FaseCicloVerniciaturaN;
+              return energia.FaseCicloVerniciaturaN;
             }
-            var temp3=_Gas;
-            if(temp3 != null)
+            var gas=_Gas;
+            if(gas != null)
             {
-              return temp3.FaseCicloVerniciaturaN;
+              return gas.FaseCicloVerniciaturaN;
             }
-            var temp4=_ConsumiVari;
-            if(temp4 != null)
+            var consumiVari=_ConsumiVari;
+            if(consumiVari != null)
             {
-              return temp4.FaseCicloVerniciaturaN;
+              return consumiVari.FaseCicloVerniciaturaN;
             }
             return 0;
           }
           set
           {
-            var temp5=_Manodopera;
-            if(temp5 != null)
+            var manodopera=_Manodopera;
+            if(manodopera != null)
             {
-              temp5.FaseCicloVerniciaturaN = value;
+              manodopera.FaseCicloVerniciaturaN = value;
             }
-            var temp6=_RFU;
-            if(temp6 != null)
+            var rfu=_RFU;
+            if(rfu != null)
             {
-              temp6.FaseCicloVerniciaturaN = value;
+              rfu.FaseCicloVerniciaturaN = value;
             }
-            var temp7=_Energia;
-            if(temp7 != null)
+            var energia=_Energia;
+            if(energia != null)
             {
-              temp7.FaseCicloVerniciaturaN = value;
+              energia.FaseCicloVerniciaturaN = value;
             }
-            var temp8=_Gas;
-            if(temp8 != null)
+            var gas=_Gas;
+            if(gas != null)
             {
-              temp8.FaseCicloVerniciaturaN = value;
+              gas.FaseCicloVerniciaturaN = value;
             }
-            var temp9=_ConsumiVari;
-            if(temp9 != null)
+            var consumiVari=_ConsumiVari;
+            if(consumiVari != null)
             {
-              temp9.FaseCicloVerniciaturaN = value;
+              consumiVari.FaseCicloVerniciaturaN = value;
             }
             NotifyPropertyChanged("FaseCicloVerniciaturaN");
           }
@@ -632,59 +612,59 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           get
           {
-            var temp0=_Manodopera;
-            if(temp0 != null)
+            var manodopera=_Manodopera;
+            if(manodopera != null)
             {
-              return temp0.FaseVerniciaturaId;
+              return manodopera.FaseVerniciaturaId;
             }
-            var temp1=_RFU;
-            if(temp1 != null)
+            var rfu=_RFU;
+            if(rfu != null)
             {
-              return temp1.FaseVerniciaturaId;
+              return rfu.FaseVerniciaturaId;
             }
-            var temp2=_Energia;
-            if(temp2 != null)
+            var energia=_Energia;
+            if(energia != null)
             {
-              return temp2.FaseVerniciaturaId;
+              return energia.FaseVerniciaturaId;
             }
-            var temp3=_Gas;
-            if(temp3 != null)
+            var gas=_Gas;
+            if(gas != null)
             {
-              return temp3.FaseVerniciaturaId;
+              return gas.FaseVerniciaturaId;
             }
-            var temp4=_ConsumiVari;
-            if(temp4 != null)
+            var consumiVari=_ConsumiVari;
+            if(consumiVari != null)
             {
-              return temp4.FaseVerniciaturaId;
+              return consumiVari.FaseVerniciaturaId;
             }
             return 0;
           }
           set
           {
-            var temp5=_Manodopera;
-            if(temp5 != null)
+            var manodopera=_Manodopera;
+            if(manodopera != null)
             {
-              temp5.FaseVerniciaturaId = value;
+              manodopera.FaseVerniciaturaId = value;
             }
-            var temp6=_RFU;
-            if(temp6 != null)
+            var rfu=_RFU;
+            if(rfu != null)
             {
-              temp6.FaseVerniciaturaId = value;
+              rfu.FaseVerniciaturaId = value;
             }
-            var temp7=_Energia;
-            if(temp7 != null)
+            var energia=_Energia;
+            if(energia != null)
             {
-              temp7.FaseVerniciaturaId = value;
+              energia.FaseVerniciaturaId = value;
             }
-            var temp8=_Gas;
-            if(temp8 != null)
+            var gas=_Gas;
+            if(gas != null)
             {
-              temp8.FaseVerniciaturaId = value;
+              gas.FaseVerniciaturaId = value;
             }
-            var temp9=_ConsumiVari;
-            if(temp9 != null)
+            var consumiVari=_ConsumiVari;
+            if(consumiVari != null)
             {
-              temp9.FaseVerniciaturaId = value;
+              consumiVari.FaseVerniciaturaId = value;
             }
             NotifyPropertyChanged("FaseVerniciaturaId");
           }
@@ -698,27 +678,27 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           if(Voce != null)
           {
-            var temp1=(VoceFaseVerniciatura)Voce;
-            var temp0=(RisorseVerniciatura)Voce.RisorsaFaseCicloVerniciaturaId;
-            if(temp0 == RisorseVerniciatura.Manodopera)
+            var voceFase=(VoceFaseVerniciatura)Voce;
+            var risorsa=(RisorseVerniciatura)Voce.RisorsaFaseCicloVerniciaturaId;
+            if(risorsa == RisorseVerniciatura.Manodopera)
             {
-              Manodopera = temp1;
+              Manodopera = voceFase;
             }
-            else if(temp0 == RisorseVerniciatura.RFU)
+            else if(risorsa == RisorseVerniciatura.RFU)
             {
-              RFU = temp1;
+              RFU = voceFase;
             }
-            else if(temp0 == RisorseVerniciatura.Energia)
+            else if(risorsa == RisorseVerniciatura.Energia)
             {
-              Energia = temp1;
+              Energia = voceFase;
             }
-            else if(temp0 == RisorseVerniciatura.Gas)
+            else if(risorsa == RisorseVerniciatura.Gas)
             {
-              Gas = temp1;
+              Gas = voceFase;
             }
-            else if(temp0 == RisorseVerniciatura.ConsumiVari)
+            else if(risorsa == RisorseVerniciatura.ConsumiVari)
             {
-              ConsumiVari = temp1;
+              ConsumiVari = voceFase;
             }
           }
         }
@@ -729,33 +709,33 @@ namespace DRAROTEC.Oltre3D.ManSPratica
           // Children are added in a fixed order, and the first failure stops the rest, so the
           // children before it stay added. Each child is told not to recalculate, so the document
           // is calculated at most once, at the end.
-          bool temp0 = true;
+          bool retValue = true;
           if(Manodopera != null)
           {
-            temp0 = Manodopera.AddNativeVoce(pNativeDocument,false);
+            retValue = Manodopera.AddNativeVoce(pNativeDocument,false);
           }
-          if(RFU != null && temp0)
+          if(RFU != null && retValue)
           {
-            temp0 = RFU.AddNativeVoce(pNativeDocument,false);
+            retValue = RFU.AddNativeVoce(pNativeDocument,false);
           }
-          if(Energia != null && temp0)
+          if(Energia != null && retValue)
           {
-            temp0 = Energia.AddNativeVoce(pNativeDocument,false);
+            retValue = Energia.AddNativeVoce(pNativeDocument,false);
           }
-          if(Gas != null && temp0)
+          if(Gas != null && retValue)
           {
-            temp0 = Gas.AddNativeVoce(pNativeDocument,false);
+            retValue = Gas.AddNativeVoce(pNativeDocument,false);
           }
-          if(ConsumiVari != null && temp0)
+          if(ConsumiVari != null && retValue)
           {
-            temp0 = ConsumiVari.AddNativeVoce(pNativeDocument,false);
+            retValue = ConsumiVari.AddNativeVoce(pNativeDocument,false);
           }
           // The recalculation runs even if a child failed.
           if(CalcolaDocumento)
           {
             Documento.Calcola();
           }
-          return temp0;
+          return retValue;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -763,32 +743,32 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
           // Same order and stop-at-first-failure rule as adding. A partial failure leaves the
           // later children in the document.
-          bool temp0 = true;
+          bool retValue = true;
           if(Manodopera != null)
           {
-            temp0 = Manodopera.DeleteNativeVoce(pNativeDocument,false);
+            retValue = Manodopera.DeleteNativeVoce(pNativeDocument,false);
           }
-          if(RFU != null && temp0)
+          if(RFU != null && retValue)
           {
-            temp0 = RFU.DeleteNativeVoce(pNativeDocument,false);
+            retValue = RFU.DeleteNativeVoce(pNativeDocument,false);
           }
-          if(Energia != null && temp0)
+          if(Energia != null && retValue)
           {
-            temp0 = Energia.DeleteNativeVoce(pNativeDocument,false);
+            retValue = Energia.DeleteNativeVoce(pNativeDocument,false);
           }
-          if(Gas != null && temp0)
+          if(Gas != null && retValue)
           {
-            temp0 = Gas.DeleteNativeVoce(pNativeDocument,false);
+            retValue = Gas.DeleteNativeVoce(pNativeDocument,false);
           }
-          if(ConsumiVari != null && temp0)
+          if(ConsumiVari != null && retValue)
           {
-            temp0 = ConsumiVari.DeleteNativeVoce(pNativeDocument,false);
+            retValue = ConsumiVari.DeleteNativeVoce(pNativeDocument,false);
           }
           if(CalcolaDocumento)
           {
             Documento.Calcola();
           }
-          return temp0;
+          return retValue;
         }
 
         /// <summary>
@@ -807,87 +787,87 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         /// </summary>
         public string TranslateProperty(object Owner, [MarshalAs(UnmanagedType.LPWStr)]String PropertyName)
         {
-          string temp1;
+          string retValue;
           if(Owner == _Manodopera)
           {
             if(PropertyName == "Prezzo")
             {
-              temp1 = "ManodoperaPrezzo";
+              retValue = "ManodoperaPrezzo";
             }
             else if(PropertyName == "Quantita")
             {
-              temp1 = "ManodoperaQuantita";
+              retValue = "ManodoperaQuantita";
             }
             else
             {
-              temp1 = PropertyName;
+              retValue = PropertyName;
             }
           }
           else if(Owner == _RFU)
           {
             if(PropertyName == "Prezzo")
             {
-              temp1 = "RfuPrezzo";
+              retValue = "RfuPrezzo";
             }
             else if(PropertyName == "Quantita")
             {
-              temp1 = "RfuQuantita";
+              retValue = "RfuQuantita";
             }
             else
             {
-              temp1 = PropertyName;
+              retValue = PropertyName;
             }
           }
           else if(Owner == _Energia)
           {
             if(PropertyName == "Prezzo")
             {
-              temp1 = "EnergiaPrezzo";
+              retValue = "EnergiaPrezzo";
             }
             else if(PropertyName == "Quantita")
             {
-              temp1 = "EnergiaQuantita";
+              retValue = "EnergiaQuantita";
             }
             else
             {
-              temp1 = PropertyName;
+              retValue = PropertyName;
             }
           }
           else if(Owner == _Gas)
           {
             if(PropertyName == "Prezzo")
             {
-              temp1 = "GasPrezzo";
+              retValue = "GasPrezzo";
             }
             else if(PropertyName == "Quantita")
             {
-              temp1 = "GasQuantita";
+              retValue = "GasQuantita";
             }
             else
             {
-              temp1 = PropertyName;
+              retValue = PropertyName;
             }
           }
           else if(Owner == _ConsumiVari)
           {
             if(PropertyName == "Prezzo")
             {
-              temp1 = "ConsumiVariPrezzo";
+              retValue = "ConsumiVariPrezzo";
             }
             else if(PropertyName == "Quantita")
             {
-              temp1 = "ConsumiVariQuantita";
+              retValue = "ConsumiVariQuantita";
             }
             else
             {
-              temp1 = PropertyName;
+              retValue = PropertyName;
             }
           }
           else
           {
-            temp1 = PropertyName;
+            retValue = PropertyName;
           }
-          return temp1;
+          return retValue;
         }
 
 #endregion
