@@ -25,8 +25,8 @@ namespace DRAROTEC.Oltre3D.ManSPratica
       {
         this.m_pNativeGenDoc = pNativeGenDoc;
         // The repair collection starts out null and is built later.
-        this._RepairCollection = (Collection<IRepairXPraticaExt>) null;
-        this.SubscribeTo((void*) pNativeGenDoc);
+        this._RepairCollection = null;
+        this.SubscribeTo(pNativeGenDoc);
         flag = true;
       }
       finally
@@ -41,8 +41,8 @@ namespace DRAROTEC.Oltre3D.ManSPratica
       bool flag = false;
       try
       {
-        this.m_pNativeGenDoc = (CGenDoc*) null;
-        this._RepairCollection = (Collection<IRepairXPraticaExt>) null;
+        this.m_pNativeGenDoc = null;
+        this._RepairCollection = null;
         flag = true;
       }
       finally
@@ -55,9 +55,9 @@ namespace DRAROTEC.Oltre3D.ManSPratica
     public virtual event PropertyChangedEventHandler PropertyChanged
     {
       [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Synchronized)]
-      add => this.PropertyChangedEvent = (PropertyChangedEventHandler) System.Delegate.Combine((System.Delegate) this.PropertyChangedEvent, (System.Delegate) value);
+      add => this.PropertyChangedEvent = (PropertyChangedEventHandler) System.Delegate.Combine(this.PropertyChangedEvent, value);
       [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Synchronized)]
-      remove => this.PropertyChangedEvent = (PropertyChangedEventHandler) System.Delegate.Remove((System.Delegate) this.PropertyChangedEvent, (System.Delegate) value);
+      remove => this.PropertyChangedEvent = (PropertyChangedEventHandler) System.Delegate.Remove(this.PropertyChangedEvent, value);
     }
 
     [System.Runtime.CompilerServices.SpecialName]

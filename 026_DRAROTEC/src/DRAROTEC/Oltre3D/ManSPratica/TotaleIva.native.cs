@@ -22,9 +22,9 @@ namespace DRAROTEC.Oltre3D.ManSPratica
     public virtual event PropertyChangedEventHandler PropertyChanged
     {
       [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Synchronized)]
-      add => this.PropertyChangedEvent = (PropertyChangedEventHandler) System.Delegate.Combine((System.Delegate) this.PropertyChangedEvent, (System.Delegate) value);
+      add => this.PropertyChangedEvent = (PropertyChangedEventHandler) System.Delegate.Combine(this.PropertyChangedEvent, value);
       [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Synchronized)]
-      remove => this.PropertyChangedEvent = (PropertyChangedEventHandler) System.Delegate.Remove((System.Delegate) this.PropertyChangedEvent, (System.Delegate) value);
+      remove => this.PropertyChangedEvent = (PropertyChangedEventHandler) System.Delegate.Remove(this.PropertyChangedEvent, value);
     }
 
     /// <summary>
