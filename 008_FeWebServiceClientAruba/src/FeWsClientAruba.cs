@@ -59,7 +59,7 @@ namespace FeWebServiceClientAruba
         private WandModel.Documento getDocument(string id)
         {
             List<WandModel.Documento> docList = entities.Documenti.Where(d => d.DocCod == id).ToList();
-            if (docList.Count == 0) return (WandModel.Documento)null;
+            if (docList.Count == 0) return null;
             return docList.First();
         }
 

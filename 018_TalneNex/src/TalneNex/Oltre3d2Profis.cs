@@ -50,7 +50,7 @@ namespace TalneNex
 
             // Load only fills Context with the documents and their included rows; the import gets
             // the context, not the query.
-            var Import = new ImportGescom3(Context, (BackgroundWorker)null);
+            var Import = new ImportGescom3(Context, null);
             Import.ContenutoDistinta = new ImportGescom3ContenutoDistinta((DateTime)DateFrom, (DateTime)DateTo);
             return Import;
         }
