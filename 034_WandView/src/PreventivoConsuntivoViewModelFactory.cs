@@ -51,8 +51,8 @@ namespace WandView
 				try
 				{
 					// A job with no customer first name, last name or plate is not saved.
-					if (((IGenDoc)Documento).GetOwnCliNomeF() == "" && ((IGenDoc)Documento).GetOwnCliNomeL() == ""
-							&& ((IGenDoc)Documento).GetOwnVeiTarga() == "")
+					if (Documento.GetOwnCliNomeF() == "" && Documento.GetOwnCliNomeL() == ""
+							&& Documento.GetOwnVeiTarga() == "")
 					{
 						MessageBox.Show(WandView.Properties.Resources.ErrSaveSuperPraWithoutData, WandView.Properties.Resources.WndTitle,
 								MessageBoxButton.OK, MessageBoxImage.Asterisk);

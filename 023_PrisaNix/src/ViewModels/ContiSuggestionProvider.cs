@@ -58,7 +58,7 @@ namespace PrisaNix.ViewModels
                 // customer row; Providers below does the same with supplier rows.
                 suggestions = entities.Conti
                     .Where(c => c.Descrizione.Contains(filter)
-                    && c.IdTipoConto == (int)idTipoConto
+                    && c.IdTipoConto == idTipoConto
                     && c.clienti.Any())
                     .OrderBy(c => c.Descrizione.IndexOf(filter))
                     .ToList();
@@ -67,7 +67,7 @@ namespace PrisaNix.ViewModels
             {
                 suggestions = entities.Conti
                     .Where(c => c.Descrizione.Contains(filter)
-                    && c.IdTipoConto == (int)idTipoConto
+                    && c.IdTipoConto == idTipoConto
                     && c.fornitori.Any())
                     .OrderBy(c => c.Descrizione.IndexOf(filter))
                     .ToList();

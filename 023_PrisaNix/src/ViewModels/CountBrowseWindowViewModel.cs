@@ -177,7 +177,7 @@ namespace PrisaNix.ViewModels
             else
             {
                 predicate = predicate
-                    .And(c => c.IdTipoConto == (int)idTipoConto);
+                    .And(c => c.IdTipoConto == idTipoConto);
                 // Beyond the type id, customers and suppliers must also have at least one linked
                 // row in their table.
                 if (typeCountTableEnum == TypeCountTableEnum.Clients)
