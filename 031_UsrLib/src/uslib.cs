@@ -35,9 +35,8 @@ namespace UsrLib
             UsersDbContext* disposeTemp = dbContext;
             if (disposeTemp != null)
             {
-                UsersDbContext* context = disposeTemp;
-                Module1.sx(context);
-                Module1.delete((void*)context, 4u);
+                Module1.sx(disposeTemp);
+                Module1.delete(disposeTemp, 4u);
                 dbContext = null;
             }
             // Keeps this object reachable until the release above finishes, so the finalizer
@@ -50,9 +49,8 @@ namespace UsrLib
             UsersDbContext* disposeTemp = dbContext;
             if (disposeTemp != null)
             {
-                UsersDbContext* context = disposeTemp;
-                Module1.sx(context);
-                Module1.delete((void*)context, 4u);
+                Module1.sx(disposeTemp);
+                Module1.delete(disposeTemp, 4u);
                 dbContext = null;
             }
             GC.KeepAlive(this);

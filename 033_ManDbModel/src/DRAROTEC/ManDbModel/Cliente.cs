@@ -29,7 +29,7 @@ namespace DRAROTEC.ManDbModel
             }
             catch
             {
-                NativeHeap.Delete((void*)m_pNativeCliente, (uint)sizeof(CCliente));
+                NativeHeap.Delete(m_pNativeCliente, (uint)sizeof(CCliente));
                 throw;
             }
             // Starts as Added, so later setter calls leave it Added rather than Modified.

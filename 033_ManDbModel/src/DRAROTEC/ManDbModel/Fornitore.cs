@@ -28,7 +28,7 @@ namespace DRAROTEC.ManDbModel
             }
             catch
             {
-                NativeHeap.Delete((void*)m_pNativeFornitore, 680u);
+                NativeHeap.Delete(m_pNativeFornitore, 680u);
                 throw;
             }
             // Set after construction, so a new supplier starts as Added. Later setter calls leave

@@ -28,7 +28,7 @@ namespace DRAROTEC.ManDbModel
             }
             catch
             {
-                NativeHeap.Delete((void*)m_pNativeMandante, 416u);
+                NativeHeap.Delete(m_pNativeMandante, 416u);
                 throw;
             }
             // A new principal starts Added. Because EntityState ignores Modified while Added,

@@ -26,7 +26,7 @@ namespace DRAROTEC.ManDbModel
             }
             catch
             {
-                NativeHeap.Delete((void*)m_pNativePerito, 120u);
+                NativeHeap.Delete(m_pNativePerito, 120u);
                 throw;
             }
             // Starts as Added, so later setter calls leave it Added rather than Modified.
