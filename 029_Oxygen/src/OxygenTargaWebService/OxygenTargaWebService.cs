@@ -102,9 +102,9 @@ namespace OxygenTargaWebService
     /// </summary>
     public class ResponseObject
     {
-        private bool lh;
-        private object li;
-        private string lj;
+        private bool _success;
+        private object _url;
+        private string _message;
         /// <summary>
         /// MarshalAs U1 fixes the interop size of the bool at one byte and does not affect JSON
         /// handling.
@@ -114,34 +114,34 @@ namespace OxygenTargaWebService
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return this.lh;
+                return this._success;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                this.lh = value;
+                this._success = value;
             }
         }
         public object url
         {
             get
             {
-                return this.li;
+                return this._url;
             }
             set
             {
-                this.li = value;
+                this._url = value;
             }
         }
         public string message
         {
             get
             {
-                return this.lj;
+                return this._message;
             }
             set
             {
-                this.lj = value;
+                this._message = value;
             }
         }
         /// <summary>
@@ -153,8 +153,7 @@ namespace OxygenTargaWebService
             try
             {
                 JavaScriptSerializer javaScriptSerializer = new JavaScriptSerializer();
-                string s = lj;
-                return javaScriptSerializer.Deserialize<Message>(s);
+                return javaScriptSerializer.Deserialize<Message>(_message);
             }
             catch (Exception)
             {
@@ -167,8 +166,7 @@ namespace OxygenTargaWebService
             try
             {
                 JavaScriptSerializer javaScriptSerializer = new JavaScriptSerializer();
-                string s = lj;
-                return javaScriptSerializer.Deserialize<MessageV2>(s);
+                return javaScriptSerializer.Deserialize<MessageV2>(_message);
             }
             catch (Exception)
             {
@@ -181,8 +179,7 @@ namespace OxygenTargaWebService
             try
             {
                 JavaScriptSerializer javaScriptSerializer = new JavaScriptSerializer();
-                string s = lj;
-                return javaScriptSerializer.Deserialize<MessageV3>(s);
+                return javaScriptSerializer.Deserialize<MessageV3>(_message);
             }
             catch (Exception)
             {
