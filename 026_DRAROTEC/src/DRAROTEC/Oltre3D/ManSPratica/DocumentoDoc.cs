@@ -974,13 +974,12 @@ namespace DRAROTEC.Oltre3D.ManSPratica
 
                 foreach (IPaintingPhaseResource ris in Risorse)
                 {
-                    VoceFaseVerniciatura voceFaseVerniciatura = new VoceFaseVerniciatura(CVoceDoc.New(), (IDocumentoDoc)this);
+                    VoceFaseVerniciatura voceFaseVerniciatura = new VoceFaseVerniciatura(CVoceDoc.New(), this);
                     voceFaseVerniciatura.Descrizione = painting.Descr;
                     voceFaseVerniciatura.FaseVerniciaturaId = painting.Id;
                     voceFaseVerniciatura.FaseCicloVerniciaturaN = nextFaseCicloVerniciaturaN;
                     voceFaseVerniciatura.RisorsaFaseCicloVerniciaturaId = ris.Id;
-                    decimal num = ris.Price;
-                    voceFaseVerniciatura.Prezzo = num;
+                    voceFaseVerniciatura.Prezzo = ris.Price;
                     voceFaseVerniciatura.CatCod = ris.CatCod;
                     voceFaseVerniciatura.IvaCod = ivaOrdinaria.IvaCod;
 
@@ -989,24 +988,23 @@ namespace DRAROTEC.Oltre3D.ManSPratica
 
                         // In grouped mode the resource Id picks the group slot (1 to 5); items
                         // with any other Id are built but not attached.
-                        num = ris.Id;
-                        if (num == 1m)
+                        if (ris.Id == (int)RisorseVerniciatura.Manodopera)
                         {
                             voceGroup.Manodopera = voceFaseVerniciatura;
                         }
-                        else if (num == 2m)
+                        else if (ris.Id == (int)RisorseVerniciatura.RFU)
                         {
                             voceGroup.RFU = voceFaseVerniciatura;
                         }
-                        else if (num == 3m)
+                        else if (ris.Id == (int)RisorseVerniciatura.Energia)
                         {
                             voceGroup.Energia = voceFaseVerniciatura;
                         }
-                        else if (num == 4m)
+                        else if (ris.Id == (int)RisorseVerniciatura.Gas)
                         {
                             voceGroup.Gas = voceFaseVerniciatura;
                         }
-                        else if (num == 5m)
+                        else if (ris.Id == (int)RisorseVerniciatura.ConsumiVari)
                         {
                             voceGroup.ConsumiVari = voceFaseVerniciatura;
                         }
@@ -1016,13 +1014,13 @@ namespace DRAROTEC.Oltre3D.ManSPratica
                     {
                         // Each item is added with a full recalculation, so a phase with k
                         // resources triggers k recalculations.
-                        AddVoce((IVoceDoc)voceFaseVerniciatura);
+                        AddVoce(voceFaseVerniciatura);
                     }
                 }
 
                 if (GroupVociFasiVerniciatura)
                 {
-                    AddVoce((IVoceDoc)voceGroup);
+                    AddVoce(voceGroup);
                 }
             }
         }
@@ -1041,9 +1039,9 @@ namespace DRAROTEC.Oltre3D.ManSPratica
                     CIva* pNativeIvaordinaria = Module1.ezw(this.m_pNativeDocument);
                     if (pNativeIvaordinaria != null)
                     {
-                        Iva iva = new Iva((CIva*)pNativeIvaordinaria);
+                        Iva iva = new Iva(pNativeIvaordinaria);
                         GC.KeepAlive(this);
-                        return (Iva)iva;
+                        return iva;
                     }
                 }
                 GC.KeepAlive(this);
