@@ -846,13 +846,13 @@ namespace WandView
             {
                 var esito = LoadData();
                 // Result carries LoadData's outcome.
-                e.Result = (object)esito;
+                e.Result = esito;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Properties.Resources.GestionePersonaleWndTitle, 
                     MessageBoxButton.OK, MessageBoxImage.Information);
-                e.Result = (object)false;
+                e.Result = false;
             }
         }
 
