@@ -95,5 +95,29 @@ namespace Model.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void PridaRo_received_list_holds_each_hub_file_once_with_its_invoices_and_its_name()
+        {
+            using (var hub = new TestHub())
+            using (new FakeDatabase().Row("parametri_fatturazione_elettronica", Parametri(TipoInvioFE.tipoInvioPridaRoCod, hub.Url)))
+            {
+                // One file of the hub that holds two invoices.
+                hub.HubResponse = op =>
+                    op == "getCedente" ? "<cedenti><cedente idPaese=\"IT\" idFiscale=\"01234567890\"><id>7</id></cedente></cedenti>" :
+                    op == "getDocumentsListFP" ? "<documenti><documento id=\"F1\"><cedente><denominazione>Ricambi Spa</denominazione><partitaIva><idPaese>IT</idPaese><idCodice>09876543210</idCodice></partitaIva></cedente>"
+                        + "<fatture><fattura><numero>1</numero><data>2024-03-01</data></fattura><fattura><numero>2</numero><data>2024-03-02</data></fattura></fatture><dataRicezione>2024-03-05</dataRicezione><scaricabile>S</scaricabile></documento></documenti>" :
+                    op == "getDocumentsFP" ? "<documenti><documento id=\"F1\"><nomeFileOriginale>IT09876543210_0001.xml</nomeFileOriginale></documento></documenti>" : "";
+
+                var files = Factory.MakeFeWebServiceClient().getDocumentFileList(new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), new FeWsClientInterface.FiscalId { countryCode = "IT", vatCode = "01234567890" });
+
+                var file = Assert.Single(files);
+                Assert.Equal("IT09876543210_0001.xml", file.fileName);
+                Assert.Equal(new[] { "1", "2" }, file.documents.Select(d => d.number));
+                // The names are asked for once, with the file's id once.
+                string names = hub.Requests.Single(r => r.Value.Contains("getDocumentsFP")).Value;
+                Assert.Equal(2, names.Split(new[] { ">F1<" }, StringSplitOptions.None).Length);
+            }
+        }
     }
 }

@@ -383,8 +383,8 @@ namespace FeWebServiceClientPridaRo
                     d.documentFile = file;
                     d.client = this;
                     file.documents.Add(d);
-                    documentiFiles.Add(file);
                 }
+                documentiFiles.Add(file);
             }
 
             return documentiFiles;
