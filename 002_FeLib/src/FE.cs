@@ -500,9 +500,9 @@ namespace FeLib
         }
         
         /// <summary>
-        /// For labour, the unit price is the taxable amount rather than the list price, and
-        /// ScontoMaggiorazione leaves out the discount, because the discount is already included in
-        /// that amount.
+        /// For labour, the unit price is the taxable amount per unit rather than the list price,
+        /// and ScontoMaggiorazione leaves out the discount, because the discount is already
+        /// included in that amount.
         /// </summary>
         private DettaglioLineeType DettaglioLinee(Voce voce)
         {
@@ -539,7 +539,7 @@ namespace FeLib
             result.UnitaMisura = unitaMisura.ToString();
             if (voce.tipo == (int)Voce.TipoEnum.Lavorazione)
             {
-                result.PrezzoUnitario = TwoDecimalRound(voce.imponibile);
+                result.PrezzoUnitario = TwoDecimalRound(voce.quantita > 0 ? voce.imponibile / (decimal)voce.quantita : voce.imponibile);
             }
             else
             {

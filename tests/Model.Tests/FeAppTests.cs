@@ -55,7 +55,8 @@ namespace Model.Tests
                     Assert.Equal("Rossi Srl", fattura.FatturaElettronicaHeader.CessionarioCommittente.DatiAnagrafici.Anagrafica.Denominazione);
                     var body = fattura.FatturaElettronicaBody.Single();
                     Assert.Equal("5/A", body.DatiGenerali.DatiGeneraliDocumento.Numero);
-                    Assert.Equal(new[] { "Paraurti|100.00", "Manodopera|50.00" }, body.DatiBeniServizi.DettaglioLinee.Select(l => l.Descrizione + "|" + l.PrezzoTotale.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
+                    // Quantity times unit price gives the line total, two hours of labour included.
+                    Assert.Equal(new[] { "Paraurti|1.00|100.00|100.00", "Manodopera|2.00|25.00|50.00" }, body.DatiBeniServizi.DettaglioLinee.Select(l => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}|{1:0.00}|{2:0.00}|{3:0.00}", l.Descrizione, l.Quantita, l.PrezzoUnitario, l.PrezzoTotale)));
                     var riepilogo = body.DatiBeniServizi.DatiRiepilogo.Single();
                     Assert.Equal(new[] { 150m, 33m }, new[] { riepilogo.ImponibileImporto, riepilogo.Imposta });
 
