@@ -7,7 +7,7 @@ using Oltre3DNative;
 
 internal partial class Module1
 {
-    // CDocumento: number, waste percentage, painting-phase times, fiscal lock, calculation type and times code.
+    // CDocumento: number, waste percentage, painting-phase times, fiscal and OPAC locks, calculation type and times code.
     internal static unsafe int faf(CDocumento* d) => d->numero;
 
     internal static unsafe double fal(CDocumento* d) => d->rifiutiPerc;
@@ -18,6 +18,9 @@ internal partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool fad(CDocumento* d) => d->fiscLocked != 0;
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool fae(CDocumento* d) => d->opacLocked != 0;
 
     internal static unsafe byte fag(CDocumento* d) => d->tipoCalcolo;
 

@@ -98,6 +98,24 @@ namespace WandView.Tests
         }
 
         [Fact]
+        public void OpacLockedDocument_PartNotChecked_OpacMessageShown()
+        {
+            DocumentoDoc documento = NuovoConsuntivo(out SuperPratica pratica);
+            documento.SetVersione(VeicoliBancadati.Aggiornato, Panda());
+            pratica.Save();
+            // The OPAC certification locks the document; it is not fiscally locked.
+            string file = Path.Combine(Environment.GetEnvironmentVariable("OLTRE3D_PRATICHE_DIR"), documento.GetOwnPraCod() + ".json");
+            File.WriteAllText(file, File.ReadAllText(file).Replace("\"opacLocked\": 0", "\"opacLocked\": 1"));
+
+            DocumentoDoc bloccato = (DocumentoDoc)new SuperPratica(documento.GetOwnPraCod()).GetListSubPra()[0].GetDocCli()[0];
+            Assert.False(bloccato.IsDocFiscLocked());
+            RicambiWindowViewModel vm = new RicambiWindowViewModel(bloccato, new Ospitante());
+            vm.parti[0].checkUi = true;
+            Assert.False(vm.parti[0].check);
+            Assert.Contains("certificazione OPAC", System.Windows.MessageBox.Shown.Last());
+        }
+
+        [Fact]
         public void Amounts_DecimalRoundedToTheCent_CategoryTaxAsVatTotal()
         {
             DocumentoDoc documento = NuovoConsuntivo(out _);

@@ -1087,7 +1087,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         {
             bool retVal = false;
             if (m_pNativeDocument != null)
-                retVal = Module1.fad(m_pNativeDocument->GetCDocumentoPtr());
+                retVal = Module1.fae(m_pNativeDocument->GetCDocumentoPtr());
             GC.KeepAlive(this);
             return retVal;
         }
