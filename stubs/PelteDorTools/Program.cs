@@ -51,8 +51,9 @@ namespace PelteDorTools
                 case "PullPlate":
                 case "PullList":
                     var ini = new StringBuilder();
+                    // Sezione: il timestamp della foto, cioè il nome del file fino a '_'.
                     foreach (string[] f in foto)
-                        ini.AppendLine($"[ {f[1]} ]").AppendLine($"TargaFoto = {f[0]}").AppendLine($"NomeFile = {f[1]}")
+                        ini.AppendLine($"[ {f[1].Split('_')[0]} ]").AppendLine($"TargaFoto = {f[0]}").AppendLine($"NomeFile = {f[1]}")
                            .AppendLine($"Timestamp = {f[2]}").AppendLine($"Data = {f[3]}").AppendLine($"PhotoTag = {f[4]}")
                            .AppendLine($"RemoteID = {f[5]}").AppendLine($"UniqueID = {f[6]}");
                     Directory.CreateDirectory(Path.GetDirectoryName(fileIni));

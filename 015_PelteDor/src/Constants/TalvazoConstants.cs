@@ -23,6 +23,7 @@ namespace PelteDor.Constants
         /// These are mutable static fields, unlike the consts above, so any code can reassign them
         /// at run time.
         /// </summary>
+        public static String MitoIniKeyFileName = "NomeFile";
         public static String MitoIniKeyTimestamp = "Timestamp";
         public static String MitoIniKeyDate = "Data";
         public static String MitoIniKeyPhotoTag = "PhotoTag";

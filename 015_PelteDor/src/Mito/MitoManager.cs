@@ -116,9 +116,9 @@ namespace PelteDor.Mito
                     foreach (string sectionName in iniFile.GetSections())
                     {
                         FotoInfo fi = new FotoInfo(iniFile.GetSectionSettings(sectionName));
-                        // The path is built from the output file's folder plus the section name
-                        // itself, not from the NomeFile key.
-                        fi.FullPathFileName = Path.Combine(Path.GetDirectoryName(filePath), sectionName);
+                        // The path is built from the output file's folder plus the NomeFile key,
+                        // the name the picture was saved under.
+                        fi.FullPathFileName = Path.Combine(Path.GetDirectoryName(filePath), iniFile.GetSetting(sectionName, TalvazoConstants.MitoIniKeyFileName));
                         LResult.Add(fi);
                     }
 
