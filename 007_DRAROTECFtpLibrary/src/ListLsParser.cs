@@ -356,7 +356,7 @@ namespace DRAROTEC.FtpLibrary
                             files.Add(new File
                             {
                                 Name = filename,
-                                Size = Convert.ToInt32(filesize),
+                                Size = Convert.ToInt64(filesize),
                                 Date = new DateTime(Convert.ToInt32(year),
                                         Conv.ShortEnMonthToInt32(month),
                                         Convert.ToInt32(day),
@@ -382,7 +382,7 @@ namespace DRAROTEC.FtpLibrary
                     files.Add(new File
                     {
                         Name = filename,
-                        Size = Convert.ToInt32(filesize),
+                        Size = Convert.ToInt64(filesize),
                         Date = new DateTime(Convert.ToInt32(year),
                                 Conv.ShortEnMonthToInt32(month),
                                 Convert.ToInt32(day),
@@ -442,7 +442,7 @@ namespace DRAROTEC.FtpLibrary
             return new File
             {
                 Name = match.Groups[16].ToString(),
-                Size = Convert.ToInt32(match.Groups[7].ToString()),
+                Size = Convert.ToInt64(match.Groups[7].ToString()),
                 Date = new DateTime(year,
                         Conv.ShortEnMonthToInt32(match.Groups[9].ToString()),
                         Convert.ToInt32(match.Groups[10].ToString()),
