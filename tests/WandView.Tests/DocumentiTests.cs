@@ -60,6 +60,15 @@ namespace WandView.Tests
 
             Assert.Equal(0, consuntivo.MoveItemUp(1));
             Assert.Equal(new[] { "Fondo", "Smalto" }, Consuntivo(pratica).Voci.Select(v => v.Descrizione));
+
+            // RFU and consumables show their amount: a new quantity changes it, announced under the column's name.
+            List<string> annunci = new List<string>();
+            fondo.PropertyChanged += (s, e) => annunci.Add(e.PropertyName);
+            fondo.RfuQuantita = 2m;
+            fondo.ConsumiVariQuantita = 2m;
+            Assert.Equal(new[] { 8m, 1m }, new[] { fondo.RfuPrezzo, fondo.ConsumiVariPrezzo });
+            Assert.Contains("RfuPrezzo", annunci);
+            Assert.Contains("ConsumiVariPrezzo", annunci);
         }
 
         [Fact]

@@ -369,9 +369,8 @@ namespace DRAROTEC.Oltre3D.ManSPratica
         }
 
         /// <summary>
-        /// This uses Imponibile and not Prezzo. TranslateProperty only renames "Prezzo", so a
-        /// change to the flat-rate Imponibile reaches listeners as "Imponibile" and not as
-        /// "RfuPrezzo".
+        /// This uses Imponibile and not Prezzo, so TranslateProperty renames the child's
+        /// "Imponibile" to "RfuPrezzo".
         /// </summary>
         public override decimal RfuPrezzo
         {
@@ -782,8 +781,9 @@ namespace DRAROTEC.Oltre3D.ManSPratica
 
         /// <summary>
         /// Matches the child by reference. Example: "Quantita" from the gas child becomes
-        /// "GasQuantita". Names other than Prezzo and Quantita, and senders that are not children,
-        /// pass through unchanged.
+        /// "GasQuantita". RFU and consumables rename "Imponibile" instead of "Prezzo", the value
+        /// their price columns show. Other names, and senders that are not children, pass through
+        /// unchanged.
         /// </summary>
         public string TranslateProperty(object Owner, [MarshalAs(UnmanagedType.LPWStr)]String PropertyName)
         {
@@ -805,7 +805,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
           }
           else if(Owner == _RFU)
           {
-            if(PropertyName == "Prezzo")
+            if(PropertyName == "Imponibile")
             {
               retValue = "RfuPrezzo";
             }
@@ -850,7 +850,7 @@ namespace DRAROTEC.Oltre3D.ManSPratica
           }
           else if(Owner == _ConsumiVari)
           {
-            if(PropertyName == "Prezzo")
+            if(PropertyName == "Imponibile")
             {
               retValue = "ConsumiVariPrezzo";
             }
